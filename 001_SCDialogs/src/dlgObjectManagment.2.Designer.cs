@@ -1,0 +1,6 @@
+namespace SCDialogs
+{
+    partial class dlgObjectManagment
+    {
+    }
+}
