@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+
+namespace Example
+{
+	/// <summary>
+	/// Opens the dialog named by the first argument on the data folder beside the program, and
+	/// prints what it returns.
+	/// </summary>
+	internal static class Program
+	{
+		[STAThread]
+		private static int Main(string[] args)
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			string name = args.Length > 0 ? args[0] : "";
+			switch (name)
+			{
+				case "dlgInput":
+					using (var dlg = new SCDialogs.dlgInput("Eingabe", "Bitte geben Sie einen Text ein"))
+					{
+						DialogResult result = dlg.ShowDialog();
+						Console.WriteLine(result + ": " + dlg.Input);
+					}
+					return 0;
+				case "dlgNewSerial":
+					using (var dlg = new Seriennummer.dlgNewSerial())
+						dlg.ShowDialog();
+					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
+					return 0;
+				default:
+					Console.WriteLine("Aufruf: Example.exe <name>");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial");
+					return 1;
+			}
+		}
+	}
+}
