@@ -29,9 +29,26 @@ namespace Example
 						dlg.ShowDialog();
 					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
 					return 0;
+				case "dlgLicence24":
+					// Shown modeless, as the refusal leaves it open with the mail button and "Abbrechen".
+					using (var dlg = new SCLicense.dlgLicence24())
+					{
+						Application.Run(dlg);
+						Console.WriteLine("Ergebnis: " + dlg.DialogResult);
+					}
+					return 0;
+				case "licenceserver":
+					// Stand-in of the licence server on the port of LICENCE/UPLOADURL; refuses every request.
+					int port = new Uri(SCStandard.SCStd.GetUserSettingAsString("LICENCE", "UPLOADURL")).Port;
+					using (new stubs.LicenceServer(port))
+					{
+						Console.WriteLine("Lizenzserver (Stand-in) auf Port " + port + ", Ende mit Strg+C");
+						System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+					}
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgLicence24, licenceserver");
 					return 1;
 			}
 		}
