@@ -1,0 +1,28 @@
+namespace braraVia.SelraTix
+{
+    /// <summary>
+    /// The key of an object: its object profile (UNIQUEID of PROFILE) and its code (CODE_NR of OBJEKTE).
+    /// Two codes are equal when profile and code are equal.
+    /// </summary>
+    public class ScCode
+    {
+        public string Profile { get; private set; }
+        public string Code { get; private set; }
+
+        public ScCode(string strProf, string strCode)
+        {
+            Profile = strProf;
+            Code = strCode;
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is ScCode other && other.Profile == Profile && other.Code == Code;
+        }
+
+        public override int GetHashCode()
+        {
+            return ((Profile ?? "") + "\n" + (Code ?? "")).GetHashCode();
+        }
+    }
+}
