@@ -276,10 +276,10 @@ namespace braraVia.SelraTix
                 // Type -1 has no polygon type, so null is returned.
                 switch (_OvlType)
                 {
-                    case 0: return PolygonType.Island;
-                    case 1: return PolygonType.Overlay;
-                    case 2: return PolygonType.AbsoluteIsland;
-                    case 3: return PolygonType.Exclusion;
+                    case 0: return SelraTix.PolygonType.Island;
+                    case 1: return SelraTix.PolygonType.Overlay;
+                    case 2: return SelraTix.PolygonType.AbsoluteIsland;
+                    case 3: return SelraTix.PolygonType.Exclusion;
                     default: return null;
                 }
             }
