@@ -29,9 +29,18 @@ namespace Example
 						dlg.ShowDialog();
 					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
 					return 0;
+				case "islands":
+					Drawings.Islands();
+					return 0;
+				case "objects":
+					Drawings.Objects();
+					return 0;
+				case "gml":
+					Drawings.Gml(args.Length > 1 ? args[1] : "");
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, islands, objects, gml <Datei>");
 					return 1;
 			}
 		}

@@ -19,7 +19,9 @@ CREATE TABLE OBJEKTE (
   TYPUS TEXT,
   PREVIEW TEXT,
   USERMOD INTEGER DEFAULT 0,
-  FLAECHE INTEGER
+  FLAECHE INTEGER,
+  MITSYMB TEXT,
+  INSEL_KENN TEXT
 );
 
 CREATE TABLE BILANZEN (
@@ -38,3 +40,17 @@ CREATE TABLE BILANZDEFINITION (
 
 -- The starting profile.
 INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('STANDARD01', 'Standard', 'Objektprofil zum Start');
+
+-- A profile for the drawing examples (Example.exe islands / objects): areas (an area that
+-- recognises islands, an island, an overlay, an exclusion area), a line and a point.
+INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('BEISPIEL01', 'Beispielzeichnung', 'Objekte der Zeichnungsbeispiele');
+INSERT INTO OBJEKTE (CODE_NR, UNIQUEID, PARENT_ID, POSITION, TYPUS, FLAECHE, MITSYMB, INSEL_KENN) VALUES
+  ('1000000000', 'BEISPIEL01', '0000000000', 1, 'Flächen', 0, '0', '0'),
+  ('1000000001', 'BEISPIEL01', '1000000000', 1, 'Wiese', 1, '0', '1'),
+  ('1000000002', 'BEISPIEL01', '1000000000', 2, 'Gehölz', 1, '0', '0'),
+  ('1000000003', 'BEISPIEL01', '1000000000', 3, 'Schutzgebiet', 1, '0', '0'),
+  ('1000000004', 'BEISPIEL01', '1000000000', 4, 'Gewässer', 1, '0', '0'),
+  ('2000000000', 'BEISPIEL01', '0000000000', 2, 'Linien', 0, '0', '0'),
+  ('2000000001', 'BEISPIEL01', '2000000000', 1, 'Hecke', 2, '0', '0'),
+  ('3000000000', 'BEISPIEL01', '0000000000', 3, 'Punkte', 0, '0', '0'),
+  ('3000000001', 'BEISPIEL01', '3000000000', 1, 'Einzelbaum', 3, '1', '0');

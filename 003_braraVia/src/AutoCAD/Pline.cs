@@ -7,8 +7,8 @@ namespace braraVia.AutoCAD
     public static class Pline
     {
         /// <summary>
-        /// The points of the polyline, arcs split in steps of at most the angle (degrees); the start
-        /// point of a closed polyline is not repeated at its end.
+        /// The points of the polyline from its start to its end, arcs split in steps of at most the
+        /// angle (degrees); a closed polyline ends at its start point again.
         /// </summary>
         public static Point3dCollection GetPoints(Curve oCurve, double angle)
         {
@@ -17,7 +17,7 @@ namespace braraVia.AutoCAD
             foreach (PlineSegment seg in segs)
                 foreach (Point3d p in seg.GetPoints(angle))
                     points.Add(p);
-            if (!segs.Closed && segs.Count > 0) points.Add(segs[segs.Count - 1].EndPoint);
+            if (segs.Count > 0) points.Add(segs[segs.Count - 1].EndPoint);
             return points;
         }
 
