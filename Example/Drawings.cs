@@ -111,7 +111,7 @@ namespace Example
 					Console.WriteLine(", Position " + reader.Position.X.ToString(Inv) + " " + reader.Position.Y.ToString(Inv));
 				else
 					Console.WriteLine(", " + string.Join("; ", reader.Curves.Select(c => c.Key.Count + " Segmente" + (c.Key.Closed ? " geschlossen" : "") +
-						(c.Value.Count > 0 ? ", " + c.Value.Count + " Loch/Löcher" : ""))));
+						(c.Value.Count > 0 ? ", Löcher: " + c.Value.Count : ""))));
 			}
 		}
 
