@@ -12,7 +12,7 @@ namespace Bricscad.ApplicationServices
 
     public class DocumentCollection
     {
-        public Document MdiActiveDocument { get; set; }
+        public Document MdiActiveDocument { get; private set; }
 
         /// <summary>Opens a new, empty drawing and makes it the active one (the template is not read).</summary>
         public Document Add(string templateFileName)

@@ -13,7 +13,6 @@ namespace Bricscad.EditorInput
     public enum PromptStatus
     {
         Error = -5001,
-        Cancel = -5002,
         OK = 5100
     }
 

@@ -41,11 +41,6 @@ namespace Teigha.Geometry
         {
             return DistanceTo(p) <= 1e-10;
         }
-
-        public override string ToString()
-        {
-            return FormattableString.Invariant($"({X},{Y},{Z})");
-        }
     }
 
     /// <summary>A list of points.</summary>

@@ -23,7 +23,7 @@ namespace Teigha.DatabaseServices
     }
 
     /// <summary>A list of typed values.</summary>
-    public class ResultBuffer : IDisposable
+    public class ResultBuffer
     {
         private readonly List<TypedValue> _Values;
 
@@ -35,10 +35,6 @@ namespace Teigha.DatabaseServices
         public TypedValue[] AsArray()
         {
             return _Values.ToArray();
-        }
-
-        public void Dispose()
-        {
         }
     }
 

@@ -11,8 +11,7 @@ namespace Teigha.DatabaseServices
     public enum OpenMode
     {
         ForRead = 0,
-        ForWrite = 1,
-        ForNotify = 2
+        ForWrite = 1
     }
 
     /// <summary>The handle of an object: its number in the drawing.</summary>
