@@ -46,9 +46,18 @@ namespace Example
 						System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
 					}
 					return 0;
+				case "islands":
+					Drawings.Islands();
+					return 0;
+				case "objects":
+					Drawings.Objects();
+					return 0;
+				case "gml":
+					Drawings.Gml(args.Length > 1 ? args[1] : "");
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgLicence24, licenceserver");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgLicence24, licenceserver, islands, objects, gml <Datei>");
 					return 1;
 			}
 		}
