@@ -87,7 +87,7 @@ namespace braraVia.SelraTix.XPlanGML
 			this.edtDatabase.ReadOnly = true;
 			this.edtDatabase.Size = new System.Drawing.Size(524, 22);
 			this.edtDatabase.TabIndex = 6;
-			this.edtDatabase.Text = "C:\\ProgramData\\braraVia\\SelraTix23\\DBK\\XPlanGML.v5.2.db";
+			this.edtDatabase.Text = System.IO.Path.Combine(SCStandard.SCStd.GetDBKDir(), "XPlanGML.v5.2.db");
 			// 
 			// pbDatabase
 			// 

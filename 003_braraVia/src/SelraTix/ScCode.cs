@@ -6,23 +6,23 @@ namespace braraVia.SelraTix
     /// </summary>
     public class ScCode
     {
-        public string Profile { get; private set; }
+        public string Prof { get; private set; }
         public string Code { get; private set; }
 
         public ScCode(string strProf, string strCode)
         {
-            Profile = strProf;
+            Prof = strProf;
             Code = strCode;
         }
 
         public override bool Equals(object obj)
         {
-            return obj is ScCode other && other.Profile == Profile && other.Code == Code;
+            return obj is ScCode other && other.Prof == Prof && other.Code == Code;
         }
 
         public override int GetHashCode()
         {
-            return ((Profile ?? "") + "\n" + (Code ?? "")).GetHashCode();
+            return ((Prof ?? "") + "\n" + (Code ?? "")).GetHashCode();
         }
     }
 }
