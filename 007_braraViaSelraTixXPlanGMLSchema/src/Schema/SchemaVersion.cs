@@ -52,7 +52,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
             {
                 foreach (var f in System.IO.Directory.GetFiles(dir, "*.db").OrderBy(f => f))
                 {
-                    var m = Regex.Match(System.IO.Path.GetFileName(f), @"^XPlanGML\.v(?<v>\d+(\.\d+)?)\.db$", RegexOptions.IgnoreCase);
+                    var m = Regex.Match(System.IO.Path.GetFileName(f), @"^XPlanGML\.v(?<v>\d+(\.\d+)?)(\.\d+)*\.db$", RegexOptions.IgnoreCase);
                     if (m.Success)
                         list.Add(new SchemaVersion(f, double.Parse(m.Groups["v"].Value, CultureInfo.InvariantCulture)));
                 }
