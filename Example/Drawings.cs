@@ -87,7 +87,7 @@ namespace Example
 			ScObjs objs = ScObjs.FromDrawing();
 			Console.WriteLine("Objekte:");
 			foreach (ScObj o in objs)
-				Console.WriteLine("  " + o.Handle + " " + o.ScData.Code + " " + o.ScData.Profile + " " + o.DisplayName + ", " + Kind(o) +
+				Console.WriteLine("  " + o.Handle + " " + o.ScData.Code + " " + o.ScData.Prof + " " + o.DisplayName + ", " + Kind(o) +
 					(o.Topology == GeometryType.Polygon ? ", Überlagerung: " + ScObj.GetOvlText(o.OvlType) : "") + ", " + (o.IsValid ? "gültig" : "ungültig") +
 					(o.IsSymbol ? (o.IsValidSymbol ? ", gültiges Symbol" : ", kein gültiges Symbol") : ""));
 			Console.WriteLine("Verwendete Codes:");

@@ -17,7 +17,7 @@ namespace braraVia.Analyse
             if (null == oCurve || !oCurve.Closed || oCurve.Area <= 0 || oCurve.Area >= nArea) return -1;
             ScObj obj = new ScObj(oCurve);
             if (!obj.IsValid || obj.Topology != GeometryType.Polygon) return -1;
-            if (obj.ScData.Profile == strProf && obj.ScData.Code == strCode) return 0;
+            if (obj.ScData.Prof == strProf && obj.ScData.Code == strCode) return 0;
             if (obj.IsExclusion) return 3;
             if (obj.OvlSubtractFromIsland && nIslandType == 1) return 2;
             return 1;

@@ -74,7 +74,7 @@ namespace braraVia.SelraTix
         }
 
         public ScObjData(ScCode oScCode)
-            : this(oScCode.Profile, oScCode.Code)
+            : this(oScCode.Prof, oScCode.Code)
         {
         }
 
@@ -101,7 +101,7 @@ namespace braraVia.SelraTix
                 _IsValid = known._IsValid;
                 return;
             }
-            Common.DataRecord rec = ScData.Code == "" ? null : ObjectManager.FieldsGet(ScData.Profile, ScData.Code, new string[] { "TYPUS", "FLAECHE", "MITSYMB" }, false);
+            Common.DataRecord rec = ScData.Code == "" ? null : ObjectManager.FieldsGet(ScData.Prof, ScData.Code, new string[] { "TYPUS", "FLAECHE", "MITSYMB" }, false);
             if (null != rec)
             {
                 _Name = null == rec["TYPUS"] ? "" : rec["TYPUS"].ToString();
