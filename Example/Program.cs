@@ -29,9 +29,18 @@ namespace Example
 						dlg.ShowDialog();
 					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
 					return 0;
+				case "dlgCADColor":
+					// Example.exe dlgCADColor [alte Farbe]
+					using (var dlg = new SCDialogs.dlgCADColor())
+					{
+						dlg.OldColor = args.Length > 1 ? args[1] : "1";
+						DialogResult result = dlg.ShowDialog();
+						Console.WriteLine(result + ": " + dlg.NewColor);
+					}
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor");
 					return 1;
 			}
 		}
