@@ -38,9 +38,18 @@ namespace Example
 						Console.WriteLine(result + ": " + dlg.NewColor);
 					}
 					return 0;
+				case "dlgObjectManagement_XPlanung":
+					// Example.exe dlgObjectManagement_XPlanung [Version] [Fall-ID]
+					using (var dlg = new SCDialogs.dlgObjectManagement_XPlanung(args.Length > 1 ? args[1] : "5.2", args.Length > 2 ? int.Parse(args[2]) : 1))
+					{
+						DialogResult result = dlg.ShowDialog();
+						Console.WriteLine(result + ": " + dlg.XPlanID + " " + dlg.XPlanName + " " + dlg.XPlanDesc);
+						Console.WriteLine("XPLAN/XPLANZUWEISUNG=" + SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG"));
+					}
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung");
 					return 1;
 			}
 		}

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using SCDialogs;
 using SCStandard;
@@ -35,6 +36,42 @@ namespace Tests
 		public void ColorIndexFromRGBIsNearestCADColor(string rgb, int index)
 		{
 			Assert.Equal(index, SCStd.GetColorIndexFromRGB(rgb));
+		}
+
+		[Theory]
+		[InlineData(3, "3", "BP_StrassenVerkehrsFlaeche", "Straßenverkehrsfläche")]
+		[InlineData(6, "PPO_13", "XP_Nutzungsschablone", "Nutzungsschablone")]
+		public void XPlanungPreselectsCurrentCaseAndOkReturnsIt(int caseId, string node, string name, string desc)
+		{
+			using (var dlg = new dlgObjectManagement_XPlanung("5.2", caseId))
+			{
+				dlg.Show();
+				Assert.Equal(node, Field<TreeView>(dlg, "treeViewXPlan").SelectedNode.Name);
+				Field<Button>(dlg, "buttonOK").PerformClick();
+				Assert.Equal(DialogResult.OK, dlg.DialogResult);
+				Assert.Equal(caseId, dlg.XPlanID);
+				Assert.Equal(name, dlg.XPlanName);
+				Assert.Equal(desc, dlg.XPlanDesc);
+			}
+			Assert.Equal("5.2;" + caseId, SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG"));
+		}
+
+		[Fact]
+		public void XPlanungListsCasesOfPickedGroupAndPresentationObject()
+		{
+			using (var dlg = new dlgObjectManagement_XPlanung("5.2", 0))
+			{
+				dlg.Show();
+				TreeView tree = Field<TreeView>(dlg, "treeViewXPlan");
+				ListView list = Field<ListView>(dlg, "listViewXPlan");
+				Assert.False(Field<Button>(dlg, "buttonOK").Enabled);
+				tree.SelectedNode = tree.Nodes.Find("2", true)[0];
+				Assert.Equal(new[] { "1", "2" }, new[] { list.Items[0].Name, list.Items[1].Name });
+				tree.SelectedNode = tree.Nodes.Find("PPO_13", true)[0];
+				Assert.Equal("6", Assert.Single(list.Items.Cast<ListViewItem>()).Name);
+				tree.SelectedNode = tree.Nodes.Find("nichtzugeordnet", true)[0];
+				Assert.Empty(list.Items);
+			}
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace SCDialogs
             m_XplanCaseID = CaseID;
             // For example, version "5.4" gives "XPlanGML.V5.4.db" in the DBK directory.
             m_dbFile = "XPlanGML.V" + m_XPlanVersion + ".db";
-            m_dbFile = System.IO.Path.Combine(SCStd.GetDBKDir(), m_dbFile);
+            m_dbFile = HPSQL.ChkDBFileName(System.IO.Path.Combine(SCStd.GetDBKDir(), m_dbFile));
             //--- init display
             labelXPlan.Text = labelXPlan.Text + "(Version " + XPlanVersion + ")";
             // Order matters. SelectCurrentXPlanItem sets the tree selection, which fires
