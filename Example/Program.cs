@@ -47,11 +47,31 @@ namespace Example
 						Console.WriteLine("XPLAN/XPLANZUWEISUNG=" + SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG"));
 					}
 					return 0;
+				case "dlgObjectProfileCopy":
+					using (var dlg = new SCDialogs.dlgObjectProfileCopy())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
+				case "dlgObjectProfileDelete":
+					using (var dlg = new SCDialogs.dlgObjectProfileDelete())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
+					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete");
 					return 1;
 			}
+		}
+
+		/// <summary>
+		/// Prints the object profiles of SCObjects after a profile dialog.
+		/// </summary>
+		private static void PrintProfiles()
+		{
+			foreach (SCStandard.SCObjectProfile profile in SCStandard.SCStd.GetSCObjectProfiles())
+				Console.WriteLine("Objektprofil " + profile.UniqueID + ": " + profile.Name + " (" + profile.Info + ")");
 		}
 	}
 }

@@ -1,6 +1,12 @@
+using System.ComponentModel;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using HPControls;
+using HPSQLite;
 using SCDialogs;
 using SCStandard;
 using Xunit;
@@ -72,6 +78,103 @@ namespace Tests
 				tree.SelectedNode = tree.Nodes.Find("nichtzugeordnet", true)[0];
 				Assert.Empty(list.Items);
 			}
+		}
+
+		[Fact]
+		public void ProfileCopyAddsProfileWithObjectsAndPreviews()
+		{
+			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+				db.Execute("INSERT INTO OBJEKTE (CODE_NR, UNIQUEID, FLAECHE) VALUES ('1300', 'STANDARD01', 1), ('2100', 'STANDARD01', 2)");
+			string previews = Path.Combine(DataDir, "GFK", "PREVIEWS");
+			Directory.CreateDirectory(Path.Combine(previews, "STANDARD01"));
+			File.WriteAllText(Path.Combine(previews, "STANDARD01", "1300.DWG"), "dwg");
+			using (var dlg = new dlgObjectProfileCopy())
+			{
+				dlg.Show();
+				Field<ListView>(dlg, "listViewProfiles").Items[0].Selected = true;
+				Field<HPTextbox>(dlg, "hpTextboxNewName").Text = "Kopie";
+				Field<HPTextbox>(dlg, "hpTextboxProfileInfo").Text = "kopiert";
+				Field<Button>(dlg, "buttonSave").PerformClick();
+				BackgroundWorker bw = Field<BackgroundWorker>(dlg, "m_BW");
+				for (int i = 0; i < 500 && bw.IsBusy; i++)
+				{
+					Thread.Sleep(10);
+					Application.DoEvents();
+				}
+				Assert.Equal(2, Field<ListView>(dlg, "listViewProfiles").Items.Count);
+			}
+			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "PROFILE"))
+			{
+				string id = (string)db.GetValue("UNIQUEID", "PNAME='Kopie' AND INFO='kopiert'");
+				Assert.NotEqual("STANDARD01", id);
+				using (var objects = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+					Assert.Equal(new[] { "1300", "2100" }, objects.GetDataTable("CODE_NR", "UNIQUEID='" + id + "'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+				Assert.True(File.Exists(Path.Combine(previews, id, "1300.DWG")));
+			}
+		}
+
+		[Theory]
+		[InlineData("", "Der Objektprofilname darf nicht leer sein!")]
+		[InlineData("Standard", "Der Objektprofilname Standard ist bereits vorhanden!")]
+		public void ProfileCopyRefusesEmptyOrExistingName(string name, string info)
+		{
+			using (var dlg = new dlgObjectProfileCopy())
+			{
+				dlg.Show();
+				Field<ListView>(dlg, "listViewProfiles").Items[0].Selected = true;
+				HPTextbox box = Field<HPTextbox>(dlg, "hpTextboxNewName");
+				box.Text = "x";
+				Assert.True(Field<Button>(dlg, "buttonSave").Enabled);
+				box.Text = name;
+				Assert.False(Field<Button>(dlg, "buttonSave").Enabled);
+				Assert.Equal(info, Field<Label>(dlg, "ftNameInfo").Text);
+			}
+		}
+
+		[Theory]
+		[InlineData(DialogResult.Yes, new[] { "Standard" })]
+		[InlineData(DialogResult.No, new[] { "Alt", "Standard", "Zweit" })]
+		public void ProfileDeleteDeletesCheckedProfilesAfterYes(DialogResult answer, string[] left)
+		{
+			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "PROFILE"))
+				db.Execute("INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('P2', 'Zweit', ''), ('P3', 'Alt', '')");
+			using (var dlg = new dlgObjectProfileDelete())
+			{
+				dlg.Show();
+				ListView list = Field<ListView>(dlg, "listViewProfiles");
+				Button ok = Field<Button>(dlg, "buttonOK");
+				Assert.False(ok.Enabled);
+				Field<Button>(dlg, "buttonSelectAll").PerformClick();
+				Assert.Equal(3, list.CheckedItems.Count);
+				Field<Button>(dlg, "buttonSelectNone").PerformClick();
+				Assert.False(ok.Enabled);
+				list.Items[1].Checked = true;
+				Field<Button>(dlg, "buttonSelectionInvert").PerformClick();
+				Assert.Equal(new[] { "Alt", "Zweit" }, list.CheckedItems.Cast<ListViewItem>().Select(i => i.Text));
+				AnswerMessageBox(answer);
+				ok.PerformClick();
+			}
+			Assert.Equal(left, SCStd.GetSCObjectProfiles().Select(p => p.Name));
+		}
+
+		/// <summary>
+		/// Answers the next message box from a timer, as a user would.
+		/// </summary>
+		private static void AnswerMessageBox(DialogResult answer)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (f.GetType().Name == "MessageBoxForm")
+					{
+						timer.Stop();
+						f.DialogResult = answer;
+					}
+				}
+			};
+			timer.Start();
 		}
 	}
 }

@@ -38,3 +38,6 @@ CREATE TABLE BILANZDEFINITION (
 
 -- The starting profile.
 INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('STANDARD01', 'Standard', 'Objektprofil zum Start');
+
+-- The profile dialogs (copy, delete) read the legend and value texts of a profile as text.
+UPDATE PROFILE SET LEG1 = '', LEG2 = '', WERT1 = '', WERT2 = '', WERT3 = '' WHERE UNIQUEID = 'STANDARD01';
