@@ -57,10 +57,27 @@ namespace Example
 						dlg.ShowDialog();
 					PrintProfiles();
 					return 0;
+				case "dlgInfo":
+					using (var dlg = new SCDialogs.dlgInfo())
+						dlg.ShowDialog();
+					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
+					return 0;
+				case "dlgExtras":
+					// Example.exe dlgExtras [Registerkarte, z. B. tabPageOnline]
+					using (var dlg = args.Length > 1 ? new SCDialogs.dlgExtras(args[1]) : new SCDialogs.dlgExtras())
+						dlg.ShowDialog();
+					return 0;
+				case "dlgCADPlatformMain":
+				case "/MANAGER":
+					// "/MANAGER": so startet dlgExtras den CAD-Plattformmanager (CADMANAGER/PROGRAMM).
+					using (var dlg = new SCDialogs.dlgCADPlatformMain())
+						dlg.ShowDialog();
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
 					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
-					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete");
+					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
+					Console.WriteLine("        dlgCADPlatformMain");
 					return 1;
 			}
 		}

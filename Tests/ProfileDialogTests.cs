@@ -157,6 +157,17 @@ namespace Tests
 			Assert.Equal(left, SCStd.GetSCObjectProfiles().Select(p => p.Name));
 		}
 
+		[Theory]
+		[InlineData("scobjects", "SCObjects.db")]
+		[InlineData("SCOBJECTS.DB", "SCObjects.db")]
+		[InlineData("XPlanGML.V5.2.db", "XPlanGML.v5.2.db")]
+		public void HPSQLFindsDatabaseWhateverTheCaseOfItsName(string name, string file)
+		{
+			Assert.Equal(Path.Combine(SCStd.GetDBKDir(), file), HPSQL.ChkDBFileName(Path.Combine(SCStd.GetDBKDir(), name)));
+			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), name), "sqlite_master"))
+				Assert.NotEmpty(db.GetDataTable().Rows);
+		}
+
 		/// <summary>
 		/// Answers the next message box from a timer, as a user would.
 		/// </summary>

@@ -15,6 +15,7 @@ namespace SCDialogs
 
         public dlgCADPlatformTab1CADSystem()
         {
+            this.InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)
