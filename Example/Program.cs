@@ -55,11 +55,66 @@ namespace Example
 				case "gml":
 					Drawings.Gml(args.Length > 1 ? args[1] : "");
 					return 0;
+				case "dlgCADColor":
+					// Example.exe dlgCADColor [alte Farbe]
+					using (var dlg = new SCDialogs.dlgCADColor())
+					{
+						dlg.OldColor = args.Length > 1 ? args[1] : "1";
+						DialogResult result = dlg.ShowDialog();
+						Console.WriteLine(result + ": " + dlg.NewColor);
+					}
+					return 0;
+				case "dlgObjectManagement_XPlanung":
+					// Example.exe dlgObjectManagement_XPlanung [Version] [Fall-ID]
+					using (var dlg = new SCDialogs.dlgObjectManagement_XPlanung(args.Length > 1 ? args[1] : "5.2", args.Length > 2 ? int.Parse(args[2]) : 1))
+					{
+						DialogResult result = dlg.ShowDialog();
+						Console.WriteLine(result + ": " + dlg.XPlanID + " " + dlg.XPlanName + " " + dlg.XPlanDesc);
+						Console.WriteLine("XPLAN/XPLANZUWEISUNG=" + SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG"));
+					}
+					return 0;
+				case "dlgObjectProfileCopy":
+					using (var dlg = new SCDialogs.dlgObjectProfileCopy())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
+				case "dlgObjectProfileDelete":
+					using (var dlg = new SCDialogs.dlgObjectProfileDelete())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
+				case "dlgInfo":
+					using (var dlg = new SCDialogs.dlgInfo())
+						dlg.ShowDialog();
+					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
+					return 0;
+				case "dlgExtras":
+					// Example.exe dlgExtras [Registerkarte, z. B. tabPageOnline]
+					using (var dlg = args.Length > 1 ? new SCDialogs.dlgExtras(args[1]) : new SCDialogs.dlgExtras())
+						dlg.ShowDialog();
+					return 0;
+				case "dlgCADPlatformMain":
+				case "/MANAGER":
+					// "/MANAGER": so startet dlgExtras den CAD-Plattformmanager (CADMANAGER/PROGRAMM).
+					using (var dlg = new SCDialogs.dlgCADPlatformMain())
+						dlg.ShowDialog();
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgLicence24, licenceserver, islands, objects, gml <Datei>");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
+					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
+					Console.WriteLine("        dlgCADPlatformMain, dlgLicence24, licenceserver, islands, objects, gml <Datei>");
 					return 1;
 			}
+		}
+
+		/// <summary>
+		/// Prints the object profiles of SCObjects after a profile dialog.
+		/// </summary>
+		private static void PrintProfiles()
+		{
+			foreach (SCStandard.SCObjectProfile profile in SCStandard.SCStd.GetSCObjectProfiles())
+				Console.WriteLine("Objektprofil " + profile.UniqueID + ": " + profile.Name + " (" + profile.Info + ")");
 		}
 	}
 }

@@ -54,3 +54,5 @@ INSERT INTO OBJEKTE (CODE_NR, UNIQUEID, PARENT_ID, POSITION, TYPUS, FLAECHE, MIT
   ('2000000001', 'BEISPIEL01', '2000000000', 1, 'Hecke', 2, '0', '0'),
   ('3000000000', 'BEISPIEL01', '0000000000', 3, 'Punkte', 0, '0', '0'),
   ('3000000001', 'BEISPIEL01', '3000000000', 1, 'Einzelbaum', 3, '1', '0');
+-- The profile dialogs (copy, delete) read the legend and value texts of a profile as text.
+UPDATE PROFILE SET LEG1 = '', LEG2 = '', WERT1 = '', WERT2 = '', WERT3 = '' WHERE UNIQUEID = 'STANDARD01';
