@@ -29,9 +29,14 @@ namespace Example
 						dlg.ShowDialog();
 					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
 					return 0;
+				case "dlgBalance":
+					// Example.exe dlgBalance <projectId> <drawingId>
+					using (var dlg = new SCDialogs.dlgBalance(args.Length > 1 ? args[1] : "1", args.Length > 2 ? args[2] : "1"))
+						dlg.ShowDialog();
+					return 0;
 				default:
-					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial");
+					Console.WriteLine("Aufruf: Example.exe <name> [args]");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgBalance <projectId> <drawingId>");
 					return 1;
 			}
 		}

@@ -123,7 +123,7 @@ namespace SCDialogs
 
             //Bilanzschema ist nur im Entwickler-Modus da
             if (!m_IsScheme)
-                tabControlBalance.TabPages[3].Hide();
+                tabControlBalance.TabPages.RemoveAt(3);
         }
 
         private void InitExcelButton()
@@ -389,7 +389,7 @@ namespace SCDialogs
             {
                 // Any failure while building the tree is logged, and the dialog stays open with
                 // the other tabs.
-                tabControlBalance.TabPages[3].Hide();
+                tabControlBalance.TabPages.RemoveAt(3);
                 SCStandard.SCStd.WriteSCErrorLog(ex, "Fehler beim Aufbau des Bilanzschemas");
             }
         }
@@ -443,7 +443,7 @@ namespace SCDialogs
             // selection.
             string strscheme = SCStandard.SCStd.GetUserSettingAsString("FLAECHENBILANZ", "AKTUELLESSCHEMA");
 
-            if (strscheme.Length > 0 && comboBoxScheme.Items.Contains(strscheme))
+            if (strscheme.Length > 0 && comboBoxScheme.FindStringExact(strscheme) >= 0)
                 comboBoxScheme.Text = strscheme;
             else comboBoxScheme.SelectedIndex = 0;
         }
@@ -926,6 +926,7 @@ namespace SCDialogs
             // 
             // dataGridViewLine
             // 
+            this.dataGridViewLine.AllowUserToAddRows = false;
             this.dataGridViewLine.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
@@ -953,6 +954,7 @@ namespace SCDialogs
             // 
             // dataGridViewPoint
             // 
+            this.dataGridViewPoint.AllowUserToAddRows = false;
             this.dataGridViewPoint.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));

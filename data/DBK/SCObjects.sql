@@ -38,3 +38,21 @@ CREATE TABLE BILANZDEFINITION (
 
 -- The starting profile.
 INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('STANDARD01', 'Standard', 'Objektprofil zum Start');
+
+-- Balance schemes (dlgBalance, tab "Schema"): groups have an empty CODE_NR, areas the code of their object.
+INSERT INTO BILANZEN (ID, NAME) VALUES (1, 'Flächenbilanz Bebauungsplan'), (2, 'Ausgleichsflächen');
+INSERT INTO BILANZDEFINITION (ID, BILANZ_ID, PARENT_ID, POSITION, CODE_NR, NAME) VALUES
+  (1, 1, 0, 1, '', 'Bauflächen'),
+  (2, 1, 1, 1, '', 'Wohnbauflächen'),
+  (3, 1, 2, 1, 'WA', 'Allgemeines Wohngebiet'),
+  (4, 1, 2, 2, 'WR', 'Reines Wohngebiet'),
+  (5, 1, 1, 2, 'MI', 'Mischgebiet'),
+  (6, 1, 0, 2, '', 'Verkehrsflächen'),
+  (7, 1, 6, 1, 'VS', 'Straßenverkehrsfläche'),
+  (8, 1, 6, 2, 'VF', 'Fuß- und Radweg'),
+  (9, 1, 0, 3, '', 'Grünflächen'),
+  (10, 1, 9, 1, 'GO', 'Öffentliche Grünfläche'),
+  (11, 1, 9, 2, 'GP', 'Private Grünfläche'),
+  (12, 2, 0, 1, '', 'Ausgleichsflächen'),
+  (13, 2, 12, 1, 'AS', 'Streuobstwiese'),
+  (14, 2, 12, 2, 'AF', 'Feldgehölz');
