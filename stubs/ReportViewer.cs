@@ -17,7 +17,7 @@ namespace Microsoft.Reporting.WinForms
 			ReadOnly = true,
 			AllowUserToAddRows = false,
 			AllowUserToDeleteRows = false,
-			AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
+			AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
 		};
 
 		public ReportViewer()
