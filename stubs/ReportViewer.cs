@@ -16,8 +16,7 @@ namespace Microsoft.Reporting.WinForms
 			Dock = DockStyle.Fill,
 			ReadOnly = true,
 			AllowUserToAddRows = false,
-			AllowUserToDeleteRows = false,
-			AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
+			AllowUserToDeleteRows = false
 		};
 
 		public ReportViewer()
@@ -49,6 +48,7 @@ namespace Microsoft.Reporting.WinForms
 		public void RefreshReport()
 		{
 			grid.DataSource = LocalReport.DataSources.Count > 0 ? LocalReport.DataSources[0].Value : null;
+			grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 		}
 	}
 
