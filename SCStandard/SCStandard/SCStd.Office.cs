@@ -31,11 +31,12 @@ namespace SCStandard
 		}
 
 		/// <summary>
-		/// Whether Excel is registered as the COM server "Excel.Application".
+		/// Whether Excel is registered as the COM server "Excel.Application" and its program exists.
 		/// </summary>
 		public static bool IsExcelInstalled()
 		{
-			return GetLocalServer("Excel.Application").Length > 0;
+			string exe = GetLocalServer("Excel.Application");
+			return exe.Length > 0 && File.Exists(exe);
 		}
 
 		/// <summary>
@@ -47,7 +48,7 @@ namespace SCStandard
 		}
 
 		/// <summary>
-		/// The path of soffice.exe of OpenOffice or LibreOffice, or "" where neither is installed.
+		/// The path of soffice.exe of OpenOffice or LibreOffice as registered, or "" where neither is.
 		/// </summary>
 		public static string GetOpenOfficeExeName()
 		{
@@ -77,7 +78,7 @@ namespace SCStandard
 
 		/// <summary>
 		/// The program file of a COM server from ProgID\CLSID and CLSID\{guid}\LocalServer32 (also
-		/// under WOW6432Node), or "" where it is not registered or the file is missing.
+		/// under WOW6432Node), or "" where it is not registered.
 		/// </summary>
 		private static string GetLocalServer(string progId)
 		{
@@ -92,8 +93,7 @@ namespace SCStandard
 					string cmd = (rk2?.GetValue("") as string ?? "").Trim();
 					int exe = cmd.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
 					string file = exe < 0 ? cmd : cmd.Substring(0, exe + 4);
-					file = file.Trim('"');
-					return file.Length > 0 && File.Exists(file) ? file : "";
+					return file.Trim('"');
 				}
 			}
 		}
