@@ -99,11 +99,17 @@ namespace Example
 					using (var dlg = new SCDialogs.dlgCADPlatformMain())
 						dlg.ShowDialog();
 					return 0;
+				case "dlgBalance":
+					// Example.exe dlgBalance <projectId> <drawingId>
+					using (var dlg = new SCDialogs.dlgBalance(args.Length > 1 ? args[1] : "1", args.Length > 2 ? args[2] : "1"))
+						dlg.ShowDialog();
+					return 0;
 				default:
-					Console.WriteLine("Aufruf: Example.exe <name>");
+					Console.WriteLine("Aufruf: Example.exe <name> [args]");
 					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
 					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
-					Console.WriteLine("        dlgCADPlatformMain, dlgLicence24, licenceserver, islands, objects, gml <Datei>");
+					Console.WriteLine("        dlgCADPlatformMain, dlgBalance <projectId> <drawingId>,");
+					Console.WriteLine("        dlgLicence24, licenceserver, islands, objects, gml <Datei>");
 					return 1;
 			}
 		}
