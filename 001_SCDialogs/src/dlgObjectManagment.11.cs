@@ -1,9 +1,7 @@
 using HPControls;
-using HPCommon;
 using HPCAD;
 using System;
 using System.Windows.Forms;
-using SCCommon;
 using System.Data.SQLite;
 using System.Data.Common;
 using HPSQLite;

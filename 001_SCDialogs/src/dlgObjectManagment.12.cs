@@ -4,28 +4,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using SCTools;
-using SCVariousTools;
-using SCStandard.CADManager;
-using SCStandard.CADManager.ESIIG_Plan;
-using SCStandard.CADManager.CADManagerFunctions;
-using SCStandard.CADManager.SCManagerPlan;
-using SCDialogs.FolderManagement;
 
-using HPDialogs;
-using SCPlotPlans;
-using hpDBLayer;
-using Microsoft.Reporting.WinForms;
 
-using acWinHatch;
-using SDB;
 using SCStandard;
-using SCReportTools;
-using HPHelper.CADDrawingPlan;
 using HPCAD;
-using HPHelper.FIMDatabase;
-using hpTransform;
-using SCStandard.CADManager.CADDrawingPlan;
 
 namespace SCDialogs
 {

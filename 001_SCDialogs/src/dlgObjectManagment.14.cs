@@ -1,4 +1,3 @@
-using SCLicense;
 using System;
 using System.Data.SQLite;
 using System.Drawing;
@@ -7,18 +6,9 @@ using System.Management;
 using System.Media;
 using System.Resources;
 using System.Windows.Forms;
-using CADImportExport;
-using HatchLib;
-using BMLib;
-using BMLib.Canvas;
 using HPControls;
-using SC_ApplicationControl;
-using SCLib;
-using SCLib.SCObjects;
-using SCLib.SCObjects.Materials;
 using SCManagerResources;
 using SCStandard;
-using SCStyleEditor;
 
 namespace SCDialogs;
 public partial class dlgObjectManagment : Form

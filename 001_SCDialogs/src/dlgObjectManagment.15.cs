@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 
 using SCStandard;
-using SCStandard.HCSQLite;
-using SCStandard.HCHBCContol;
-using SCStandard.HCHBCWinControls.HCHBCPDFSnap;
 
 using SCManagerResources;
 

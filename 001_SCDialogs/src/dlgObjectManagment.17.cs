@@ -4,17 +4,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Runtime;
 
-using HPGNLib;
-using HPDBLib;
-using HPPLOTLib;
-using HPSQLite.Helpers;
-using SCLicense.dlgsSystemAdmin;
 using SCStandard;
-using SCStandard.BaseClasses;
-using SCStandard.DataManagementClasses;
-using SCStandard.dlgsLayoutAndBOQ;
-using SCStandard.Layout_Search;
-using SCStandard.SCLayoutObjects;
 using SCManagerResources;
 
 
@@ -40,6 +30,14 @@ namespace SCDialogs
             /// All is 7, every defined bit set.
             /// </summary>
             All = Area | Line | Point
+        }
+
+        /// <summary>
+        /// The tab pages of tabControlObjects in their order.
+        /// </summary>
+        private new enum TabIndex
+        {
+            Topologie, Flaeche, Linie, Symbol, Schraffur, Signatur, Band, Breitebene, SignaturMitLinie, Ebene, Zeichenerklaerung, Plan
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using SCManagerResources;
-using SQLConnectorWrapper;
 using SCDialogs;
 using HPControls;
 

@@ -11,7 +11,6 @@ using System.Drawing;
 
 using SCStandard;
 using HPSQLite;
-using ClosedXML.Excel;
 
 namespace SCDialogs
 {

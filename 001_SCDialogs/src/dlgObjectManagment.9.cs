@@ -1,4 +1,3 @@
-using SCExtensions;
 using System;
 using System.Collections.Generic;
 using System.Data;

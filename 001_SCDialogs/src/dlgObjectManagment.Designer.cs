@@ -8,10 +8,6 @@ using AxHATCHPATTERNLib;
 
 using HPCAD;
 using HPControls;
-using HPHatch;
-using HPSQL;
-using SCManager;
-using SCManagerBase;
 using SCManagerResources;
 
 

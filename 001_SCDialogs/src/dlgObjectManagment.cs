@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using HPControls;
 using HPCAD;
 using SCStandard;
-using SCLicense;
 
 
 namespace SCDialogs
@@ -453,22 +452,22 @@ namespace SCDialogs
 			CreateLineImageList();
 
 			// Set up the databindings
-			((HPControls.HPTextBox)(hpTextboxP1Breit)).DataBindings.Add("Text", objectsBindingSource, "P1_BREIT", true);
+			((HPControls.HPTextbox)(hpTextboxP1Breit)).DataBindings.Add("Text", objectsBindingSource, "P1_BREIT", true);
 
-			((HPControls.HPTextBox)(hpTextboxP2Versatz)).DataBindings.Add("Text", objectsBindingSource, "RSFP1ABR", true);
-			((HPControls.HPTextBox)(hpTextboxP2Breit)).DataBindings.Add("Text", objectsBindingSource, "RSFP1BREIT", true);
+			((HPControls.HPTextbox)(hpTextboxP2Versatz)).DataBindings.Add("Text", objectsBindingSource, "RSFP1ABR", true);
+			((HPControls.HPTextbox)(hpTextboxP2Breit)).DataBindings.Add("Text", objectsBindingSource, "RSFP1BREIT", true);
 
-			((HPControls.HPTextBox)(hpTextboxP3Versatz)).DataBindings.Add("Text", objectsBindingSource, "RSFP3ABR", true);
-			((HPControls.HPTextBox)(hpTextboxP3Breit)).DataBindings.Add("Text", objectsBindingSource, "RSFP3BREIT", true);
+			((HPControls.HPTextbox)(hpTextboxP3Versatz)).DataBindings.Add("Text", objectsBindingSource, "RSFP3ABR", true);
+			((HPControls.HPTextbox)(hpTextboxP3Breit)).DataBindings.Add("Text", objectsBindingSource, "RSFP3BREIT", true);
 
-			((HPControls.HPTextBox)(hpTextboxParkingBlock)).DataBindings.Add("Text", objectsBindingSource, "ST_BLK", true);
-			((HPControls.HPTextBox)(hpTextboxParkingTreeBlock)).DataBindings.Add("Text", objectsBindingSource, "ST_BAUMBLK", true);
-			((HPControls.HPTextBox)(hpTextboxMinSize)).DataBindings.Add("Text", objectsBindingSource, "ST_MINBR", true);
-			((HPControls.HPTextBox)(hpTextboxMaxSize)).DataBindings.Add("Text", objectsBindingSource, "ST_MAXBR", true);
-			((HPControls.HPTextBox)(hpTextboxOptimumSize)).DataBindings.Add("Text", objectsBindingSource, "ST_IDLBR", true);
+			((HPControls.HPTextbox)(hpTextboxParkingBlock)).DataBindings.Add("Text", objectsBindingSource, "ST_BLK", true);
+			((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).DataBindings.Add("Text", objectsBindingSource, "ST_BAUMBLK", true);
+			((HPControls.HPTextbox)(hpTextboxMinSize)).DataBindings.Add("Text", objectsBindingSource, "ST_MINBR", true);
+			((HPControls.HPTextbox)(hpTextboxMaxSize)).DataBindings.Add("Text", objectsBindingSource, "ST_MAXBR", true);
+			((HPControls.HPTextbox)(hpTextboxOptimumSize)).DataBindings.Add("Text", objectsBindingSource, "ST_IDLBR", true);
 
-			((HPControls.HPTextBox)(hpTextboxEndBlock)).DataBindings.Add("Text", objectsBindingSource, "SYMB2", true);
-			((HPControls.HPTextBox)(hpTextboxStartBlock)).DataBindings.Add("Text", objectsBindingSource, "SYMB", true);
+			((HPControls.HPTextbox)(hpTextboxEndBlock)).DataBindings.Add("Text", objectsBindingSource, "SYMB2", true);
+			((HPControls.HPTextbox)(hpTextboxStartBlock)).DataBindings.Add("Text", objectsBindingSource, "SYMB", true);
 		}
 
 		/// <summary>
@@ -509,42 +508,42 @@ namespace SCDialogs
 			dlgBlockSearch dialog = new dlgBlockSearch();
 			// An empty text is not passed on, so SelectedFile of the search dialog is left as it
 			// is when no block is set.
-			if (((HPControls.HPTextBox)(hpTextboxParkingBlock)).Text.Length > 0)
+			if (((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text.Length > 0)
 			{
-				dialog.SelectedFile = ((HPControls.HPTextBox)(hpTextboxParkingBlock)).Text;
+				dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text;
 			}
 			dialog.ShowDialog(this);
 
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextBox)(hpTextboxParkingBlock)).Text = dialog.SelectedFile;
+				((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text = dialog.SelectedFile;
 				// The row is written directly as well as through the bound text box, so it gets
 				// the value without waiting for the control to validate.
 				m_CurrentRow["ST_BLK"] = dialog.SelectedFile;
 
 				// The preview file is the chosen name combined with the support path found for
 				// that name.
-				string path = SCStandard.SCStd.GetSupportPathForFile(((HPControls.HPTextBox)(hpTextboxParkingBlock)).Text);
-				hpdwgPreviewParkingBlock.FileName = Path.Combine(path, ((HPControls.HPTextBox)(hpTextboxParkingBlock)).Text);
+				string path = SCStandard.SCStd.GetSupportPathForFile(((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text);
+				hpdwgPreviewParkingBlock.FileName = Path.Combine(path, ((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text);
 			}
 		}
 
 		private void buttonParkingTreeBlock_Click(object sender, EventArgs e)
 		{
 			dlgBlockSearch dialog = new dlgBlockSearch();
-			if (((HPControls.HPTextBox)(hpTextboxParkingTreeBlock)).Text.Length > 0)
+			if (((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text.Length > 0)
 			{
-				dialog.SelectedFile = ((HPControls.HPTextBox)(hpTextboxParkingTreeBlock)).Text;
+				dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text;
 			}
 			dialog.ShowDialog(this);
 
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextBox)(hpTextboxParkingTreeBlock)).Text = dialog.SelectedFile;
+				((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text = dialog.SelectedFile;
 				m_CurrentRow["ST_BAUMBLK"] = dialog.SelectedFile;
 
-				string path = SCStandard.SCStd.GetSupportPathForFile(((HPControls.HPTextBox)(hpTextboxParkingTreeBlock)).Text);
-				hpdwgPreviewTreeBlock.FileName = Path.Combine(path, ((HPControls.HPTextBox)(hpTextboxParkingTreeBlock)).Text);
+				string path = SCStandard.SCStd.GetSupportPathForFile(((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text);
+				hpdwgPreviewTreeBlock.FileName = Path.Combine(path, ((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text);
 			}
 		}
 
@@ -978,10 +977,10 @@ namespace SCDialogs
 		/// </summary>
 		private void buttonLineEndblockIsStartBlock_Click(object sender, EventArgs e)
         {
-			((HPControls.HPTextBox)(hpTextboxEndBlock)).Text = ((HPControls.HPTextBox)(hpTextboxStartBlock)).Text;
+			((HPControls.HPTextbox)(hpTextboxEndBlock)).Text = ((HPControls.HPTextbox)(hpTextboxStartBlock)).Text;
 			// As with the search buttons, the row is written directly so the copied name reaches
 			// it at once.
-			m_CurrentRow["SYMB2"] = ((HPControls.HPTextBox)(hpTextboxStartBlock)).Text;
+			m_CurrentRow["SYMB2"] = ((HPControls.HPTextbox)(hpTextboxStartBlock)).Text;
 		}
 
 		/// <summary>
@@ -990,13 +989,13 @@ namespace SCDialogs
 		private void buttonLineSearchStartBlock_Click(object sender, EventArgs e)
         {
 			dlgBlockSearch dialog = new dlgBlockSearch();
-			dialog.SelectedFile = ((HPControls.HPTextBox)(hpTextboxStartBlock)).Text;
+			dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxStartBlock)).Text;
 			
 			dialog.ShowDialog(this);
 			
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextBox)(hpTextboxStartBlock)).Text = dialog.SelectedFile ;
+				((HPControls.HPTextbox)(hpTextboxStartBlock)).Text = dialog.SelectedFile ;
 				m_CurrentRow["SYMB"] = dialog.SelectedFile;
 			}
 		}
@@ -1007,13 +1006,13 @@ namespace SCDialogs
 		private void buttonLineSearchEndBlock_Click(object sender, EventArgs e)
 		{
 			dlgBlockSearch dialog = new dlgBlockSearch();
-			dialog.SelectedFile = ((HPControls.HPTextBox)(hpTextboxEndBlock)).Text;
+			dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxEndBlock)).Text;
 
 			dialog.ShowDialog(this);
 
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextBox)(hpTextboxEndBlock)).Text = dialog.SelectedFile;
+				((HPControls.HPTextbox)(hpTextboxEndBlock)).Text = dialog.SelectedFile;
 				m_CurrentRow["SYMB2"] = dialog.SelectedFile;
             }
 		}

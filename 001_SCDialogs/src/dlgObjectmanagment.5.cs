@@ -13,7 +13,6 @@ using System.IO;
 using System.Data.SQLite;
 using HPControls;
 using SCStandard;
-using SCStandard.Render;
 
 
 namespace SCDialogs
