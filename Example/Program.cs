@@ -38,9 +38,17 @@ namespace Example
 						Console.WriteLine(result + ": " + dlg.NewColor);
 					}
 					return 0;
+				case "dlgObjectManagment":
+					// Example.exe dlgObjectManagment: opens on the current profile; "Zeichnen"
+					// writes the command sent to the CAD stand-in to the console.
+					using (var dlg = new SCDialogs.dlgObjectManagment())
+						if (dlg.ProfileCount > 0)
+							dlg.ShowDialog();
+					Console.WriteLine("Profil: " + SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagment");
 					return 1;
 			}
 		}

@@ -822,6 +822,7 @@ namespace SCDialogs
 			// with a dot; m_CurrentCulture is kept so it can be restored.
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US", false);
 			contextMenuStriptreeviewObjects.Items["prüfenToolStripMenuItem"].Visible = false;
+			m_PreviewBaseDir = Path.Combine(SCStandard.SCStd.GetDataDir(), @"GFK\PREVIEWS");
 			OpenDB();
 			// With no profiles, none of the initialisation runs and no bindings exist, so the
 			// dialog must not be used beyond this message.
@@ -848,7 +849,6 @@ namespace SCDialogs
 				}
 				InitTabTopology();
 				UpdateTabTopology();
-				m_PreviewBaseDir = Path.Combine(SCStandard.SCStd.GetDataDir(), @"GFK\PREVIEWS");
 				objectsBindingSource.PositionChanged += objectsBindingSource_Skip;
 				objectsBindingSource.ListChanged += objectsBindingSource_ListChanged;
 				objectsBindingSource.CurrentChanged += objectsBindingSource_CurrentChanged;
