@@ -39,9 +39,9 @@ namespace Example
 					}
 					return 0;
 				case "dlgObjectManagment":
-					// Example.exe dlgObjectManagment: opens on the current profile; "Zeichnen"
-					// writes the command sent to the CAD stand-in to the console.
-					using (var dlg = new SCDialogs.dlgObjectManagment())
+					// Example.exe dlgObjectManagment: opens on the current profile as in the CAD;
+					// "Zeichnen" writes the command sent to the CAD stand-in to the console.
+					using (var dlg = new SCDialogs.dlgObjectManagment { RunsInCAD = true })
 						if (dlg.ProfileCount > 0)
 							dlg.ShowDialog();
 					Console.WriteLine("Profil: " + SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));

@@ -388,6 +388,8 @@ namespace SCDialogs
             m_dbObjekteTable = new DataTable();
             m_dbObjekteAdapter.Fill(m_dbObjekteTable);
 
+            // The position is brought into the new list first; Mono does not move it on a reset.
+            objectsBindingSource.Position = 0;
             objectsBindingSource.DataSource = m_dbObjekteTable;
         }
 

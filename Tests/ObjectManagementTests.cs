@@ -1,0 +1,146 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using HPControls;
+using HPSQLite;
+using SCDialogs;
+using SCStandard;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// dlgObjectManagment on the starting profile of the data folder.
+	/// </summary>
+	public class ObjectManagementTests : TestData
+	{
+		private readonly dlgObjectManagment Dlg;
+		private readonly TreeView Tree;
+
+		public ObjectManagementTests()
+		{
+			Dlg = new dlgObjectManagment();
+			Dlg.Show();
+			Tree = Field<TreeView>(Dlg, "treeViewObjects");
+		}
+
+		public override void Dispose()
+		{
+			Dlg.Dispose();
+			base.Dispose();
+		}
+
+		private void Select(string code)
+		{
+			Tree.SelectedNode = Tree.Nodes.Find(code, true)[0];
+		}
+
+		private string Value(string field, string code)
+		{
+			using (HPSQL db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+				return db.GetValue(field, "UNIQUEID='STANDARD01' AND CODE_NR='" + code + "'")?.ToString();
+		}
+
+		/// <summary>
+		/// Answers the next modal window that fits (a dialog or a message box) from a timer.
+		/// </summary>
+		private static void WhenShown(Func<Form, bool> fits, Action<Form> answer)
+		{
+			Timer timer = new Timer { Interval = 50 };
+			int ticks = 0;
+			timer.Tick += (s, e) =>
+			{
+				Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && fits(f));
+				if (form == null && ++ticks < 100)
+					return;
+				timer.Dispose();
+				if (form != null)
+					answer(form);
+			};
+			timer.Start();
+		}
+
+		private static void EnterCode(string code)
+		{
+			WhenShown(f => f is dlgInput, f => { ((dlgInput)f).Input = code; Field<Button>(f, "pbOK").PerformClick(); });
+		}
+
+		private static void AnswerMessage(string title, DialogResult result)
+		{
+			WhenShown(f => f.GetType().Name.Contains("MessageBox") && f.Text == title, f => f.DialogResult = result);
+		}
+
+		[Fact]
+		public void OpensOnCurrentProfileAndSwitchesProfile()
+		{
+			ComboBox profiles = Field<ComboBox>(Dlg, "comboBoxProfiles");
+			Assert.Equal("Standard", profiles.Text);
+			Assert.Equal(new[] { "0000001000 Flächen", "0000002000 Linien", "0000003000 Punkte" }, Tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+			Assert.Equal(new[] { "0000001100 Rasen", "0000001200 Wald" }, Tree.Nodes.Find("0000001000", true)[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+			Select("0000001200");
+			Field<TabControl>(Dlg, "tabControlObjects").SelectedIndex = 9;
+			Assert.Equal("FL_WALD_SW", Field<HPTextbox>(Dlg, "hpTextboxLayerBWName").Text);
+
+			profiles.SelectedIndex = profiles.FindStringExact("Landschaftsplan");
+			Assert.Equal("0000005000 Biotope", Tree.Nodes[0].Nodes[0].Text);
+			Assert.Equal("LANDSCHAFT01", SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));
+		}
+
+		[Fact]
+		public void ApplySavesChangedValueAsUserModified()
+		{
+			Select("0000001100");
+			Field<HPTextbox>(Dlg, "hpTextboxTypus").Text = "Rasenfläche";
+			Dlg.ValidateChildren();
+			Field<Button>(Dlg, "buttonSave").PerformClick();
+			Assert.Equal("Rasenfläche", Value("TYPUS", "0000001100"));
+			Assert.Equal("1", Value("USERMOD", "0000001100"));
+		}
+
+		[Fact]
+		public void NewObjectGoesUnderSelectedObjectAndDeleteRemovesIt()
+		{
+			Select("0000001000");
+			EnterCode("0000001300");
+			// The reloaded tree asks whether to save the bound values it has just shown.
+			AnswerMessage("Änderungen übernehmen", DialogResult.No);
+			Field<Button>(Dlg, "buttonNew").PerformClick();
+			Assert.Equal("0000001000", Value("PARENT_ID", "0000001300"));
+			Assert.Equal("0000001300", (string)Tree.SelectedNode.Tag);
+
+			AnswerMessage("Objekt löschen", DialogResult.Yes);
+			AnswerMessage("Änderungen übernehmen", DialogResult.No);
+			Field<Button>(Dlg, "buttonDelete").PerformClick();
+			Assert.Null(Value("CODE_NR", "0000001300"));
+			Assert.Empty(Tree.Nodes.Find("0000001300", true));
+		}
+
+		[Fact]
+		public void ChangeCodeRefusesCodeInUse()
+		{
+			Select("0000001200");
+			EnterCode("0000001100");
+			AnswerMessage("Schlüsselnummer ändern", DialogResult.OK);
+			Field<Button>(Dlg, "buttonChangeCode").PerformClick();
+			Assert.Equal("Wald", Value("TYPUS", "0000001200"));
+			Assert.Equal("0000001200", Field<HPTextbox>(Dlg, "hpTextboxCodeNr").Text);
+
+			EnterCode("0000001250");
+			Field<Button>(Dlg, "buttonChangeCode").PerformClick();
+			Field<Button>(Dlg, "buttonSave").PerformClick();
+			Assert.Equal("Wald", Value("TYPUS", "0000001250"));
+		}
+
+		[Fact]
+		public void FilterHidesPointObjects()
+		{
+			Call(Dlg, "punktförmigeObjekteAnzeigenToolStripMenuItem_Click", null, EventArgs.Empty);
+			Assert.Equal(3, SCStd.GetUserSettingAsInt("OBJEKTVERWALTUNG", "OBJECTFILTER"));
+			Assert.Empty(Tree.Nodes.Find("0000003100", true));
+			Assert.Single(Tree.Nodes.Find("0000003000", true));
+			Assert.Single(Tree.Nodes.Find("0000002100", true));
+		}
+	}
+}
