@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
 using HPSQLite;
+using Microsoft.Reporting.WinForms;
 using SCStandard;
 
 namespace SCDialogs
@@ -14,7 +15,7 @@ namespace SCDialogs
 	/// </summary>
 	public class dlgObjectManagementList : Form
 	{
-		private DataGridView reportViewerObjects;
+		private ReportViewer reportViewerObjects;
 		private DataTable m_ObjectList;
 
 		public dlgObjectManagementList()
@@ -69,12 +70,14 @@ namespace SCDialogs
 			{
 				SCStd.WriteSCErrorLog(ex, "Fehler beim Erstellen der Objektliste");
 			}
-			reportViewerObjects.DataSource = m_ObjectList;
+			reportViewerObjects.Reset();
+			reportViewerObjects.LocalReport.DataSources.Add(new ReportDataSource("DataSetObjectList") { Value = m_ObjectList });
+			reportViewerObjects.RefreshReport();
 		}
 
 		private void InitializeComponent()
 		{
-			reportViewerObjects = new DataGridView { Name = "reportViewerObjects", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
+			reportViewerObjects = new ReportViewer { Name = "reportViewerObjects", Dock = DockStyle.Fill };
 			ClientSize = new System.Drawing.Size(800, 600);
 			Controls.Add(reportViewerObjects);
 			StartPosition = FormStartPosition.CenterScreen;
