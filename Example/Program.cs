@@ -47,9 +47,17 @@ namespace Example
 						Console.WriteLine("XPLAN/XPLANZUWEISUNG=" + SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG"));
 					}
 					return 0;
+				case "dlgObjectManagment":
+					// Example.exe dlgObjectManagment: opens on the current profile; "Zeichnen"
+					// writes the command sent to the CAD stand-in to the console.
+					using (var dlg = new SCDialogs.dlgObjectManagment())
+						if (dlg.ProfileCount > 0)
+							dlg.ShowDialog();
+					Console.WriteLine("Profil: " + SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung, dlgObjectManagment");
 					return 1;
 			}
 		}
