@@ -64,14 +64,14 @@ namespace SCStandard
 				}
 				foreach (string field in lineTypeFields)
 				{
-					string file = FindDefinitionFile("*.lin", FieldText(row, field.Trim()));
+					string file = FindDefinitionFile(".lin", FieldText(row, field.Trim()));
 					if (file.Length > 0)
 						AddExportFile(files, file, Path.GetFileNameWithoutExtension(file) + ".LIN");
 				}
 				foreach (string field in hatchFields)
 				{
 					// Hatch names are stored as "<name>,<island mode>".
-					string file = FindDefinitionFile("*.pat", FieldText(row, field.Trim()).Split(',')[0]);
+					string file = FindDefinitionFile(".pat", FieldText(row, field.Trim()).Split(',')[0]);
 					if (file.Length > 0)
 						AddExportFile(files, file, Path.GetFileNameWithoutExtension(file) + ".PAT");
 				}
@@ -115,49 +115,23 @@ namespace SCStandard
 		}
 
 		/// <summary>
-		/// The path of a file in the folders of the support path, or "".
+		/// The path of a file of the support path, or "".
 		/// </summary>
 		private static string FindSupportFile(string name)
 		{
-			foreach (string dir in ExportSupportDirs())
-			{
-				string file = FindFileIgnoreCase(dir, name);
-				if (file.Length > 0)
-					return file;
-			}
-			return "";
+			string dir = GetSupportPathForFile(name);
+			return dir.Length == 0 ? "" : FindFileIgnoreCase(dir, name);
 		}
 
 		/// <summary>
 		/// The first .lin or .pat file of the support path that defines the named entry
 		/// (a line "*NAME,description"), or "".
 		/// </summary>
-		private static string FindDefinitionFile(string pattern, string name)
+		private static string FindDefinitionFile(string extension, string name)
 		{
 			if (name.Length == 0)
 				return "";
-			foreach (string dir in ExportSupportDirs())
-			{
-				if (!Directory.Exists(dir))
-					continue;
-				foreach (string file in Directory.GetFiles(dir).Where(f => string.Equals(Path.GetExtension(f), pattern.Substring(1), StringComparison.OrdinalIgnoreCase)))
-				{
-					foreach (string line in File.ReadLines(file, System.Text.Encoding.Default))
-					{
-						if (line.StartsWith("*") && string.Equals(line.Substring(1).Split(',')[0].Trim(), name, StringComparison.OrdinalIgnoreCase))
-							return file;
-					}
-				}
-			}
-			return "";
-		}
-
-		/// <summary>
-		/// The folders into which the object import puts blocks, line types and hatches.
-		/// </summary>
-		private static IEnumerable<string> ExportSupportDirs()
-		{
-			return new[] { Path.Combine(GetDataDir(), "GFK"), Path.Combine(GetDataDir(), "LIN"), Path.Combine(GetDataDir(), "PAT") };
+			return GetSupportFiles(extension).FirstOrDefault(file => SCHatch.ReadHeaders(file).Any(header => string.Equals(header[0], name, StringComparison.OrdinalIgnoreCase))) ?? "";
 		}
 		#endregion
 
