@@ -263,7 +263,8 @@ namespace SCDialogs
                 if (Directory.Exists(PreviewDir))
                 {
                     foreach (String Preview in previews)
-                        File.Copy(Path.Combine(WorkDir, Preview + ".dwg"), Path.Combine(PreviewDir, Preview + ".dwg"), true);
+                        if (File.Exists(Path.Combine(WorkDir, Preview + ".dwg")))
+                            File.Copy(Path.Combine(WorkDir, Preview + ".dwg"), Path.Combine(PreviewDir, Preview + ".DWG"), true);
                 }
 
                 String[] BlockFiles = Directory.GetFiles(WorkDir, "*.DWG", SearchOption.TopDirectoryOnly);

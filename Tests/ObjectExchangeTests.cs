@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using HPSQLite;
+using SCDialogs;
+using SCStandard;
+using Xunit;
+
+namespace Tests
+{
+	public class ObjectExchangeTests : TestData
+	{
+		private DataTable Objects(string uniqueID)
+		{
+			using (HPSQL db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+				return db.GetDataTable("*", "UNIQUEID='" + uniqueID + "'", "CODE_NR");
+		}
+
+		[Fact]
+		public void ExportedObjectsArriveInAnotherProfileWithTheirFiles()
+		{
+			string file = Path.Combine(DataDir, "0000001000.FEDX");
+			SCStd.ExportProfile("STANDARD01", file, true, "'0000001000','0000001100','0000001200','0000003100'");
+			File.Delete(Path.Combine(DataDir, "GFK", "BAUM.DWG"));
+			File.Delete(Path.Combine(DataDir, "PAT", "sc.pat"));
+			Directory.CreateDirectory(Path.Combine(DataDir, "GFK", "PREVIEWS", "LANDSCHAFT01"));
+
+			using (var dlg = new dlgObjectManagment())
+			{
+				dlg.Show();
+				dlg.SelectObjectProfile("LANDSCHAFT01");
+				Call(dlg, "ImportObjects", file);
+			}
+			DataTable imported = Objects("LANDSCHAFT01");
+			Assert.Equal(new[] { "0000001000", "0000001100", "0000001200", "0000003100", "0000005000", "0000005100", "0000005200" }, imported.Rows.Cast<DataRow>().Select(r => (string)r["CODE_NR"]).ToArray());
+			DataRow wald = imported.Select("CODE_NR='0000001200'")[0];
+			Assert.Equal("Wald", wald["TYPUS"]);
+			Assert.Equal("0000001000", wald["PARENT_ID"]);
+			Assert.Equal("KREUZ", wald["HPNAME_F"]);
+			Assert.Equal(0.35, wald["P1_BREIT"]);
+			Assert.True(File.Exists(Path.Combine(DataDir, "GFK", "BAUM.DWG")));
+			Assert.True(File.Exists(Path.Combine(DataDir, "PAT", "sc.PAT")));
+			Assert.True(File.Exists(Path.Combine(DataDir, "GFK", "PREVIEWS", "LANDSCHAFT01", "WALD.DWG")));
+			Assert.Equal("", File.Exists(Path.Combine(DataDir, "SCError.log")) ? File.ReadAllText(Path.Combine(DataDir, "SCError.log")) : "");
+		}
+	}
+}
