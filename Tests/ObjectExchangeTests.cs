@@ -45,5 +45,28 @@ namespace Tests
 			Assert.True(File.Exists(Path.Combine(DataDir, "GFK", "PREVIEWS", "LANDSCHAFT01", "WALD.DWG")));
 			Assert.Equal("", File.Exists(Path.Combine(DataDir, "SCError.log")) ? File.ReadAllText(Path.Combine(DataDir, "SCError.log")) : "");
 		}
+	
+		[Fact]
+		public void CheckLogsMissingBlockLineTypeAndHatch()
+		{
+			File.Delete(Path.Combine(DataDir, "GFK", "STRAUCH.DWG"));
+			using (HPSQL db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+			{
+				db.Execute("update OBJEKTE set HPNAME='PUNKTE,_N', HPNAME_F='KREUZ,_O', P1_LTP='STRICHPUNKT' where CODE_NR='0000001100'");
+				db.Execute("update OBJEKTE set HPNAME_F='FEHLT,_O', P1_LTP='ZAUN' where CODE_NR='0000001200'");
+			}
+			using (var dlg = new dlgObjectManagment())
+			{
+				dlg.Show();
+				Call(dlg, "prüfenToolStripMenuItem_Click", null, EventArgs.Empty);
+			}
+			string log = File.ReadAllText(Path.Combine(DataDir, "SCLog.log"));
+			Assert.Contains("Block STRAUCH fehlt (Objekt 0000003200)", log);
+			Assert.Contains("Linientyp STRICHPUNKT fehlt (Objekt 0000001100)", log);
+			Assert.Contains("Schraffurmuster FEHLT fehlt (Objekt 0000001200)", log);
+			Assert.DoesNotContain("Block BAUM", log);
+			Assert.DoesNotContain("(Objekt 0000001200)", log.Replace("Schraffurmuster FEHLT fehlt (Objekt 0000001200)", ""));
+			Assert.DoesNotContain("Schraffurmuster PUNKTE", log);
+		}
 	}
 }

@@ -402,7 +402,7 @@ namespace SCDialogs
                             String LineType = (String)row[Field];
                             if (LineType.Length > 0)
                             {
-                                if (SCLineTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == LineType) == null)
+                                if (SCLineTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == LineType) == null && !LineTypes.ContainsKey(CodeNr))
                                 {
                                     LineTypes.Add(CodeNr, LineType);
                                 }
@@ -419,10 +419,10 @@ namespace SCDialogs
                     {
                         try
                         {
-                            String HatchPattern = (String)row[Field];
+                            String HatchPattern = ((String)row[Field]).Split(',')[0];
                             if (HatchPattern.Length > 0)
                             {
-                                if (SCHatchTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == HatchPattern) == null)
+                                if (SCHatchTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == HatchPattern) == null && !HatchPatterns.ContainsKey(CodeNr))
                                 {
                                     HatchPatterns.Add(CodeNr, HatchPattern);
                                 }
@@ -434,6 +434,12 @@ namespace SCDialogs
                         }
                     }
                 }
+                foreach (KeyValuePair<String, String> Missing in Blocks)
+                    SCStd.WriteSCLog("Objektprofilprüfung: Block " + Missing.Value + " fehlt (Objekt " + Missing.Key + ")");
+                foreach (KeyValuePair<String, String> Missing in LineTypes)
+                    SCStd.WriteSCLog("Objektprofilprüfung: Linientyp " + Missing.Value + " fehlt (Objekt " + Missing.Key + ")");
+                foreach (KeyValuePair<String, String> Missing in HatchPatterns)
+                    SCStd.WriteSCLog("Objektprofilprüfung: Schraffurmuster " + Missing.Value + " fehlt (Objekt " + Missing.Key + ")");
             }
             catch (Exception ex)
             {
