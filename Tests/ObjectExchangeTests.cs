@@ -68,5 +68,45 @@ namespace Tests
 			Assert.DoesNotContain("(Objekt 0000001200)", log.Replace("Schraffurmuster FEHLT fehlt (Objekt 0000001200)", ""));
 			Assert.DoesNotContain("Schraffurmuster PUNKTE", log);
 		}
+	
+		[Fact]
+		public void XPlanungCaseAssignedAndTransferredToTickedObjects()
+		{
+			SCStd.SetUserSetting("XPLAN", "XPLANZUWEISUNG", "5.2;3");
+			using (var dlg = new dlgObjectManagment())
+			using (var timer = new Timer { Interval = 200 })
+			{
+				// Confirms the XPlanung dialog, which opens with the last assignment (case 3) chosen.
+				timer.Tick += (o, e) =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+						if (f is dlgObjectManagement_XPlanung)
+							Field<Button>(f, "buttonOK").PerformClick();
+				};
+				timer.Start();
+				dlg.Show();
+				dlg.SelectObjectinTree("0000001100");
+				Field<TabControl>(dlg, "tabControlObjects").SelectedIndex = 11;
+				Field<ComboBox>(dlg, "comboBoxXPlanPlanart").Text = "B-Plan";
+				Call(dlg, "buttonXPlanV3Search_Click", null, EventArgs.Empty);
+				Field<Button>(dlg, "buttonSave").PerformClick();
+
+				Button transfer = Field<Button>(dlg, "buttonCopyXPlanDefinition");
+				transfer.PerformClick();
+				TreeView tree = Field<TreeView>(dlg, "treeViewObjects");
+				tree.Nodes.Find("0000001200", true).Concat(tree.Nodes.Find("0000002100", true)).ToList().ForEach(n => n.Checked = true);
+				transfer.PerformClick();
+			}
+			DataTable objects = Objects("STANDARD01");
+			foreach (string code in new[] { "0000001100", "0000001200", "0000002100" })
+			{
+				DataRow row = objects.Select("CODE_NR='" + code + "'")[0];
+				Assert.Equal(3L, row["XPL52ID"]);
+				Assert.Equal("BP_StrassenVerkehrsFlaeche", row["XPL52NAME"]);
+				Assert.Equal("Straßenverkehrsfläche", row["XPL52DESC"]);
+			}
+			Assert.Equal(DBNull.Value, objects.Select("CODE_NR='0000001000'")[0]["XPL52ID"]);
+			Assert.Equal("", objects.Select("CODE_NR='0000003100'")[0]["XPL52NAME"]);
+		}
 	}
 }
