@@ -38,6 +38,15 @@ namespace Example
 						Console.WriteLine(result + ": " + dlg.NewColor);
 					}
 					return 0;
+				case "dlgObjectManagement_XPlanung":
+					// Example.exe dlgObjectManagement_XPlanung [Version] [Fall-ID]
+					using (var dlg = new SCDialogs.dlgObjectManagement_XPlanung(args.Length > 1 ? args[1] : "5.2", args.Length > 2 ? int.Parse(args[2]) : 1))
+					{
+						DialogResult result = dlg.ShowDialog();
+						Console.WriteLine(result + ": " + dlg.XPlanID + " " + dlg.XPlanName + " " + dlg.XPlanDesc);
+						Console.WriteLine("XPLAN/XPLANZUWEISUNG=" + SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG"));
+					}
+					return 0;
 				case "dlgObjectManagment":
 					// Example.exe dlgObjectManagment: opens on the current profile as in the CAD;
 					// "Zeichnen" writes the command sent to the CAD stand-in to the console.
@@ -48,7 +57,7 @@ namespace Example
 					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagment");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung, dlgObjectManagment");
 					return 1;
 			}
 		}

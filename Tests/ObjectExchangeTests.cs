@@ -1,0 +1,112 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using HPSQLite;
+using SCDialogs;
+using SCStandard;
+using Xunit;
+
+namespace Tests
+{
+	public class ObjectExchangeTests : TestData
+	{
+		private DataTable Objects(string uniqueID)
+		{
+			using (HPSQL db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+				return db.GetDataTable("*", "UNIQUEID='" + uniqueID + "'", "CODE_NR");
+		}
+
+		[Fact]
+		public void ExportedObjectsArriveInAnotherProfileWithTheirFiles()
+		{
+			string file = Path.Combine(DataDir, "0000001000.FEDX");
+			SCStd.ExportProfile("STANDARD01", file, true, "'0000001000','0000001100','0000001200','0000003100'");
+			File.Delete(Path.Combine(DataDir, "GFK", "BAUM.DWG"));
+			File.Delete(Path.Combine(DataDir, "PAT", "sc.pat"));
+			Directory.CreateDirectory(Path.Combine(DataDir, "GFK", "PREVIEWS", "LANDSCHAFT01"));
+
+			using (var dlg = new dlgObjectManagment())
+			{
+				dlg.Show();
+				dlg.SelectObjectProfile("LANDSCHAFT01");
+				Call(dlg, "ImportObjects", file);
+			}
+			DataTable imported = Objects("LANDSCHAFT01");
+			Assert.Equal(new[] { "0000001000", "0000001100", "0000001200", "0000003100", "0000005000", "0000005100", "0000005200" }, imported.Rows.Cast<DataRow>().Select(r => (string)r["CODE_NR"]).ToArray());
+			DataRow wald = imported.Select("CODE_NR='0000001200'")[0];
+			Assert.Equal("Wald", wald["TYPUS"]);
+			Assert.Equal("0000001000", wald["PARENT_ID"]);
+			Assert.Equal("KREUZ", wald["HPNAME_F"]);
+			Assert.Equal(0.35, wald["P1_BREIT"]);
+			Assert.True(File.Exists(Path.Combine(DataDir, "GFK", "BAUM.DWG")));
+			Assert.True(File.Exists(Path.Combine(DataDir, "PAT", "sc.PAT")));
+			Assert.True(File.Exists(Path.Combine(DataDir, "GFK", "PREVIEWS", "LANDSCHAFT01", "WALD.DWG")));
+			Assert.Equal("", File.Exists(Path.Combine(DataDir, "SCError.log")) ? File.ReadAllText(Path.Combine(DataDir, "SCError.log")) : "");
+		}
+	
+		[Fact]
+		public void CheckLogsMissingBlockLineTypeAndHatch()
+		{
+			File.Delete(Path.Combine(DataDir, "GFK", "STRAUCH.DWG"));
+			using (HPSQL db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+			{
+				db.Execute("update OBJEKTE set HPNAME='PUNKTE,_N', HPNAME_F='KREUZ,_O', P1_LTP='STRICHPUNKT' where CODE_NR='0000001100'");
+				db.Execute("update OBJEKTE set HPNAME_F='FEHLT,_O', P1_LTP='ZAUN' where CODE_NR='0000001200'");
+			}
+			using (var dlg = new dlgObjectManagment())
+			{
+				dlg.Show();
+				Call(dlg, "prüfenToolStripMenuItem_Click", null, EventArgs.Empty);
+			}
+			string log = File.ReadAllText(Path.Combine(DataDir, "SCLog.log"));
+			Assert.Contains("Block STRAUCH fehlt (Objekt 0000003200)", log);
+			Assert.Contains("Linientyp STRICHPUNKT fehlt (Objekt 0000001100)", log);
+			Assert.Contains("Schraffurmuster FEHLT fehlt (Objekt 0000001200)", log);
+			Assert.DoesNotContain("Block BAUM", log);
+			Assert.DoesNotContain("(Objekt 0000001200)", log.Replace("Schraffurmuster FEHLT fehlt (Objekt 0000001200)", ""));
+			Assert.DoesNotContain("Schraffurmuster PUNKTE", log);
+		}
+	
+		[Fact]
+		public void XPlanungCaseAssignedAndTransferredToTickedObjects()
+		{
+			SCStd.SetUserSetting("XPLAN", "XPLANZUWEISUNG", "5.2;3");
+			using (var dlg = new dlgObjectManagment())
+			using (var timer = new Timer { Interval = 200 })
+			{
+				// Confirms the XPlanung dialog, which opens with the last assignment (case 3) chosen.
+				timer.Tick += (o, e) =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+						if (f is dlgObjectManagement_XPlanung)
+							Field<Button>(f, "buttonOK").PerformClick();
+				};
+				timer.Start();
+				dlg.Show();
+				dlg.SelectObjectinTree("0000001100");
+				Field<TabControl>(dlg, "tabControlObjects").SelectedIndex = 11;
+				Field<ComboBox>(dlg, "comboBoxXPlanPlanart").Text = "B-Plan";
+				Call(dlg, "buttonXPlanV3Search_Click", null, EventArgs.Empty);
+				Field<Button>(dlg, "buttonSave").PerformClick();
+
+				Button transfer = Field<Button>(dlg, "buttonCopyXPlanDefinition");
+				transfer.PerformClick();
+				TreeView tree = Field<TreeView>(dlg, "treeViewObjects");
+				tree.Nodes.Find("0000001200", true).Concat(tree.Nodes.Find("0000002100", true)).ToList().ForEach(n => n.Checked = true);
+				transfer.PerformClick();
+			}
+			DataTable objects = Objects("STANDARD01");
+			foreach (string code in new[] { "0000001100", "0000001200", "0000002100" })
+			{
+				DataRow row = objects.Select("CODE_NR='" + code + "'")[0];
+				Assert.Equal(3L, row["XPL52ID"]);
+				Assert.Equal("BP_StrassenVerkehrsFlaeche", row["XPL52NAME"]);
+				Assert.Equal("Straßenverkehrsfläche", row["XPL52DESC"]);
+			}
+			Assert.Equal(DBNull.Value, objects.Select("CODE_NR='0000001000'")[0]["XPL52ID"]);
+			Assert.Equal("", objects.Select("CODE_NR='0000003100'")[0]["XPL52NAME"]);
+		}
+	}
+}
