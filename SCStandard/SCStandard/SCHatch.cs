@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace SCStandard
@@ -15,11 +16,12 @@ namespace SCStandard
 		public string Comment { get; set; }
 
 		/// <summary>
-		/// The .pat files of the support path.
+		/// The .pat files of the support path as "folder\\name", the form in which the callers
+		/// split them at the last backslash.
 		/// </summary>
 		public static List<string> GetHatchFiles()
 		{
-			return SCStd.GetSupportFiles(".pat");
+			return SCStd.GetSupportFiles(".pat").Select(f => Path.GetDirectoryName(f) + "\\" + Path.GetFileName(f)).ToList();
 		}
 
 		/// <summary>
@@ -28,7 +30,7 @@ namespace SCStandard
 		public static List<SCHatch> ReadHatches()
 		{
 			List<SCHatch> hatches = new List<SCHatch>();
-			foreach (string file in GetHatchFiles())
+			foreach (string file in SCStd.GetSupportFiles(".pat"))
 				hatches.AddRange(GetHatchesFromFile(file));
 			return hatches;
 		}
