@@ -104,14 +104,13 @@ namespace Tests
 		{
 			Select("0000001000");
 			EnterCode("0000001300");
-			// The reloaded tree asks whether to save the bound values it has just shown.
+			// Showing the new object in the reloaded tree asks whether to save what it shows.
 			AnswerMessage("Änderungen übernehmen", DialogResult.No);
 			Field<Button>(Dlg, "buttonNew").PerformClick();
 			Assert.Equal("0000001000", Value("PARENT_ID", "0000001300"));
 			Assert.Equal("0000001300", (string)Tree.SelectedNode.Tag);
 
 			AnswerMessage("Objekt löschen", DialogResult.Yes);
-			AnswerMessage("Änderungen übernehmen", DialogResult.No);
 			Field<Button>(Dlg, "buttonDelete").PerformClick();
 			Assert.Null(Value("CODE_NR", "0000001300"));
 			Assert.Empty(Tree.Nodes.Find("0000001300", true));

@@ -63,6 +63,8 @@ namespace SCDialogs
 
         public void BuildTreeViewItems()
         {
+            // No node stays selected once the nodes are gone (Mono keeps a selected child).
+            treeViewObjects.SelectedNode = null;
             treeViewObjects.Nodes.Clear();
 
             //Stammtreenode erzeugen
