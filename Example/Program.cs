@@ -55,11 +55,48 @@ namespace Example
 							dlg.ShowDialog();
 					Console.WriteLine("Profil: " + SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));
 					return 0;
+				case "dlgObjectProfileCopy":
+					using (var dlg = new SCDialogs.dlgObjectProfileCopy())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
+				case "dlgObjectProfileDelete":
+					using (var dlg = new SCDialogs.dlgObjectProfileDelete())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
+				case "dlgInfo":
+					using (var dlg = new SCDialogs.dlgInfo())
+						dlg.ShowDialog();
+					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
+					return 0;
+				case "dlgExtras":
+					// Example.exe dlgExtras [Registerkarte, z. B. tabPageOnline]
+					using (var dlg = args.Length > 1 ? new SCDialogs.dlgExtras(args[1]) : new SCDialogs.dlgExtras())
+						dlg.ShowDialog();
+					return 0;
+				case "dlgCADPlatformMain":
+				case "/MANAGER":
+					// "/MANAGER": so startet dlgExtras den CAD-Plattformmanager (CADMANAGER/PROGRAMM).
+					using (var dlg = new SCDialogs.dlgCADPlatformMain())
+						dlg.ShowDialog();
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung, dlgObjectManagment");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
+					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
+					Console.WriteLine("        dlgCADPlatformMain, dlgObjectManagment");
 					return 1;
 			}
+		}
+
+		/// <summary>
+		/// Prints the object profiles of SCObjects after a profile dialog.
+		/// </summary>
+		private static void PrintProfiles()
+		{
+			foreach (SCStandard.SCObjectProfile profile in SCStandard.SCStd.GetSCObjectProfiles())
+				Console.WriteLine("Objektprofil " + profile.UniqueID + ": " + profile.Name + " (" + profile.Info + ")");
 		}
 	}
 }

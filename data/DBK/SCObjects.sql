@@ -236,8 +236,11 @@ CREATE TABLE BILANZDEFINITION (
 -- The starting profile.
 INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('STANDARD01', 'Standard', 'Objektprofil zum Start');
 
+-- The profile dialogs (copy, delete) read the legend and value texts of a profile as text.
+UPDATE PROFILE SET LEG1 = '', LEG2 = '', WERT1 = '', WERT2 = '', WERT3 = '' WHERE UNIQUEID = 'STANDARD01';
+
 -- A second profile, to switch to.
-INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('LANDSCHAFT01', 'Landschaftsplan', 'Zweites Objektprofil');
+INSERT INTO PROFILE (UNIQUEID, PNAME, INFO, LEG1, LEG2, WERT1, WERT2, WERT3) VALUES ('LANDSCHAFT01', 'Landschaftsplan', 'Zweites Objektprofil', '', '', '', '', '');
 
 -- The objects of the starting profile: a group per kind under the root (0000000000) with areas,
 -- lines and points.
