@@ -81,11 +81,16 @@ namespace Example
 					using (var dlg = new SCDialogs.dlgCADPlatformMain())
 						dlg.ShowDialog();
 					return 0;
+				case "dlgBalance":
+					// Example.exe dlgBalance <projectId> <drawingId>
+					using (var dlg = new SCDialogs.dlgBalance(args.Length > 1 ? args[1] : "1", args.Length > 2 ? args[2] : "1"))
+						dlg.ShowDialog();
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
 					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
 					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
-					Console.WriteLine("        dlgCADPlatformMain, dlgObjectManagment");
+					Console.WriteLine("        dlgCADPlatformMain, dlgObjectManagment, dlgBalance <projectId> <drawingId>");
 					return 1;
 			}
 		}
