@@ -29,32 +29,6 @@ namespace Example
 						dlg.ShowDialog();
 					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
 					return 0;
-				case "dlgLicence24":
-					// Shown modeless, as the refusal leaves it open with the mail button and "Abbrechen".
-					using (var dlg = new SCLicense.dlgLicence24())
-					{
-						Application.Run(dlg);
-						Console.WriteLine("Ergebnis: " + dlg.DialogResult);
-					}
-					return 0;
-				case "licenceserver":
-					// Stand-in of the licence server on the port of LICENCE/UPLOADURL; refuses every request.
-					int port = new Uri(SCStandard.SCStd.GetUserSettingAsString("LICENCE", "UPLOADURL")).Port;
-					using (new stubs.LicenceServer(port))
-					{
-						Console.WriteLine("Lizenzserver (Stand-in) auf Port " + port + ", Ende mit Strg+C");
-						System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
-					}
-					return 0;
-				case "islands":
-					Drawings.Islands();
-					return 0;
-				case "objects":
-					Drawings.Objects();
-					return 0;
-				case "gml":
-					Drawings.Gml(args.Length > 1 ? args[1] : "");
-					return 0;
 				case "dlgCADColor":
 					// Example.exe dlgCADColor [alte Farbe]
 					using (var dlg = new SCDialogs.dlgCADColor())
@@ -72,6 +46,14 @@ namespace Example
 						Console.WriteLine(result + ": " + dlg.XPlanID + " " + dlg.XPlanName + " " + dlg.XPlanDesc);
 						Console.WriteLine("XPLAN/XPLANZUWEISUNG=" + SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG"));
 					}
+					return 0;
+				case "dlgObjectManagment":
+					// Example.exe dlgObjectManagment: opens on the current profile as in the CAD;
+					// "Zeichnen" writes the command sent to the CAD stand-in to the console.
+					using (var dlg = new SCDialogs.dlgObjectManagment { RunsInCAD = true })
+						if (dlg.ProfileCount > 0)
+							dlg.ShowDialog();
+					Console.WriteLine("Profil: " + SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));
 					return 0;
 				case "dlgObjectProfileCopy":
 					using (var dlg = new SCDialogs.dlgObjectProfileCopy())
@@ -104,11 +86,37 @@ namespace Example
 					using (var dlg = new SCDialogs.dlgBalance(args.Length > 1 ? args[1] : "1", args.Length > 2 ? args[2] : "1"))
 						dlg.ShowDialog();
 					return 0;
+				case "dlgLicence24":
+					// Shown modeless, as the refusal leaves it open with the mail button and "Abbrechen".
+					using (var dlg = new SCLicense.dlgLicence24())
+					{
+						Application.Run(dlg);
+						Console.WriteLine("Ergebnis: " + dlg.DialogResult);
+					}
+					return 0;
+				case "licenceserver":
+					// Stand-in of the licence server on the port of LICENCE/UPLOADURL; refuses every request.
+					int port = new Uri(SCStandard.SCStd.GetUserSettingAsString("LICENCE", "UPLOADURL")).Port;
+					using (new stubs.LicenceServer(port))
+					{
+						Console.WriteLine("Lizenzserver (Stand-in) auf Port " + port + ", Ende mit Strg+C");
+						System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+					}
+					return 0;
+				case "islands":
+					Drawings.Islands();
+					return 0;
+				case "objects":
+					Drawings.Objects();
+					return 0;
+				case "gml":
+					Drawings.Gml(args.Length > 1 ? args[1] : "");
+					return 0;
 				default:
-					Console.WriteLine("Aufruf: Example.exe <name> [args]");
+					Console.WriteLine("Aufruf: Example.exe <name>");
 					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
 					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
-					Console.WriteLine("        dlgCADPlatformMain, dlgBalance <projectId> <drawingId>,");
+					Console.WriteLine("        dlgCADPlatformMain, dlgObjectManagment, dlgBalance <projectId> <drawingId>,");
 					Console.WriteLine("        dlgLicence24, licenceserver, islands, objects, gml <Datei>");
 					return 1;
 			}

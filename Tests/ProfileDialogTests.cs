@@ -84,7 +84,10 @@ namespace Tests
 		public void ProfileCopyAddsProfileWithObjectsAndPreviews()
 		{
 			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
-				db.Execute("DELETE FROM PROFILE WHERE UNIQUEID<>'STANDARD01'; DELETE FROM OBJEKTE; INSERT INTO OBJEKTE (CODE_NR, UNIQUEID, FLAECHE) VALUES ('1300', 'STANDARD01', 1), ('2100', 'STANDARD01', 2)");
+			{
+				db.Execute("DELETE FROM PROFILE WHERE UNIQUEID<>'STANDARD01'");
+				db.Execute("INSERT INTO OBJEKTE (CODE_NR, UNIQUEID, FLAECHE) VALUES ('1300', 'STANDARD01', 1), ('2100', 'STANDARD01', 2)");
+			}
 			string previews = Path.Combine(DataDir, "GFK", "PREVIEWS");
 			Directory.CreateDirectory(Path.Combine(previews, "STANDARD01"));
 			File.WriteAllText(Path.Combine(previews, "STANDARD01", "1300.DWG"), "dwg");
@@ -108,7 +111,7 @@ namespace Tests
 				string id = (string)db.GetValue("UNIQUEID", "PNAME='Kopie' AND INFO='kopiert'");
 				Assert.NotEqual("STANDARD01", id);
 				using (var objects = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
-					Assert.Equal(new[] { "1300", "2100" }, objects.GetDataTable("CODE_NR", "UNIQUEID='" + id + "'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+					Assert.Equal(objects.GetDataTable("CODE_NR", "UNIQUEID='STANDARD01'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]), objects.GetDataTable("CODE_NR", "UNIQUEID='" + id + "'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]));
 				Assert.True(File.Exists(Path.Combine(previews, id, "1300.DWG")));
 			}
 		}
@@ -137,7 +140,10 @@ namespace Tests
 		public void ProfileDeleteDeletesCheckedProfilesAfterYes(DialogResult answer, string[] left)
 		{
 			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "PROFILE"))
-				db.Execute("DELETE FROM PROFILE WHERE UNIQUEID<>'STANDARD01'; INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('P2', 'Zweit', ''), ('P3', 'Alt', '')");
+			{
+				db.Execute("DELETE FROM PROFILE WHERE UNIQUEID<>'STANDARD01'");
+				db.Execute("INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('P2', 'Zweit', ''), ('P3', 'Alt', '')");
+			}
 			using (var dlg = new dlgObjectProfileDelete())
 			{
 				dlg.Show();

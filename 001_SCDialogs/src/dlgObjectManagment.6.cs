@@ -11,7 +11,6 @@ using System.Drawing;
 
 using SCStandard;
 using HPSQLite;
-using ClosedXML.Excel;
 
 namespace SCDialogs
 {
@@ -64,6 +63,8 @@ namespace SCDialogs
 
         public void BuildTreeViewItems()
         {
+            // No node stays selected once the nodes are gone (Mono keeps a selected child).
+            treeViewObjects.SelectedNode = null;
             treeViewObjects.Nodes.Clear();
 
             //Stammtreenode erzeugen
@@ -389,6 +390,8 @@ namespace SCDialogs
             m_dbObjekteTable = new DataTable();
             m_dbObjekteAdapter.Fill(m_dbObjekteTable);
 
+            // The position is brought into the new list first; Mono does not move it on a reset.
+            objectsBindingSource.Position = 0;
             objectsBindingSource.DataSource = m_dbObjekteTable;
         }
 

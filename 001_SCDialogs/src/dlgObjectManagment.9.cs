@@ -1,4 +1,3 @@
-using SCExtensions;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -264,7 +263,8 @@ namespace SCDialogs
                 if (Directory.Exists(PreviewDir))
                 {
                     foreach (String Preview in previews)
-                        File.Copy(Path.Combine(WorkDir, Preview + ".dwg"), Path.Combine(PreviewDir, Preview + ".dwg"), true);
+                        if (File.Exists(Path.Combine(WorkDir, Preview + ".dwg")))
+                            File.Copy(Path.Combine(WorkDir, Preview + ".dwg"), Path.Combine(PreviewDir, Preview + ".DWG"), true);
                 }
 
                 String[] BlockFiles = Directory.GetFiles(WorkDir, "*.DWG", SearchOption.TopDirectoryOnly);
@@ -402,7 +402,7 @@ namespace SCDialogs
                             String LineType = (String)row[Field];
                             if (LineType.Length > 0)
                             {
-                                if (SCLineTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == LineType) == null)
+                                if (SCLineTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == LineType) == null && !LineTypes.ContainsKey(CodeNr))
                                 {
                                     LineTypes.Add(CodeNr, LineType);
                                 }
@@ -419,10 +419,10 @@ namespace SCDialogs
                     {
                         try
                         {
-                            String HatchPattern = (String)row[Field];
+                            String HatchPattern = ((String)row[Field]).Split(',')[0];
                             if (HatchPattern.Length > 0)
                             {
-                                if (SCHatchTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == HatchPattern) == null)
+                                if (SCHatchTypeList.Find(SCLineTypeItem => SCLineTypeItem.Name == HatchPattern) == null && !HatchPatterns.ContainsKey(CodeNr))
                                 {
                                     HatchPatterns.Add(CodeNr, HatchPattern);
                                 }
@@ -434,6 +434,12 @@ namespace SCDialogs
                         }
                     }
                 }
+                foreach (KeyValuePair<String, String> Missing in Blocks)
+                    SCStd.WriteSCLog("Objektprofilprüfung: Block " + Missing.Value + " fehlt (Objekt " + Missing.Key + ")");
+                foreach (KeyValuePair<String, String> Missing in LineTypes)
+                    SCStd.WriteSCLog("Objektprofilprüfung: Linientyp " + Missing.Value + " fehlt (Objekt " + Missing.Key + ")");
+                foreach (KeyValuePair<String, String> Missing in HatchPatterns)
+                    SCStd.WriteSCLog("Objektprofilprüfung: Schraffurmuster " + Missing.Value + " fehlt (Objekt " + Missing.Key + ")");
             }
             catch (Exception ex)
             {
