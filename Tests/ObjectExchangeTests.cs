@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using HPSQLite;
+using Microsoft.Reporting.WinForms;
 using SCDialogs;
 using SCStandard;
 using Xunit;
@@ -107,6 +108,94 @@ namespace Tests
 			}
 			Assert.Equal(DBNull.Value, objects.Select("CODE_NR='0000001000'")[0]["XPL52ID"]);
 			Assert.Equal("", objects.Select("CODE_NR='0000003100'")[0]["XPL52NAME"]);
+		}
+	
+		[Fact]
+		public void ObjectListPrintedAndExportedAsSylk()
+		{
+			using (var dlg = new dlgObjectManagment())
+			{
+				dlg.Show();
+				Call(dlg, "druckenToolStripMenuItem_Click", null, EventArgs.Empty);
+				using (dlgObjectManagementList list = Application.OpenForms.OfType<dlgObjectManagementList>().Single())
+				{
+					DataTable rows = (DataTable)Field<ReportViewer>(list, "reportViewerObjects").LocalReport.DataSources[0].Value;
+					Assert.Equal(9, rows.Rows.Count);
+					Assert.Equal(new object[] { "0000001200", "Wald", "Fläche" }, rows.Rows[2].ItemArray);
+					Assert.Equal(new object[] { "0000003000", "Punkte", "Gruppe" }, rows.Rows[6].ItemArray);
+				}
+				string file = (string)Call(dlg, "CreateCSVFile");
+				string[] lines = File.ReadAllLines(file);
+				File.Delete(file);
+				Assert.Equal("C;Y1;X1;K\"Objektliste für Standard\"", lines[1]);
+				Assert.Equal(new[] { "C;Y4;X1;K\"0000001200\"", "C;Y4;X2;K\"Wald\"", "C;Y4;X3;K\"Fläche\"" }, lines.Skip(8).Take(3).ToArray());
+				Assert.Equal("E", lines.Last());
+			}
+		}
+
+		[Fact]
+		public void VisualizationNamesStoredAndShownOnTheTabs()
+		{
+			using (var dlg = new dlgObjectManagment())
+			using (var timer = new Timer { Interval = 200 })
+			{
+				timer.Tick += (o, e) =>
+				{
+					foreach (Form f in Application.OpenForms.OfType<dlgProfilesVisualizationNames>().ToList())
+					{
+						Field<TextBox>(f, "hpTextboxVisualization1").Text = "Bestand";
+						Field<TextBox>(f, "hpTextboxVisualization2").Text = "Planung";
+						Field<Button>(f, "pbOK").PerformClick();
+					}
+				};
+				timer.Start();
+				dlg.Show();
+				Call(dlg, "buttonVisualization_Click", null, EventArgs.Empty);
+				Assert.Equal("Bestand", Field<GroupBox>(dlg, "groupBoxBW").Text);
+				Assert.Equal("Bestand und Planung", Field<GroupBox>(dlg, "groupBoxLines").Text);
+			}
+			Assert.Equal(new[] { "Bestand", "Planung" }, SCStd.GetVisualizationNames("STANDARD01"));
+			Assert.Equal(new[] { "Schwarz-/Weiß-Fassung", "Farbfassung" }, SCStd.GetVisualizationNames("LANDSCHAFT01"));
+		}
+
+		[Fact]
+		public void XPlanAttachV5AssignsCaseToTickedObjects()
+		{
+			using (var dlg = new dlgObjectManagment())
+			using (var timer = new Timer { Interval = 200 })
+			{
+				timer.Tick += (o, e) =>
+				{
+					Form xplan = Application.OpenForms.OfType<dlgObjectManagement_XPlanung>().FirstOrDefault();
+					Form attach = Application.OpenForms.OfType<dlgObjectManagement_XPlanAttachV5>().FirstOrDefault();
+					if (xplan != null)
+					{
+						TreeView tree = Field<TreeView>(xplan, "treeViewXPlan");
+						tree.SelectedNode = tree.Nodes.Find("2", true)[0];
+						Field<ListView>(xplan, "listViewXPlan").Items[1].Selected = true;
+						Field<Button>(xplan, "buttonOK").PerformClick();
+					}
+					else if (attach != null)
+					{
+						ListView objects = Field<ListView>(attach, "listViewObjects");
+						if (objects.Items[0].SubItems[4].Text == "0")
+						{
+							objects.Items[0].Checked = true;
+							objects.Items[3].Checked = true;
+							// Clicked after the tick returns, so that the timer confirms the XPlanung dialog it opens.
+							attach.BeginInvoke(new Action(() => Field<Button>(attach, "buttonAssign").PerformClick()));
+						}
+						else
+							attach.Close();
+					}
+				};
+				timer.Start();
+				dlg.Show();
+				Call(dlg, "buttonXPlan_Click", null, EventArgs.Empty);
+			}
+			DataTable rows = Objects("STANDARD01");
+			Assert.Equal(new[] { "0000001100 2 BP_BaugebietsTeilFlaeche Mischgebiet", "0000002200 2 BP_BaugebietsTeilFlaeche Mischgebiet" },
+				rows.Select("XPL52ID > 0").Select(r => r["CODE_NR"] + " " + r["XPL52ID"] + " " + r["XPL52NAME"] + " " + r["XPL52DESC"]).ToArray());
 		}
 	}
 }
