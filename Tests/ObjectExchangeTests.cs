@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using HPSQLite;
@@ -196,6 +197,23 @@ namespace Tests
 			DataTable rows = Objects("STANDARD01");
 			Assert.Equal(new[] { "0000001100 2 BP_BaugebietsTeilFlaeche Mischgebiet", "0000002200 2 BP_BaugebietsTeilFlaeche Mischgebiet" },
 				rows.Select("XPL52ID > 0").Select(r => r["CODE_NR"] + " " + r["XPL52ID"] + " " + r["XPL52NAME"] + " " + r["XPL52DESC"]).ToArray());
+		}
+	
+		[Fact]
+		public void LegacyFedImportEndsInTheDatabaseServerErrorWithoutCom()
+		{
+			string work = Path.Combine(DataDir, "fed");
+			Directory.CreateDirectory(work);
+			File.WriteAllText(Path.Combine(work, "OBJEKTE.DBF"), "");
+			string file = Path.Combine(DataDir, "ALT.FED");
+			ZipFile.CreateFromDirectory(work, file);
+			using (var dlg = new dlgObjectManagment())
+			{
+				dlg.Show();
+				Call(dlg, "ImportObjects", file);
+			}
+			Assert.Equal(9, Objects("STANDARD01").Rows.Count);
+			Assert.Contains("Fehler beim Objektimport", File.ReadAllText(Path.Combine(DataDir, "SCError.log")));
 		}
 	}
 }
