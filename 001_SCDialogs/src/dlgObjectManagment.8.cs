@@ -57,10 +57,10 @@ namespace SCDialogs
                 if (saveDlg.ShowDialog() == DialogResult.OK)
                 {
 
-                    // The whole path is upper-cased so that the extension check matches ".fedx" as
-                    // well. The saved file name and folder end up in upper case.
-                    string filePath = saveDlg.FileName.ToUpper();
-                    if (!filePath.EndsWith(".FEDX"))
+                    // The extension is compared in upper case, so that ".fedx" matches as well;
+                    // the path keeps its case (folders on a case-sensitive file system).
+                    string filePath = saveDlg.FileName;
+                    if (!filePath.ToUpper().EndsWith(".FEDX"))
                     {
                         filePath += ".FEDX";
                     }
