@@ -55,9 +55,20 @@ namespace Example
 							dlg.ShowDialog();
 					Console.WriteLine("Profil: " + SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));
 					return 0;
+				case "dlgObjectManagment_Pruefen":
+					// Example.exe dlgObjectManagment_Pruefen: as dlgObjectManagment, with the entry
+					// "Prüfen" of the tree's context menu shown, which the dialog hides itself; the
+					// missing blocks, line types and hatches go to SCLog.log of the data folder.
+					using (var dlg = new SCDialogs.dlgObjectManagment { RunsInCAD = true })
+						if (dlg.ProfileCount > 0)
+						{
+							((TreeView)dlg.Controls.Find("treeViewObjects", true)[0]).ContextMenuStrip.Items["prüfenToolStripMenuItem"].Visible = true;
+							dlg.ShowDialog();
+						}
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung, dlgObjectManagment");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung, dlgObjectManagment, dlgObjectManagment_Pruefen");
 					return 1;
 			}
 		}
