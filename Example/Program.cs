@@ -66,11 +66,53 @@ namespace Example
 							dlg.ShowDialog();
 						}
 					return 0;
+				case "dlgObjectProfileCopy":
+					using (var dlg = new SCDialogs.dlgObjectProfileCopy())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
+				case "dlgObjectProfileDelete":
+					using (var dlg = new SCDialogs.dlgObjectProfileDelete())
+						dlg.ShowDialog();
+					PrintProfiles();
+					return 0;
+				case "dlgInfo":
+					using (var dlg = new SCDialogs.dlgInfo())
+						dlg.ShowDialog();
+					Console.WriteLine("Seriennummer: " + SCStandard.SCStd.GetSerialNumber());
+					return 0;
+				case "dlgExtras":
+					// Example.exe dlgExtras [Registerkarte, z. B. tabPageOnline]
+					using (var dlg = args.Length > 1 ? new SCDialogs.dlgExtras(args[1]) : new SCDialogs.dlgExtras())
+						dlg.ShowDialog();
+					return 0;
+				case "dlgCADPlatformMain":
+				case "/MANAGER":
+					// "/MANAGER": so startet dlgExtras den CAD-Plattformmanager (CADMANAGER/PROGRAMM).
+					using (var dlg = new SCDialogs.dlgCADPlatformMain())
+						dlg.ShowDialog();
+					return 0;
+				case "dlgBalance":
+					// Example.exe dlgBalance <projectId> <drawingId>
+					using (var dlg = new SCDialogs.dlgBalance(args.Length > 1 ? args[1] : "1", args.Length > 2 ? args[2] : "1"))
+						dlg.ShowDialog();
+					return 0;
 				default:
 					Console.WriteLine("Aufruf: Example.exe <name>");
-					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung, dlgObjectManagment, dlgObjectManagment_Pruefen");
+					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
+					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
+					Console.WriteLine("        dlgCADPlatformMain, dlgObjectManagment, dlgObjectManagment_Pruefen, dlgBalance <projectId> <drawingId>");
 					return 1;
 			}
+		}
+
+		/// <summary>
+		/// Prints the object profiles of SCObjects after a profile dialog.
+		/// </summary>
+		private static void PrintProfiles()
+		{
+			foreach (SCStandard.SCObjectProfile profile in SCStandard.SCStd.GetSCObjectProfiles())
+				Console.WriteLine("Objektprofil " + profile.UniqueID + ": " + profile.Name + " (" + profile.Info + ")");
 		}
 	}
 }

@@ -236,8 +236,11 @@ CREATE TABLE BILANZDEFINITION (
 -- The starting profile.
 INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('STANDARD01', 'Standard', 'Objektprofil zum Start');
 
+-- The profile dialogs (copy, delete) read the legend and value texts of a profile as text.
+UPDATE PROFILE SET LEG1 = '', LEG2 = '', WERT1 = '', WERT2 = '', WERT3 = '' WHERE UNIQUEID = 'STANDARD01';
+
 -- A second profile, to switch to.
-INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('LANDSCHAFT01', 'Landschaftsplan', 'Zweites Objektprofil');
+INSERT INTO PROFILE (UNIQUEID, PNAME, INFO, LEG1, LEG2, WERT1, WERT2, WERT3) VALUES ('LANDSCHAFT01', 'Landschaftsplan', 'Zweites Objektprofil', '', '', '', '', '');
 
 -- The objects of the starting profile: a group per kind under the root (0000000000) with areas,
 -- lines and points.
@@ -260,3 +263,21 @@ INSERT INTO OBJEKTE (UNIQUEID, CODE_NR, PARENT_ID, POSITION, TYPUS, FLAECHE, SYM
   ('LANDSCHAFT01', '0000005000', '0000000000', 1, 'Biotope', 0, '', ''),
   ('LANDSCHAFT01', '0000005100', '0000005000', 1, 'Feuchtwiese', 1, '', 'FL_FL'),
   ('LANDSCHAFT01', '0000005200', '0000005000', 2, 'Einzelbaum', 3, 'BAUM', '');
+
+-- Balance schemes (dlgBalance, tab "Schema"): groups have an empty CODE_NR, areas the code of their object.
+INSERT INTO BILANZEN (ID, NAME) VALUES (1, 'Flächenbilanz Bebauungsplan'), (2, 'Ausgleichsflächen');
+INSERT INTO BILANZDEFINITION (ID, BILANZ_ID, PARENT_ID, POSITION, CODE_NR, NAME) VALUES
+  (1, 1, 0, 1, '', 'Bauflächen'),
+  (2, 1, 1, 1, '', 'Wohnbauflächen'),
+  (3, 1, 2, 1, 'WA', 'Allgemeines Wohngebiet'),
+  (4, 1, 2, 2, 'WR', 'Reines Wohngebiet'),
+  (5, 1, 1, 2, 'MI', 'Mischgebiet'),
+  (6, 1, 0, 2, '', 'Verkehrsflächen'),
+  (7, 1, 6, 1, 'VS', 'Straßenverkehrsfläche'),
+  (8, 1, 6, 2, 'VF', 'Fuß- und Radweg'),
+  (9, 1, 0, 3, '', 'Grünflächen'),
+  (10, 1, 9, 1, 'GO', 'Öffentliche Grünfläche'),
+  (11, 1, 9, 2, 'GP', 'Private Grünfläche'),
+  (12, 2, 0, 1, '', 'Ausgleichsflächen'),
+  (13, 2, 12, 1, 'AS', 'Streuobstwiese'),
+  (14, 2, 12, 2, 'AF', 'Feldgehölz');
