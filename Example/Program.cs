@@ -55,6 +55,17 @@ namespace Example
 							dlg.ShowDialog();
 					Console.WriteLine("Profil: " + SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "AKTUELLESPROFIL"));
 					return 0;
+				case "dlgObjectManagment_Pruefen":
+					// Example.exe dlgObjectManagment_Pruefen: as dlgObjectManagment, with the entry
+					// "Prüfen" of the tree's context menu shown, which the dialog hides itself; the
+					// missing blocks, line types and hatches go to SCLog.log of the data folder.
+					using (var dlg = new SCDialogs.dlgObjectManagment { RunsInCAD = true })
+						if (dlg.ProfileCount > 0)
+						{
+							((TreeView)dlg.Controls.Find("treeViewObjects", true)[0]).ContextMenuStrip.Items["prüfenToolStripMenuItem"].Visible = true;
+							dlg.ShowDialog();
+						}
+					return 0;
 				case "dlgObjectProfileCopy":
 					using (var dlg = new SCDialogs.dlgObjectProfileCopy())
 						dlg.ShowDialog();
@@ -116,8 +127,9 @@ namespace Example
 					Console.WriteLine("Aufruf: Example.exe <name>");
 					Console.WriteLine("  name: dlgInput, dlgNewSerial, dlgCADColor, dlgObjectManagement_XPlanung,");
 					Console.WriteLine("        dlgObjectProfileCopy, dlgObjectProfileDelete, dlgInfo, dlgExtras,");
-					Console.WriteLine("        dlgCADPlatformMain, dlgObjectManagment, dlgBalance <projectId> <drawingId>,");
-					Console.WriteLine("        dlgLicence24, licenceserver, islands, objects, gml <Datei>");
+					Console.WriteLine("        dlgCADPlatformMain, dlgObjectManagment, dlgObjectManagment_Pruefen,");
+					Console.WriteLine("        dlgBalance <projectId> <drawingId>, dlgLicence24, licenceserver,");
+					Console.WriteLine("        islands, objects, gml <Datei>");
 					return 1;
 			}
 		}
