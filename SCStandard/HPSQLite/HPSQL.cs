@@ -36,15 +36,8 @@ namespace HPSQLite
 				file += ".db";
 			if (File.Exists(file))
 				return file;
-			string dir = Path.GetDirectoryName(file);
-			if (!string.IsNullOrEmpty(dir) && Directory.Exists(dir))
-			{
-				string name = Path.GetFileName(file);
-				string match = Directory.GetFiles(dir).FirstOrDefault(f => string.Equals(Path.GetFileName(f), name, StringComparison.OrdinalIgnoreCase));
-				if (match != null)
-					return match;
-			}
-			return file;
+			string match = SCStandard.SCStd.FindFileIgnoreCase(Path.GetDirectoryName(file), Path.GetFileName(file));
+			return match.Length > 0 ? match : file;
 		}
 
 		/// <summary>

@@ -105,22 +105,11 @@ namespace SCStandard
 		}
 
 		/// <summary>
-		/// The path of a file of the folder whose name matches whatever its case, or "".
-		/// </summary>
-		private static string FindFileIgnoreCase(string dir, string name)
-		{
-			if (!Directory.Exists(dir))
-				return "";
-			return Directory.GetFiles(dir).FirstOrDefault(f => string.Equals(Path.GetFileName(f), name, StringComparison.OrdinalIgnoreCase)) ?? "";
-		}
-
-		/// <summary>
 		/// The path of a file of the support path, or "".
 		/// </summary>
 		private static string FindSupportFile(string name)
 		{
-			string dir = GetSupportPathForFile(name);
-			return dir.Length == 0 ? "" : FindFileIgnoreCase(dir, name);
+			return GetSupportFolders().Select(dir => FindFileIgnoreCase(dir, name)).FirstOrDefault(file => file.Length > 0) ?? "";
 		}
 
 		/// <summary>

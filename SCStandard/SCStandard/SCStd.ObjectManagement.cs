@@ -56,7 +56,7 @@ namespace SCStandard
 				return "";
 			foreach (string dir in GetSupportFolders())
 			{
-				if (Directory.Exists(dir) && Directory.GetFiles(dir).Any(f => string.Equals(Path.GetFileName(f), file, StringComparison.OrdinalIgnoreCase)))
+				if (FindFileIgnoreCase(dir, file).Length > 0)
 					return dir;
 			}
 			return "";

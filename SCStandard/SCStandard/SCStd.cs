@@ -48,6 +48,16 @@ namespace SCStandard
 			return WithSeparator(Path.Combine(GetDataDir(), "DBK"));
 		}
 
+		/// <summary>
+		/// The path of the file of the folder whose name matches whatever its case, or "".
+		/// </summary>
+		internal static string FindFileIgnoreCase(string dir, string name)
+		{
+			if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
+				return "";
+			return Directory.GetFiles(dir).FirstOrDefault(f => string.Equals(Path.GetFileName(f), name, StringComparison.OrdinalIgnoreCase)) ?? "";
+		}
+
 		private static string WithSeparator(string dir)
 		{
 			return dir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? dir : dir + Path.DirectorySeparatorChar;
