@@ -59,6 +59,7 @@ namespace Tests
 			Area(db, 75, 35, 95, 55, "1000000004", "3");
 			Area(db, 80, 40, 85, 45, "1000000002");
 			Area(db, 40, 40, 45, 45, "1000000001");
+			Area(db, 90, 50, 110, 70, "1000000002");
 			using (Transaction tr = db.TransactionManager.StartTransaction())
 			{
 				IslandSettings settings = IslandSettings.FromDatabase(db);

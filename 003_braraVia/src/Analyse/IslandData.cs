@@ -295,7 +295,7 @@ namespace braraVia.Analyse
                                 if (objId != oCurve.ObjectId && !list.Contains(objId))
                                 {
                                     found = true;
-                                    foreach (var item in Pline.GetPoints(oCurve, settings.AngleForSegmentation))
+                                    foreach (var item in Pline.GetPoints(objId.GetObject(OpenMode.ForRead) as Curve, settings.AngleForSegmentation))
                                         if (!oSegs.Contains(item)) { found = false; break; }
                                     if (found) list.Add(objId);
                                 }

@@ -70,11 +70,20 @@ namespace braraVia.AutoCAD
         }
 
         /// <summary>
-        /// Whether the point lies on one of the segments.
+        /// Whether the point lies on one of the segments or, for a closed collection, inside
+        /// (even-odd rule, arcs in steps of one degree).
         /// </summary>
         public bool Contains(Point3d point)
         {
-            return this.Any(s => s.Contains(point));
+            if (this.Any(s => s.Contains(point))) return true;
+            if (!Closed) return false;
+            List<Point3d> pts = this.SelectMany(s => s.GetPoints(1.0)).ToList();
+            bool inside = false;
+            for (int i = 0, j = pts.Count - 1; i < pts.Count; j = i++)
+                if ((pts[i].Y > point.Y) != (pts[j].Y > point.Y) &&
+                    point.X < pts[i].X + (pts[j].X - pts[i].X) * (point.Y - pts[i].Y) / (pts[j].Y - pts[i].Y))
+                    inside = !inside;
+            return inside;
         }
 
         /// <summary>
