@@ -105,6 +105,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CopyAndPrintLeaveTheSchemeTabAlone()
+		{
+			using (var dlg = new dlgBalance("1", "1"))
+			{
+				dlg.Show();
+				// The scheme tab is the Testnutzer's; for another user it is put back as he has it.
+				TabControl tabs = Field<TabControl>(dlg, "tabControlBalance");
+				TabPage scheme = Field<TabPage>(dlg, "tabSchema");
+				if (!tabs.TabPages.Contains(scheme)) tabs.TabPages.Add(scheme);
+				tabs.SelectedTab = scheme;
+				Clipboard.SetText("vorher");
+				Field<Button>(dlg, "buttonCopy").PerformClick();
+				Field<Button>(dlg, "buttonPrint").PerformClick();
+				Assert.Equal("vorher", Clipboard.GetText());
+				Assert.Empty(Application.OpenForms.OfType<dlgBalancePrint>());
+			}
+		}
+
+		[Fact]
 		public void ExportWritesOneSheetPerBalance()
 		{
 			using (var dlg = new dlgBalance("1", "2"))

@@ -83,18 +83,16 @@ namespace Tests
 		[Fact]
 		public void ProfileCopyAddsProfileWithObjectsAndPreviews()
 		{
-			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
-			{
-				db.Execute("DELETE FROM PROFILE WHERE UNIQUEID<>'STANDARD01'");
-				db.Execute("INSERT INTO OBJEKTE (CODE_NR, UNIQUEID, FLAECHE) VALUES ('1300', 'STANDARD01', 1), ('2100', 'STANDARD01', 2)");
-			}
+			// The shipped profile Beispielzeichnung sets no legend or value texts.
 			string previews = Path.Combine(DataDir, "GFK", "PREVIEWS");
-			Directory.CreateDirectory(Path.Combine(previews, "STANDARD01"));
-			File.WriteAllText(Path.Combine(previews, "STANDARD01", "1300.DWG"), "dwg");
+			Directory.CreateDirectory(Path.Combine(previews, "BEISPIEL01"));
+			File.WriteAllText(Path.Combine(previews, "BEISPIEL01", "1000000001.DWG"), "dwg");
 			using (var dlg = new dlgObjectProfileCopy())
 			{
 				dlg.Show();
-				Field<ListView>(dlg, "listViewProfiles").Items[0].Selected = true;
+				ListView profiles = Field<ListView>(dlg, "listViewProfiles");
+				int count = profiles.Items.Count;
+				profiles.Items.Cast<ListViewItem>().Single(i => i.Text == "Beispielzeichnung").Selected = true;
 				Field<HPTextbox>(dlg, "hpTextboxNewName").Text = "Kopie";
 				Field<HPTextbox>(dlg, "hpTextboxProfileInfo").Text = "kopiert";
 				Field<Button>(dlg, "buttonSave").PerformClick();
@@ -104,15 +102,15 @@ namespace Tests
 					Thread.Sleep(10);
 					Application.DoEvents();
 				}
-				Assert.Equal(2, Field<ListView>(dlg, "listViewProfiles").Items.Count);
+				Assert.Equal(count + 1, profiles.Items.Count);
 			}
 			using (var db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "PROFILE"))
 			{
 				string id = (string)db.GetValue("UNIQUEID", "PNAME='Kopie' AND INFO='kopiert'");
-				Assert.NotEqual("STANDARD01", id);
+				Assert.NotEqual("BEISPIEL01", id);
 				using (var objects = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
-					Assert.Equal(objects.GetDataTable("CODE_NR", "UNIQUEID='STANDARD01'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]), objects.GetDataTable("CODE_NR", "UNIQUEID='" + id + "'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]));
-				Assert.True(File.Exists(Path.Combine(previews, id, "1300.DWG")));
+					Assert.Equal(objects.GetDataTable("CODE_NR", "UNIQUEID='BEISPIEL01'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]), objects.GetDataTable("CODE_NR", "UNIQUEID='" + id + "'", "CODE_NR").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+				Assert.True(File.Exists(Path.Combine(previews, id, "1000000001.DWG")));
 			}
 		}
 

@@ -532,6 +532,8 @@ namespace SCDialogs
         {
             //Aktuelle Bilanz aus der Registerkarte
             TabPage tab1 = tabControlBalance.SelectedTab;
+            //Nicht die Bilanz für die Schemata: die Registerkarte hat keine Tabelle
+            if (tab1.Name.ToUpper() == "TABSCHEMA") return;
             var gridView = (DataGridView)tab1.Controls[0];
 
             string SaveStr = string.Empty;
@@ -797,6 +799,8 @@ namespace SCDialogs
 
             //Öffnet die aktuelle Bilanz in der Tabelle
             TabPage tab1 = tabControlBalance.SelectedTab;
+            //Nicht die Bilanz für die Schemata: die Registerkarte hat keine Tabelle
+            if (tab1.Name.ToUpper() == "TABSCHEMA") return;
             var gridView = (DataGridView)tab1.Controls[0];
 
             // This is the DataTable assigned in the matching Fill method, so printing shows the

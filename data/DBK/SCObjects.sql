@@ -1,13 +1,14 @@
 -- SCObjects: the object profiles, their objects and the balance schemes.
+-- The profile dialogs (copy, delete) read the legend and value texts of a profile as text.
 CREATE TABLE PROFILE (
   UNIQUEID TEXT PRIMARY KEY,
   PNAME TEXT,
   INFO TEXT,
-  LEG1 TEXT,
-  LEG2 TEXT,
-  WERT1 TEXT,
-  WERT2 TEXT,
-  WERT3 TEXT
+  LEG1 TEXT NOT NULL DEFAULT '',
+  LEG2 TEXT NOT NULL DEFAULT '',
+  WERT1 TEXT NOT NULL DEFAULT '',
+  WERT2 TEXT NOT NULL DEFAULT '',
+  WERT3 TEXT NOT NULL DEFAULT ''
 );
 
 CREATE TABLE OBJEKTE (
@@ -235,9 +236,6 @@ CREATE TABLE BILANZDEFINITION (
 
 -- The starting profile.
 INSERT INTO PROFILE (UNIQUEID, PNAME, INFO) VALUES ('STANDARD01', 'Standard', 'Objektprofil zum Start');
-
--- The profile dialogs (copy, delete) read the legend and value texts of a profile as text.
-UPDATE PROFILE SET LEG1 = '', LEG2 = '', WERT1 = '', WERT2 = '', WERT3 = '' WHERE UNIQUEID = 'STANDARD01';
 
 -- A second profile, to switch to.
 INSERT INTO PROFILE (UNIQUEID, PNAME, INFO, LEG1, LEG2, WERT1, WERT2, WERT3) VALUES ('LANDSCHAFT01', 'Landschaftsplan', 'Zweites Objektprofil', '', '', '', '', '');
