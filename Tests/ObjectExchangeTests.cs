@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
+using HPControls;
 using HPSQLite;
 using Microsoft.Reporting.WinForms;
 using SCDialogs;
@@ -34,6 +35,8 @@ namespace Tests
 				dlg.Show();
 				dlg.SelectObjectProfile("LANDSCHAFT01");
 				Call(dlg, "ImportObjects", file);
+				// The fields show the object the tree selects.
+				Assert.Equal("0000003100", Field<HPTextbox>(dlg, "hpTextboxCodeNr").Text);
 			}
 			DataTable imported = Objects("LANDSCHAFT01");
 			Assert.Equal(new[] { "0000001000", "0000001100", "0000001200", "0000003100", "0000005000", "0000005100", "0000005200" }, imported.Rows.Cast<DataRow>().Select(r => (string)r["CODE_NR"]).ToArray());
@@ -89,7 +92,6 @@ namespace Tests
 				dlg.Show();
 				dlg.SelectObjectinTree("0000001100");
 				Field<TabControl>(dlg, "tabControlObjects").SelectedIndex = 11;
-				Field<ComboBox>(dlg, "comboBoxXPlanPlanart").Text = "B-Plan";
 				Call(dlg, "buttonXPlanV3Search_Click", null, EventArgs.Empty);
 				Field<Button>(dlg, "buttonSave").PerformClick();
 
@@ -125,6 +127,11 @@ namespace Tests
 					Assert.Equal(new object[] { "0000001200", "Wald", "Fläche" }, rows.Rows[2].ItemArray);
 					Assert.Equal(new object[] { "0000003000", "Punkte", "Gruppe" }, rows.Rows[6].ItemArray);
 				}
+				// A tree scrolled down to its last object still lists all of them.
+				TreeView tree = Field<TreeView>(dlg, "treeViewObjects");
+				tree.Height = 40;
+				tree.ExpandAll();
+				tree.TopNode = tree.Nodes.Find("0000003200", true)[0];
 				string file = (string)Call(dlg, "CreateCSVFile");
 				string[] lines = File.ReadAllLines(file);
 				File.Delete(file);
@@ -192,7 +199,9 @@ namespace Tests
 				};
 				timer.Start();
 				dlg.Show();
+				dlg.SelectObjectinTree("0000001200");
 				Call(dlg, "buttonXPlan_Click", null, EventArgs.Empty);
+				Assert.Equal("0000001200", Field<HPTextbox>(dlg, "hpTextboxCodeNr").Text);
 			}
 			DataTable rows = Objects("STANDARD01");
 			Assert.Equal(new[] { "0000001100 2 BP_BaugebietsTeilFlaeche Mischgebiet", "0000002200 2 BP_BaugebietsTeilFlaeche Mischgebiet" },

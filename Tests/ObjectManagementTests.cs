@@ -99,6 +99,43 @@ namespace Tests
 			Assert.Equal("1", Value("USERMOD", "0000001100"));
 		}
 
+		// Each handler writes the dialog's choice into the row; "Übernehmen" then saves it.
+		[Theory]
+		[InlineData("0000001100", "buttonLineType_Click", "P1")]
+		[InlineData("0000002100", "buttonP3LTyp_Click", "P3")]
+		public void LineTypeChosenInTheDialogIsSavedOnApply(string code, string handler, string columns)
+		{
+			Select(code);
+			WhenShown(f => f is dlgObjectManagement_LinTypFarbe, f =>
+			{
+				((dlgObjectManagement_LinTypFarbe)f).LTyp = "ZAUN";
+				((dlgObjectManagement_LinTypFarbe)f).CADColor = "5";
+				Field<Button>(f, "buttonOK").PerformClick();
+			});
+			Call(Dlg, handler, null, EventArgs.Empty);
+			Field<Button>(Dlg, "buttonSave").PerformClick();
+			Assert.Equal("ZAUN", Value(columns + "_LTP", code));
+			Assert.Equal("5", Value(columns + "_FAR", code));
+		}
+
+		[Fact]
+		public void HatchColourPickedAndValuesOfTheColourVersionAreSavedToTheirOwnColumns()
+		{
+			Select("0000001200");
+			Field<TabControl>(Dlg, "tabControlObjects").SelectedIndex = 4;
+			WhenShown(f => f is dlgCADColor, f => { ((RadioButton)f.Controls["radioButtonColor5"]).PerformClick(); Field<Button>(f, "buttonOK").PerformClick(); });
+			Call(Dlg, "buttonHatchCADColorValue_Click", null, EventArgs.Empty);
+			Field<Button>(Dlg, "buttonSave").PerformClick();
+			Assert.Equal("5", Value("HPCOLOR", "0000001200"));
+
+			Field<RadioButton>(Dlg, "radioButtonHatchCO").PerformClick();
+			Field<HPTextbox>(Dlg, "hpTextboxHatchFactor").Text = "0.5";
+			Field<HPTextbox>(Dlg, "hpTextboxHatchColor").Text = "12";
+			Dlg.ValidateChildren();
+			Field<Button>(Dlg, "buttonSave").PerformClick();
+			Assert.Equal(new[] { "1", "5", "0.5", "12" }, new[] { "HPSCALE", "HPCOLOR", "HPSCALE_F", "HPCOLOR_F" }.Select(c => Value(c, "0000001200")));
+		}
+
 		[Fact]
 		public void NewObjectGoesUnderSelectedObjectAndDeleteRemovesIt()
 		{

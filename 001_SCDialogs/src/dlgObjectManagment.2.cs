@@ -813,6 +813,7 @@ namespace SCDialogs
                     // Farbe in Prüffeld schreiben
                     hpTextboxHatchColor.Text = c.NewColor;
                     hpTextboxHatchColorRGB.Text = @"";
+                    UpdateCurrentRowWithColors();
                 }
 
                 c = null;

@@ -252,6 +252,9 @@ namespace SCDialogs
 
                 if (ctl.DataBindings.Count > 0)
                 {
+                    // Under Mono a removed binding still writes back when its control is
+                    // validated, so it is told to write no more first.
+                    ctl.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;
                     ctl.DataBindings.Remove(ctl.DataBindings[0]);
                 }
             }

@@ -578,7 +578,7 @@ namespace SCDialogs
         {
             // Schreibt alle Knoten des Baums in eine SYLK-Datei ( suchCode,path,typ )
             List<TreeNode> listItems = new List<TreeNode>();
-            AddChildren(listItems, this.treeViewObjects.TopNode);
+            AddChildren(listItems, this.treeViewObjects.Nodes[0]);
             // A timestamp to the second makes the file name unique per export, e.g.
             // scobjectlist20240131154502.slk.
             string filename = System.IO.Path.GetTempPath() + "scobjectlist" + DateTime.Now.ToString("yyyy") + DateTime.Now.ToString("MM") + DateTime.Now.ToString("dd") + DateTime.Now.ToString("HH") + DateTime.Now.ToString("mm") + DateTime.Now.ToString("ss") + ".slk";

@@ -254,6 +254,7 @@ namespace SCDialogs
             dlgObjectManagement_XPlanAttachV5 XAnhang = new dlgObjectManagement_XPlanAttachV5(m_CurUniqueID);
             XAnhang.ShowDialog(this);
             InitBindingSource();
+            objectsBindingSource.Position = objectsBindingSource.Find("CODE_NR", treeViewObjects.SelectedNode.Tag);
         }
 
         /// <summary>

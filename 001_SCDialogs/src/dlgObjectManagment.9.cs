@@ -298,6 +298,7 @@ namespace SCDialogs
 
             CloseBindingSource();
             InitDBObjekte();
+            InitBindingSource();
             BuildTreeViewItems();
             if (NewCode != String.Empty)
             {
@@ -315,7 +316,6 @@ namespace SCDialogs
                     SCStd.WriteSCErrorLog(ex, "Fehler bei der Selektion von " + NewCode);
                 }
             }
-            InitBindingSource();
         }
 
         private static String QuoteIdentifier(String Name)

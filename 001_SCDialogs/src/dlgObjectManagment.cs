@@ -274,6 +274,8 @@ namespace SCDialogs
 				m_CurrentRow["P1_LSBYLAY"] = dialog.LineScaleByLayer ? "1" : "0";
 				m_CurrentRow["P1_LTSCALE"] = dialog.LTScale;
 				m_CurrentRow["P1_BREIT"] = dialog.LineWidth;
+
+				buttonSave.Enabled = true;
 			}
 		}
 		#endregion
@@ -967,6 +969,8 @@ namespace SCDialogs
 
 				m_CurrentRow["P3_LSBYLAY"] = dialog.LineScaleByLayer ? "1" : "0";
 				m_CurrentRow["P3_LTSCALE"] = dialog.LineScale;
+
+				buttonSave.Enabled = true;
 			}
 
 			dialog = null;
