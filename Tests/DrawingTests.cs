@@ -43,7 +43,8 @@ namespace Tests
 		// Area 100 x 60 with an island inside (200), an island on its outline (100), an overlay (400),
 		// an exclusion area (400) holding an island (25) and an area of the outer code (25). An outer
 		// area that recognises islands (Wiese) loses the islands, one that does not (Gehölz) only the
-		// exclusion area; the window misses the island on the outline; nested islands count once.
+		// exclusion area; the window misses the island on the outline; nested islands count once; an
+		// area crossing the outline is no island.
 		[Theory]
 		[InlineData(IslandSettingsType.UsingWindow, "1000000001", 2, 5400)]
 		[InlineData(IslandSettingsType.UsingOffset, "1000000001", 3, 5300)]
