@@ -296,8 +296,6 @@ namespace SCDialogs
                 SCStd.WriteSCErrorLog(e, "Fehler beim Objektimport aus " + FileName);
             }
 
-            CloseBindingSource();
-            InitDBObjekte();
             InitBindingSource();
             BuildTreeViewItems();
             if (NewCode != String.Empty)
