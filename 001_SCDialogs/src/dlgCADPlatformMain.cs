@@ -57,6 +57,11 @@ namespace SCDialogs
             {
                 this.buttonNext.Enabled = true;
             }
+
+            if (this.activePage == this.tabControlCADPlatform.TabPages.Count - 1)
+            {
+                this.buttonOK.Enabled = true;
+            }
         }
 
         private void InitializeComponent()
