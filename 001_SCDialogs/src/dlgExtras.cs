@@ -307,6 +307,10 @@ namespace SCDialogs
                 // The manager runs as a separate process that is not waited for. The timer
                 // re-reads the CAD settings every 500 ms so changes made there appear here. Saving
                 // stops the timer.
+                if (m_Timer != null)
+                {
+                    m_Timer.Dispose();
+                }
                 m_Timer = new Timer();
                 m_Timer.Interval = 500;
                 m_Timer.Tick += new EventHandler(UpdateCADInfo);
@@ -429,6 +433,11 @@ namespace SCDialogs
             // Runs on every close, including Cancel, and is read back by the parameterless
             // constructor.
             SCStandard.SCStd.SetUserSetting("DIALOG", "EXTRAS_TAB", tabExtras.SelectedIndex);
+            if (m_Timer != null)
+            {
+                m_Timer.Dispose();
+                m_Timer = null;
+            }
         }
 
         /// <summary>
