@@ -145,7 +145,7 @@ namespace SCDialogs
 		/// </summary>
 		private void lnkEmail_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start("mailto://" + lnkEmail.Text);
+			System.Diagnostics.Process.Start("mailto:" + lnkEmail.Text);
 		}
 
 		private void lnkbraraViaWeb_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
