@@ -229,11 +229,11 @@ namespace SCDialogs
             if (System.IO.File.Exists(m_dbFile))
             {
                 //--- check special objects
-                if (ParentID < -1)
+                if (ParentID < -1 || (ParentID == -1 && treeViewXPlan.SelectedNode != null && treeViewXPlan.SelectedNode.Name != "PPO"))
                 {
-                    // Presentation-object nodes pass their ID negated, so values below -1 become
-                    // the positive ID again. -1 itself stands for the "PPO" group node and lists
-                    // nothing, because of the check below.
+                    // Presentation-object nodes pass their ID negated, so negative values become
+                    // the positive ID again. -1 from the "PPO" group node itself lists nothing,
+                    // because of the check below.
                     ParentID=Math.Abs(ParentID);
                 }
                 //--- check special PPO naming
