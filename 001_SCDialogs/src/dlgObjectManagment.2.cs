@@ -221,6 +221,7 @@ namespace SCDialogs
             {
                 this.checkBoxSymbolInsertWithout.Checked = ((string)m_CurrentRow["MITDLG"] == "0");
                 this.checkBoxSymbolAddText.Checked = ((string)m_CurrentRow["MITTBOX"] == "1");
+                string szAngle = (string)m_CurrentRow["S_WIN"];
                 this.checkBoxSymbolAngleScreen.Checked = ((string)m_CurrentRow["S_WIN"] == "pause");
 
                 this.radioButtonSymbolNumeric.Checked = ((string)m_CurrentRow["M_SCAL"] == "0");
@@ -230,7 +231,6 @@ namespace SCDialogs
 
                 // S_WIN holds either "pause" or the angle text; in the pause case the combo shows
                 // no angle.
-                string szAngle = (string)m_CurrentRow["S_WIN"];
                 if (szAngle.ToUpper() == "PAUSE")
                 {
                     this.comboBoxSymbolAngle.Text = "";
@@ -238,6 +238,8 @@ namespace SCDialogs
                 else
                 {
                     this.comboBoxSymbolAngle.Text = szAngle;
+                    if ((string)m_CurrentRow["S_WIN"] != szAngle)
+                        m_CurrentRow["S_WIN"] = szAngle;
                 }
             }
             // Runs even without a row, which disables the whole symbol tab.
@@ -828,10 +830,17 @@ namespace SCDialogs
         {
             // Text must be "r,g,b" with three values 0-255. Colour 1 is stored in HPCOL_RGB or
             // HPCOL_FRGB, the same columns the hatch RGB colour uses.
-            if (hpTextboxHatchGradientColor1.Text.Length > 0)
+            try
             {
-                string[] ACI_Components = hpTextboxHatchGradientColor1.Text.Split(new char[] { ',' });
-                colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(ACI_Components[0]), Convert.ToInt16(ACI_Components[1]), Convert.ToInt16(ACI_Components[2]));
+                if (hpTextboxHatchGradientColor1.Text.Length > 0)
+                {
+                    string[] ACI_Components = hpTextboxHatchGradientColor1.Text.Split(new char[] { ',' });
+                    colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(ACI_Components[0]), Convert.ToInt16(ACI_Components[1]), Convert.ToInt16(ACI_Components[2]));
+                }
+            }
+            catch (Exception ex)
+            {
+                SCStd.WriteSCErrorLog(ex, "Fehler bei der Auswahl einer RGB-Farbe für Farbverlauf");
             }
             colorDialogRGB.FullOpen = true;
             DialogResult res = colorDialogRGB.ShowDialog(this);
@@ -854,10 +863,17 @@ namespace SCDialogs
         private void buttonHatchGradientColor2_Click(object sender, EventArgs e)
         {
             // Colour 2 is stored in HPCOL2RGB for BW or HPCOL2FRGB for CO.
-            if (hpTextboxHatchGradientColor2.Text.Length > 0)
+            try
             {
-                string[] ACI_Components = hpTextboxHatchGradientColor2.Text.Split(new char[] { ',' });
-                colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(ACI_Components[0]), Convert.ToInt16(ACI_Components[1]), Convert.ToInt16(ACI_Components[2]));
+                if (hpTextboxHatchGradientColor2.Text.Length > 0)
+                {
+                    string[] ACI_Components = hpTextboxHatchGradientColor2.Text.Split(new char[] { ',' });
+                    colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(ACI_Components[0]), Convert.ToInt16(ACI_Components[1]), Convert.ToInt16(ACI_Components[2]));
+                }
+            }
+            catch (Exception ex)
+            {
+                SCStd.WriteSCErrorLog(ex, "Fehler bei der Auswahl einer RGB-Farbe für Farbverlauf");
             }
             colorDialogRGB.FullOpen = true;
             DialogResult res = colorDialogRGB.ShowDialog(this);
