@@ -174,7 +174,7 @@ namespace SCDialogs
 
                         if (SetIsland.Length > 0)
                         {
-                            SetHatchIslandValue(SetIsland);
+                            SetHatchIslandValue(SetIsland.Substring(1));
                         }
                     }
                 }
@@ -455,12 +455,12 @@ namespace SCDialogs
                 try
                 {
                     hpTextboxStepHatchName.DataBindings[0].ReadValue();
-                    comboBoxStepHatchAngle.DataBindings[0].ReadValue();
+                    if (comboBoxStepHatchAngle.DataBindings.Count > 0) comboBoxStepHatchAngle.DataBindings[0].ReadValue();
                     hpTextboxStepHatchIntervals.DataBindings[0].ReadValue();
                     hpTextboxStepHatchWidth.DataBindings[0].ReadValue();
                     hpTextboxStepHatchStartFactor.DataBindings[0].ReadValue();
                     hpTextboxStepHatchEndFactor.DataBindings[0].ReadValue();
-                    comboBoxStepHatchTransparency.DataBindings[0].ReadValue();
+                    if (comboBoxStepHatchTransparency.DataBindings.Count > 0) comboBoxStepHatchTransparency.DataBindings[0].ReadValue();
                 }
                 catch (Exception ex)
                 {
@@ -672,7 +672,7 @@ namespace SCDialogs
                                         }
                                     }
 
-                                    if (hpFile.Length > 0)
+                                    if (hpFile == searchFile)
                                     {
                                         break;
                                     }
