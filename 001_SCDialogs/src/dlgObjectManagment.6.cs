@@ -661,6 +661,11 @@ namespace SCDialogs
                 DataTable purge_dt = (DataTable)objectsBindingSource.DataSource;
                 purge_dt.GetChanges();
                 m_dbObjekteAdapter.Update(purge_dt);
+                if (purge_dt.HasErrors)
+                {
+                    MessageBox.Show(purge_dt.GetErrors()[0].RowError);
+                    return;
+                }
                 purge_dt.AcceptChanges();
 
                 if (SCStd.CadIsRunning())
