@@ -160,9 +160,9 @@ namespace SCDialogs
             }
             catch (Exception ex)
             {
-                // If m_CurrentRow is null when an exception is thrown, building this message
-                // throws again inside the catch.
-                SCStd.WriteSCErrorLog(ex, "Fehler beim Zeichnen des Objektes " + (string)m_CurrentRow["CODE_NR"]);
+                // If m_CurrentRow is null when an exception is thrown, the message is built
+                // without a code.
+                SCStd.WriteSCErrorLog(ex, "Fehler beim Zeichnen des Objektes " + (string)m_CurrentRow?["CODE_NR"]);
             }
         }
 
@@ -240,7 +240,7 @@ namespace SCDialogs
             }
             catch (Exception ex)
             {
-                SCStd.WriteSCErrorLog(ex, "Fehler beim Zeichnen des Objektes " + (string)m_CurrentRow["CODE_NR"]);
+                SCStd.WriteSCErrorLog(ex, "Fehler beim Zeichnen des Objektes " + (string)m_CurrentRow?["CODE_NR"]);
             }
         }
 
@@ -267,6 +267,10 @@ namespace SCDialogs
             TreeNode NodeDragDrop = e.Data.GetData(typeof(TreeNode)) as TreeNode;
             if (NodeDragDrop != null && NodeDragOnto != null)
             {
+                for (TreeNode n = NodeDragOnto; n != null; n = n.Parent)
+                {
+                    if (n == NodeDragDrop) { return; }
+                }
                 string dest_id = (string)NodeDragOnto.Tag;
                 // The tree's root node stands for the top level, which is stored as the ten-zero
                 // id.
