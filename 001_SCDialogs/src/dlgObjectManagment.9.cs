@@ -97,7 +97,8 @@ namespace SCDialogs
 
                                 Int32 IdOffset = 0;
                                 String ParentId = (String)ImportRow["PARENT_ID"];
-                                previews.Add((String)ImportRow["PREVIEW"]);
+                                if (ImportRow["PREVIEW"] is String)
+                                    previews.Add((String)ImportRow["PREVIEW"]);
                                 for (Int32 ColumnIndex = 0; ColumnIndex < ImportRow.ItemArray.Length; ColumnIndex++)
                                 {
                                     if (ImportTable.Columns[ColumnIndex].Caption.ToUpper() == "ID")
