@@ -204,7 +204,7 @@ namespace SCDialogs
         private void CheckAreaControls()
         {
 			bool ObjectFlaecheSelected = false;
-			if (m_CurrentRow != null)
+			if (m_CurrentRow != null && Convert.ToString(m_CurrentRow["FLAECHE"]) != "")
             {
 				// FLAECHE 1 marks an area object. Every control on this tab is disabled for any
 				// other type, or when no row is selected.
@@ -844,7 +844,7 @@ namespace SCDialogs
 		private void CheckLineControls()
 		{
 			bool ObjectLineSelected = false;
-			if (m_CurrentRow != null)
+			if (m_CurrentRow != null && Convert.ToString(m_CurrentRow["FLAECHE"]) != "")
             {
 				ObjectLineSelected = (Convert.ToInt32(m_CurrentRow["FLAECHE"]) == 2);
 			}
