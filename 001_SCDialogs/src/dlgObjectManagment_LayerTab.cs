@@ -226,7 +226,7 @@ namespace SCDialogs
             {"1.40 mm", 140},
             {"1.58 mm", 158},
             {"2.00 mm", 200},
-            {"2.11 mm", 210}};
+            {"2.11 mm", 211}};
             foreach (KeyValuePair<string, int> LineWidth in LineWidths)
             {
                 // One item instance is shared by all four combos. UpdateTabLayer finds the
