@@ -161,6 +161,7 @@ namespace SCDialogs
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
+            if (m_BW.IsBusy) return;
             progressBarCopy.Show();
             m_BW.RunWorkerAsync();
         }
@@ -186,11 +187,11 @@ namespace SCDialogs
                     if (drSource != null)
                     {
                         sourceId = (string)drSource["UNIQUEID"];
-                        var sourceLeg1 = (string)drSource["LEG1"];
-                        var sourceLeg2 = (string)drSource["LEG2"];
-                        var sourceWert1 = (string)drSource["WERT1"];
-                        var sourceWert2 = (string)drSource["WERT2"];
-                        var sourceWert3 = (string)drSource["WERT3"];
+                        var sourceLeg1 = drSource["LEG1"] as string;
+                        var sourceLeg2 = drSource["LEG2"] as string;
+                        var sourceWert1 = drSource["WERT1"] as string;
+                        var sourceWert2 = drSource["WERT2"] as string;
+                        var sourceWert3 = drSource["WERT3"] as string;
                         // Name and description come from the text boxes, and LEG/WERT values come
                         // from the source row. Each value has its single quotes doubled for the
                         // SQL literal.
@@ -272,6 +273,12 @@ namespace SCDialogs
         {
             progressBarCopy.Hide();
             BuildListViewItems();
+            if (e.Error != null)
+            {
+                SCStd.WriteSCErrorLog(e.Error, "Fehler beim Kopieren des Objektprofiles");
+                MessageBox.Show(this, "Fehler beim Kopieren des Objektprofiles!", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             ResetLabels();
         }
         #endregion
