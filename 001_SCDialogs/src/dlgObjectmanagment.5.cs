@@ -49,9 +49,17 @@ namespace SCDialogs
 			// updates the group box when the value actually changes.
 			groupBoxLegend.Enabled = checkBoxLegendShow.Checked;
 			// On the ROOT node, m_CurrentRow is not read, and all three boxes are cleared.
-			checkBoxLegendShow.Checked = Enabled ? (string)m_CurrentRow["LEGPUTOBJ"] == "1" : false;
-			checkBoxLegendText.Checked = Enabled ? (string)m_CurrentRow["LEGPUTSATZ"] == "1" : false;
-			checkBoxLegendBlock.Checked = Enabled ? (string)m_CurrentRow["LEGPUTBLK"] == "1" : false;
+			m_UpdatingLegend = true;
+			try
+			{
+				checkBoxLegendShow.Checked = Enabled ? (string)m_CurrentRow["LEGPUTOBJ"] == "1" : false;
+				checkBoxLegendText.Checked = Enabled ? (string)m_CurrentRow["LEGPUTSATZ"] == "1" : false;
+				checkBoxLegendBlock.Checked = Enabled ? (string)m_CurrentRow["LEGPUTBLK"] == "1" : false;
+			}
+			finally
+			{
+				m_UpdatingLegend = false;
+			}
 		}
 		/// <summary>
 		/// Switched den Legendentext für den Objekttyp AN/AUS
@@ -61,6 +69,7 @@ namespace SCDialogs
 		private void checkBoxLegendText_CheckedChanged(object sender, EventArgs e)
 		{
 			hpTextboxLegendtext.Enabled = checkBoxLegendText.Checked;
+			if (m_UpdatingLegend) return;
 			if (checkBoxLegendText.Checked) m_CurrentRow["LEGPUTSATZ"] = "1";
 			else m_CurrentRow["LEGPUTSATZ"] = "0";
 		}
@@ -74,6 +83,7 @@ namespace SCDialogs
 			hpTextboxLegendBlock.Enabled = checkBoxLegendBlock.Checked;
 			buttonLegendBlockSearch.Enabled = checkBoxLegendBlock.Checked;
 			hpdwgPreviewLegendBlock.Enabled = checkBoxLegendBlock.Checked;
+			if (m_UpdatingLegend) return;
 			if (checkBoxLegendBlock.Checked) m_CurrentRow["LEGPUTBLK"] = "1";
 			else m_CurrentRow["LEGPUTBLK"] = "0";
 		}
@@ -85,6 +95,7 @@ namespace SCDialogs
 		private void checkBoxLegendShow_CheckedChanged(object sender, EventArgs e)
 		{
 			groupBoxLegend.Enabled = checkBoxLegendShow.Checked;
+			if (m_UpdatingLegend) return;
 			if (checkBoxLegendShow.Checked) m_CurrentRow["LEGPUTOBJ"] = "1";
 			else m_CurrentRow["LEGPUTOBJ"] = "0";
 		}
@@ -440,10 +451,9 @@ namespace SCDialogs
 
 			string dbVersion = m_XPlanVersion.Replace(".", "");
 			string dbPlanArt = "";
-			// Here the suffix is chosen by an exact "F-PLAN" match, not by the version > 4.1 and
-			// m_XPlanFPlanStart rule used elsewhere, so the column read here can differ from the
-			// one bound to the text boxes.
-			if (m_XPlanPlanArt.ToUpper() == "F-PLAN") dbPlanArt = "_FP";
+			// The suffix follows the version > 4.1 and m_XPlanFPlanStart rule used elsewhere, so
+			// the column read here matches the one bound to the text boxes.
+			if (Convert.ToDouble(m_XPlanVersion) > 4.1 && m_XPlanPlanArt.ToUpper().StartsWith(m_XPlanFPlanStart)) dbPlanArt = "_FP";
 			
 			if (m_CurrentRow[string.Format("XPL{0}ID" + dbPlanArt, dbVersion)] is DBNull)
 			{
@@ -800,6 +810,7 @@ namespace SCDialogs
 		private string m_Visualisierung1 = "Schwarz-/Weiß-Fassung";
 		private string m_Visualisierung2 = "Farbfassung";
 		private bool m_UpdateTabXPlan = false;
+		private bool m_UpdatingLegend = false;
 		private bool[] IsTabInitialized = new bool[12];
 		private bool m_IsInitializing = false;
 		private bool m_IsNewRecord = false;
