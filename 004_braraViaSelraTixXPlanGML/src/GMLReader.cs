@@ -98,13 +98,15 @@ namespace braraVia.SelraTix.XPlanGML
             foreach (var p in curveSegment.Elements()
               .Where(i => tags.Contains(i.Name.LocalName))) {
               var coords = ReadCoords(p.Value);
-              // Every pos, posList or corner element in the segment is read with the same
-              // Dimension, taken from the root geometry element rather than from each element.
-              if (coords.Length % Dimension > 0) throw new Exception("Die Dimension " + Dimension + " passt nicht zur angegebenen Zahl der Koordinatenwerte: " + XmlGeometry);
+              // Each pos, posList or corner element uses its own srsDimension if declared, else the
+              // segment's, else the Dimension of the root geometry element.
+              var dim = p.Attribute("srsDimension") != null ? GetDimension(p)
+                  : curveSegment.Attribute("srsDimension") != null ? GetDimension(curveSegment) : Dimension;
+              if (coords.Length % dim > 0) throw new Exception("Die Dimension " + dim + " passt nicht zur angegebenen Zahl der Koordinatenwerte: " + XmlGeometry);
               // Walks whole tuples only; with Dimension 2, values [1,2,3,4] give points (1,2,0)
               // and (3,4,0). The modulo check above rejects a trailing partial tuple.
-              for (var idx = 0; idx <= coords.Length - Dimension; idx += Dimension)
-                  result.Add(new Point3d(coords[idx], coords[idx + 1], Dimension > 2 ? coords[idx + 2] : 0));
+              for (var idx = 0; idx <= coords.Length - dim; idx += dim)
+                  result.Add(new Point3d(coords[idx], coords[idx + 1], dim > 2 ? coords[idx + 2] : 0));
             }
             return result;
         }
