@@ -111,6 +111,7 @@ namespace Tests
 		// Curves: the segments of each exterior and the number of its holes.
 		[Theory]
 		[InlineData("<gml:LineString><gml:posList>0 0 10 0 10 10</gml:posList></gml:LineString>", GeometryType.Polyline, "2:0")]
+		[InlineData("<gml:LineString><gml:posList srsDimension=\"3\">0 0 0 10 0 0 10 10 0</gml:posList></gml:LineString>", GeometryType.Polyline, "2:0")]
 		[InlineData("<gml:Curve><gml:segments><gml:LineStringSegment><gml:posList>0 0 1 0</gml:posList></gml:LineStringSegment>" +
 			"<gml:LineStringSegment><gml:posList>5 5 6 5 6 6</gml:posList></gml:LineStringSegment></gml:segments></gml:Curve>", GeometryType.Polyline, "1:0 2:0")]
 		[InlineData("<gml:Polygon><gml:exterior><gml:LinearRing><gml:posList>0 0 100 0 100 60 0 60 0 0</gml:posList></gml:LinearRing></gml:exterior>" +

@@ -94,9 +94,13 @@ namespace Tests
 			Select("0000001100");
 			Field<HPTextbox>(Dlg, "hpTextboxTypus").Text = "Rasenfläche";
 			Dlg.ValidateChildren();
+			Field<TabControl>(Dlg, "tabControlObjects").SelectedIndex = 9;
+			ComboBox width = Field<ComboBox>(Dlg, "comboBoxLayerBWLinewidth");
+			width.SelectedIndex = width.FindStringExact("2.11 mm");
 			Field<Button>(Dlg, "buttonSave").PerformClick();
 			Assert.Equal("Rasenfläche", Value("TYPUS", "0000001100"));
 			Assert.Equal("1", Value("USERMOD", "0000001100"));
+			Assert.Equal("211", Value("L_S_LSTARK", "0000001100"));
 		}
 
 		// Each handler writes the dialog's choice into the row; "Übernehmen" then saves it.
@@ -134,6 +138,34 @@ namespace Tests
 			Dlg.ValidateChildren();
 			Field<Button>(Dlg, "buttonSave").PerformClick();
 			Assert.Equal(new[] { "1", "5", "0.5", "12" }, new[] { "HPSCALE", "HPCOLOR", "HPSCALE_F", "HPCOLOR_F" }.Select(c => Value(c, "0000001200")));
+		}
+
+		[Fact]
+		public void SymbolAngleOfTheNextObjectIsKeptAfterAnObjectWithScreenAngle()
+		{
+			Select("0000003200");
+			Field<TabControl>(Dlg, "tabControlObjects").SelectedIndex = 3;
+			ComboBox angle = Field<ComboBox>(Dlg, "comboBoxSymbolAngle");
+			angle.SelectedIndex = angle.FindStringExact("30");
+			AnswerMessage("Änderungen übernehmen", DialogResult.Yes);
+			Select("0000003100");
+			Field<CheckBox>(Dlg, "checkBoxSymbolAngleScreen").Checked = true;
+			AnswerMessage("Änderungen übernehmen", DialogResult.Yes);
+			Select("0000003200");
+			Assert.Equal("30", angle.Text);
+		}
+
+		[Fact]
+		public void LegendTabOnTheRootClearsItsBoxes()
+		{
+			TabControl tabs = Field<TabControl>(Dlg, "tabControlObjects");
+			Select("0000003100");
+			tabs.SelectedIndex = 10;
+			Assert.True(Field<CheckBox>(Dlg, "checkBoxLegendBlock").Checked);
+			tabs.SelectedIndex = 0;
+			Tree.SelectedNode = Tree.Nodes[0];
+			tabs.SelectedIndex = 10;
+			Assert.False(Field<CheckBox>(Dlg, "checkBoxLegendBlock").Checked);
 		}
 
 		[Fact]
