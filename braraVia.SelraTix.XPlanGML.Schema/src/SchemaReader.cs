@@ -304,7 +304,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
             FeatureAttribute.ResetId();
             Plan.ResetId();
 
-            //Wertelisten f체r Attribute
+            //Wertelisten für Attribute
             enumerations.Add(Enumeration.CreateBoolean());
             using (var reader = XmlReader.Create(EnumerationsUrl))
             {
@@ -325,7 +325,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                     Progress(schemafile);
                     /*
             <xs:annotation>
-                <xs:documentation xml:lang="de">Der Typ repr채sentiert ...</xs:documentation>
+                <xs:documentation xml:lang="de">Der Typ repräsentiert ...</xs:documentation>
                 <xs:documentation xml:lang="en">The type is the base type for ...</xs:documentation>
              </xs:annotation>
             */
@@ -574,7 +574,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                 Dictionary<int, int> cases = new Dictionary<int, int>();
                 var dossiercases = new List<XCase>();
 
-                //Wenn eine Wertliste existiert, die wie Stylesheet hei짙t,
+                //Wenn eine Wertliste existiert, die wie Stylesheet heißt,
                 //werden bei Objekten, deren Ausdehnungsvorschrift fehlt,
                 //die Wertliste verwendet
                 var sheet = enumerations.StyleSheet;
@@ -586,7 +586,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                     {
                         if (readerCases != null && readerCases.HasRows)
                         {
-                            //schon eingelesene Z채hlen, um PPO-Darstellungsvorschrift auszuschlie체en
+                            //schon eingelesene Zählen, um PPO-Darstellungsvorschrift auszuschließen
                             var myc = 0;
 
                             while (readerCases.Read())
