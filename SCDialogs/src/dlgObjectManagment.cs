@@ -27,7 +27,7 @@ namespace SCDialogs
 			CreateAreaImageList();
 
 			// Übergebe die Elemente der Reiter "Fläche"
-			BindControls(this.tabControlObjects.TabPages[1].Controls);
+			BindControls(this.tabControlObjects.TabPages[(int)TabIndex.Flaeche].Controls);
 		}
 
 		/// <summary>
@@ -45,10 +45,10 @@ namespace SCDialogs
 			// lower-case tag.
 			foreach (string tag in AreaTags)
             {
-				string channelTempFormular = "ovdarst_" + tag.ToLower();
+				string resourceName = "ovdarst_" + tag.ToLower();
 
-				Bitmap tempColorJGRImage = (Bitmap)rm.GetObject(channelTempFormular);
-				ImageListArea.Images.Add(tempColorJGRImage);
+				Bitmap image = (Bitmap)rm.GetObject(resourceName);
+				ImageListArea.Images.Add(image);
 			}
 		}
 
@@ -62,36 +62,36 @@ namespace SCDialogs
 			// The radio button Tag has the form "BW?XX" or "CO?XX". The first two characters pick
 			// which preview to update, and characters 3-4 are the area tag written into MODE. A
 			// Tag shorter than five characters throws here.
-			string hatchType = tag.Substring(0, 2);
-			string colorType = tag.Substring(3, 2);
+			string colorType = tag.Substring(0, 2);
+			string areaType = tag.Substring(3, 2);
 
 			// The Line tab overwrites MODE with a whole line tag, so the two-part layout used
 			// below holds only for values written by this tab.
 			string modeString = ((string)m_CurrentRow["MODE"]);
 
 			// Lichtgebung neutral?
-			if (hatchType == "BW")
+			if (colorType == "BW")
 			{
 				checkBoxBWNeutral.Enabled = !radioButtonBWUM.Checked;
 				// In the area MODE, characters 0-1 hold the hatch tag and characters 3-4 the
 				// colour tag. A BW choice replaces only the first two characters. Example: MODE
 				// "XX_YY" with Tag "BW_ZZ" becomes "ZZ_YY".
-				m_CurrentRow["MODE"] = colorType + modeString.Substring(2);
+				m_CurrentRow["MODE"] = areaType + modeString.Substring(2);
 			}
 
 			// Farbe neutral?
-			if (hatchType == "CO")
+			if (colorType == "CO")
 			{
 				checkBoxCONeutral.Enabled = !radioButtonCOUM.Checked;
 				// A CO choice keeps characters 0-2 and appends the colour tag, so anything after
 				// character 4 is dropped. Example: MODE "XX_YY" with Tag "CO_ZZ" becomes "XX_ZZ".
-				m_CurrentRow["MODE"] = modeString.Substring(0, 3) + colorType;
+				m_CurrentRow["MODE"] = modeString.Substring(0, 3) + areaType;
 			}
 
 			// Change Preview Image
-			ShowAreaPreviewImage(hatchType, colorType);
+			ShowAreaPreviewImage(colorType, areaType);
 
-			// Check the "RedGreen" button
+			// Refresh the red and green marks of the tabs
 			ChkRedGreen();
 		}
 
@@ -159,7 +159,7 @@ namespace SCDialogs
 
       
         /// <summary>
-        /// The ticket for maintaining fixed sizes was clicked
+        /// The check box for keeping fixed sizes was changed
         /// </summary>
         private void checkBoxFixedSize_CheckedChanged(object sender, EventArgs e)
         {
@@ -219,8 +219,6 @@ namespace SCDialogs
 
 		private void ShowAreaPreviewImage(string ColorType, string AreaType)
         {
-			string fileName = "ovdarst_" + AreaType.ToLower() + ".png";
-
 			int i = Array.IndexOf(AreaTags, AreaType);
 
 			if (i > -1)
@@ -370,7 +368,7 @@ namespace SCDialogs
 		m_CurrentRow["FLAECHE"] = index + 1;
 		RefreshCheckBoxEnabledState(index + 1);
 
-		// Un-Check the "RedGreen" mode
+		// Refresh the red and green marks of the tabs
 		ChkRedGreen();
 	}
 
@@ -454,22 +452,22 @@ namespace SCDialogs
 			CreateLineImageList();
 
 			// Set up the databindings
-			((HPControls.HPTextbox)(hpTextboxP1Breit)).DataBindings.Add("Text", objectsBindingSource, "P1_BREIT", true);
+			hpTextboxP1Breit.DataBindings.Add("Text", objectsBindingSource, "P1_BREIT", true);
 
-			((HPControls.HPTextbox)(hpTextboxP2Versatz)).DataBindings.Add("Text", objectsBindingSource, "RSFP1ABR", true);
-			((HPControls.HPTextbox)(hpTextboxP2Breit)).DataBindings.Add("Text", objectsBindingSource, "RSFP1BREIT", true);
+			hpTextboxP2Versatz.DataBindings.Add("Text", objectsBindingSource, "RSFP1ABR", true);
+			hpTextboxP2Breit.DataBindings.Add("Text", objectsBindingSource, "RSFP1BREIT", true);
 
-			((HPControls.HPTextbox)(hpTextboxP3Versatz)).DataBindings.Add("Text", objectsBindingSource, "RSFP3ABR", true);
-			((HPControls.HPTextbox)(hpTextboxP3Breit)).DataBindings.Add("Text", objectsBindingSource, "RSFP3BREIT", true);
+			hpTextboxP3Versatz.DataBindings.Add("Text", objectsBindingSource, "RSFP3ABR", true);
+			hpTextboxP3Breit.DataBindings.Add("Text", objectsBindingSource, "RSFP3BREIT", true);
 
-			((HPControls.HPTextbox)(hpTextboxParkingBlock)).DataBindings.Add("Text", objectsBindingSource, "ST_BLK", true);
-			((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).DataBindings.Add("Text", objectsBindingSource, "ST_BAUMBLK", true);
-			((HPControls.HPTextbox)(hpTextboxMinSize)).DataBindings.Add("Text", objectsBindingSource, "ST_MINBR", true);
-			((HPControls.HPTextbox)(hpTextboxMaxSize)).DataBindings.Add("Text", objectsBindingSource, "ST_MAXBR", true);
-			((HPControls.HPTextbox)(hpTextboxOptimumSize)).DataBindings.Add("Text", objectsBindingSource, "ST_IDLBR", true);
+			hpTextboxParkingBlock.DataBindings.Add("Text", objectsBindingSource, "ST_BLK", true);
+			hpTextboxParkingTreeBlock.DataBindings.Add("Text", objectsBindingSource, "ST_BAUMBLK", true);
+			hpTextboxMinSize.DataBindings.Add("Text", objectsBindingSource, "ST_MINBR", true);
+			hpTextboxMaxSize.DataBindings.Add("Text", objectsBindingSource, "ST_MAXBR", true);
+			hpTextboxOptimumSize.DataBindings.Add("Text", objectsBindingSource, "ST_IDLBR", true);
 
-			((HPControls.HPTextbox)(hpTextboxEndBlock)).DataBindings.Add("Text", objectsBindingSource, "SYMB2", true);
-			((HPControls.HPTextbox)(hpTextboxStartBlock)).DataBindings.Add("Text", objectsBindingSource, "SYMB", true);
+			hpTextboxEndBlock.DataBindings.Add("Text", objectsBindingSource, "SYMB2", true);
+			hpTextboxStartBlock.DataBindings.Add("Text", objectsBindingSource, "SYMB", true);
 		}
 
 		/// <summary>
@@ -486,10 +484,10 @@ namespace SCDialogs
 			// image index in ShowLinePreviewImage.
 			foreach (string tag in LineTags)
             {
-				string channelTempFormular = "ovdarst_" + tag.ToLower();
+				string resourceName = "ovdarst_" + tag.ToLower();
 
-				Bitmap tempColorJGRImage = (Bitmap)rm.GetObject(channelTempFormular);
-				ImageListLine.Images.Add(tempColorJGRImage);
+				Bitmap image = (Bitmap)rm.GetObject(resourceName);
+				ImageListLine.Images.Add(image);
 			}
 		}
 
@@ -510,42 +508,42 @@ namespace SCDialogs
 			dlgBlockSearch dialog = new dlgBlockSearch();
 			// An empty text is not passed on, so SelectedFile of the search dialog is left as it
 			// is when no block is set.
-			if (((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text.Length > 0)
+			if (hpTextboxParkingBlock.Text.Length > 0)
 			{
-				dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text;
+				dialog.SelectedFile = hpTextboxParkingBlock.Text;
 			}
 			dialog.ShowDialog(this);
 
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text = dialog.SelectedFile;
+				hpTextboxParkingBlock.Text = dialog.SelectedFile;
 				// The row is written directly as well as through the bound text box, so it gets
 				// the value without waiting for the control to validate.
 				m_CurrentRow["ST_BLK"] = dialog.SelectedFile;
 
 				// The preview file is the chosen name combined with the support path found for
 				// that name.
-				string path = SCStandard.SCStd.GetSupportPathForFile(((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text);
-				hpdwgPreviewParkingBlock.FileName = Path.Combine(path, ((HPControls.HPTextbox)(hpTextboxParkingBlock)).Text);
+				string path = SCStandard.SCStd.GetSupportPathForFile(hpTextboxParkingBlock.Text);
+				hpdwgPreviewParkingBlock.FileName = Path.Combine(path, hpTextboxParkingBlock.Text);
 			}
 		}
 
 		private void buttonParkingTreeBlock_Click(object sender, EventArgs e)
 		{
 			dlgBlockSearch dialog = new dlgBlockSearch();
-			if (((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text.Length > 0)
+			if (hpTextboxParkingTreeBlock.Text.Length > 0)
 			{
-				dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text;
+				dialog.SelectedFile = hpTextboxParkingTreeBlock.Text;
 			}
 			dialog.ShowDialog(this);
 
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text = dialog.SelectedFile;
+				hpTextboxParkingTreeBlock.Text = dialog.SelectedFile;
 				m_CurrentRow["ST_BAUMBLK"] = dialog.SelectedFile;
 
-				string path = SCStandard.SCStd.GetSupportPathForFile(((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text);
-				hpdwgPreviewTreeBlock.FileName = Path.Combine(path, ((HPControls.HPTextbox)(hpTextboxParkingTreeBlock)).Text);
+				string path = SCStandard.SCStd.GetSupportPathForFile(hpTextboxParkingTreeBlock.Text);
+				hpdwgPreviewTreeBlock.FileName = Path.Combine(path, hpTextboxParkingTreeBlock.Text);
 			}
 		}
 
@@ -981,10 +979,10 @@ namespace SCDialogs
 		/// </summary>
 		private void buttonLineEndblockIsStartBlock_Click(object sender, EventArgs e)
         {
-			((HPControls.HPTextbox)(hpTextboxEndBlock)).Text = ((HPControls.HPTextbox)(hpTextboxStartBlock)).Text;
+			hpTextboxEndBlock.Text = hpTextboxStartBlock.Text;
 			// As with the search buttons, the row is written directly so the copied name reaches
 			// it at once.
-			m_CurrentRow["SYMB2"] = ((HPControls.HPTextbox)(hpTextboxStartBlock)).Text;
+			m_CurrentRow["SYMB2"] = hpTextboxStartBlock.Text;
 		}
 
 		/// <summary>
@@ -993,13 +991,13 @@ namespace SCDialogs
 		private void buttonLineSearchStartBlock_Click(object sender, EventArgs e)
         {
 			dlgBlockSearch dialog = new dlgBlockSearch();
-			dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxStartBlock)).Text;
+			dialog.SelectedFile = hpTextboxStartBlock.Text;
 			
 			dialog.ShowDialog(this);
 			
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextbox)(hpTextboxStartBlock)).Text = dialog.SelectedFile ;
+				hpTextboxStartBlock.Text = dialog.SelectedFile ;
 				m_CurrentRow["SYMB"] = dialog.SelectedFile;
 			}
 		}
@@ -1010,13 +1008,13 @@ namespace SCDialogs
 		private void buttonLineSearchEndBlock_Click(object sender, EventArgs e)
 		{
 			dlgBlockSearch dialog = new dlgBlockSearch();
-			dialog.SelectedFile = ((HPControls.HPTextbox)(hpTextboxEndBlock)).Text;
+			dialog.SelectedFile = hpTextboxEndBlock.Text;
 
 			dialog.ShowDialog(this);
 
 			if (dialog.DialogResult == DialogResult.OK)
 			{
-				((HPControls.HPTextbox)(hpTextboxEndBlock)).Text = dialog.SelectedFile;
+				hpTextboxEndBlock.Text = dialog.SelectedFile;
 				m_CurrentRow["SYMB2"] = dialog.SelectedFile;
             }
 		}
