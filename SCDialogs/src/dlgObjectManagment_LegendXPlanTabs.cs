@@ -302,18 +302,18 @@ namespace SCDialogs
 			{
 				if (m_CurrentRow is not null)
 				{
-					string ZW = string.Empty;
-					ZW = SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "XPLANPLANART;" + m_CurUniqueID + ";" + m_CurrentRow["CODE_NR"].ToString());
-					if (ZW.Length>0)
+					string planArt = string.Empty;
+					planArt = SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "XPLANPLANART;" + m_CurUniqueID + ";" + m_CurrentRow["CODE_NR"].ToString());
+					if (planArt.Length>0)
                     {
-						comboBoxXPlanPlanart.Text = ZW;
+						comboBoxXPlanPlanart.Text = planArt;
 					}
 					else
                     {
-						ZW = SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "XPLANPLANART");
-						if (ZW.Length > 0)
+						planArt = SCStandard.SCStd.GetUserSettingAsString("OBJEKTVERWALTUNG", "XPLANPLANART");
+						if (planArt.Length > 0)
 						{
-							comboBoxXPlanPlanart.Text = ZW;
+							comboBoxXPlanPlanart.Text = planArt;
 						}
 					}
                 }
@@ -400,24 +400,24 @@ namespace SCDialogs
 								{
 									foreach (DataRow dr in dtAtts.Rows)
 									{
-										string ZW = "";
+										string text = "";
 										if (!(dr["ATT_NAME"] is DBNull))
 										{
-											ZW = (string)dr["ATT_NAME"];
+											text = (string)dr["ATT_NAME"];
 										}
-										ListViewItem item = new ListViewItem(ZW);
-										ZW = "";
+										ListViewItem item = new ListViewItem(text);
+										text = "";
 										if (!(dr["ATT_DESC"] is DBNull))
 										{
-											ZW = (string)dr["ATT_DESC"];
+											text = (string)dr["ATT_DESC"];
 										}
-										item.SubItems.Add(ZW);
-										ZW = "";
+										item.SubItems.Add(text);
+										text = "";
 										if (!(dr["ATT_VALUE"] is DBNull))
 										{
-											ZW = (string)dr["ATT_VALUE"];
+											text = (string)dr["ATT_VALUE"];
 										}
-										item.SubItems.Add(ZW);
+										item.SubItems.Add(text);
 										listViewXPlanV3.Items.Add(item);
 									}
 									listViewXPlanV3.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
@@ -444,10 +444,10 @@ namespace SCDialogs
 		/// <param name="e"></param>
 		private void buttonXPlanV3Search_Click(object sender, EventArgs e)
 		{
-			// ALT is set only when Control is the sole modifier held; Ctrl+Shift or Ctrl+Alt does
-			// not trigger the clipboard script.
-			bool ALT = false;
-			if (Control.ModifierKeys == Keys.Control) { ALT = true; }
+			// ctrlPressed is set only when Control is the sole modifier held; Ctrl+Shift or
+			// Ctrl+Alt does not trigger the clipboard script.
+			bool ctrlPressed = false;
+			if (Control.ModifierKeys == Keys.Control) { ctrlPressed = true; }
 
 			string dbVersion = m_XPlanVersion.Replace(".", "");
 			string dbPlanArt = "";
@@ -465,13 +465,13 @@ namespace SCDialogs
 				// With no ID on the row, the last assignment is reused; the setting has the form
 				// "version;id", e.g. "5.1;42" gives 42. The stored version is not compared with
 				// m_XPlanVersion.
-				string ZW = SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG");
-				if(ZW.Length>0 && ZW.Contains(";"))
+				string lastAssignment = SCStandard.SCStd.GetUserSettingAsString("XPLAN", "XPLANZUWEISUNG");
+				if(lastAssignment.Length>0 && lastAssignment.Contains(";"))
                 {
-					string[] Liste = ZW.Split(';');
-					if(Liste.Length==2)
+					string[] parts = lastAssignment.Split(';');
+					if(parts.Length==2)
                     {
-						XPlanID = Convert.ToInt32(Liste[1]);
+						XPlanID = Convert.ToInt32(parts[1]);
                     }
                 }
             }
@@ -481,9 +481,9 @@ namespace SCDialogs
 			// above 32767 or on text that is not a number.
 			if(Size.Length>1)
             {
-				string[] ZW = Size.Split(';');
-				dlg.Width = (int)Convert.ToInt16(ZW[0]);
-				dlg.Height = (int)Convert.ToInt16(ZW[1]);
+				string[] sizeParts = Size.Split(';');
+				dlg.Width = Convert.ToInt16(sizeParts[0]);
+				dlg.Height = Convert.ToInt16(sizeParts[1]);
             }
 			dlg.ShowDialog(this);
 
@@ -511,9 +511,9 @@ namespace SCDialogs
 				buttonSave.Enabled = true;
 				CreateXPlanListViewItems();
 			}
-			if (ALT)
+			if (ctrlPressed)
 			{
-				string sqlAlt = string.Empty;
+				string sqlScript = string.Empty;
 				// This path is built by plain concatenation with a capital "V" and the combo text,
 				// unlike CreateXPlanListViewItems, which uses Path.Combine; it only resolves if
 				// GetDBKDir ends with a separator.
@@ -532,7 +532,7 @@ namespace SCDialogs
 						CaseParent = (dbCases.GetValue("PARENT_ID", "ID=" + dlg.XPlanID.ToString())).ToString();
 						// Values are spliced into the SQL text unescaped, so an OBJ_DESC
 						// containing a single quote yields a script that will not parse.
-						sqlAlt += string.Format("insert into conv_cases (OBJ_ID,OBJ_PPOATTID,OBJ_TOPOL,OBJ_DESC,PARENT_ID) values ({0},{1},{2},'{3}',{4});", Obj_ID, Obj_PPO, Obj_Topol, CaseOBJDesc, CaseParent) + Environment.NewLine;
+						sqlScript += string.Format("insert into conv_cases (OBJ_ID,OBJ_PPOATTID,OBJ_TOPOL,OBJ_DESC,PARENT_ID) values ({0},{1},{2},'{3}',{4});", Obj_ID, Obj_PPO, Obj_Topol, CaseOBJDesc, CaseParent) + Environment.NewLine;
 						// The new case row gets a fresh ID wherever the script runs, so the
 						// attribute inserts locate it by OBJ_DESC and PARENT_ID rather than by the
 						// local dlg.XPlanID; this assumes that pair identifies one case.
@@ -567,7 +567,7 @@ namespace SCDialogs
 								}
 								else
 								{ AttValue = "null"; }
-								sqlAlt += string.Format("insert into conv_attribs (ATT_ID,ATT_VALID,CASE_ID,ATT_VALUE) values ({0},{1},{2},'{3}');", AttID, AttValid, CaseID, AttValue) + Environment.NewLine;
+								sqlScript += string.Format("insert into conv_attribs (ATT_ID,ATT_VALID,CASE_ID,ATT_VALUE) values ({0},{1},{2},'{3}');", AttID, AttValid, CaseID, AttValue) + Environment.NewLine;
 							}
 
 						}
@@ -576,24 +576,24 @@ namespace SCDialogs
 					// update statements below must qualify their table as scobjects.objekte; the
 					// script is meant to be run against the XPlanGML database, which holds
 					// CONV_CASES.
-					sqlAlt += "attach database 'scobjects.db' as scobjects;" + Environment.NewLine;
+					sqlScript += "attach database 'scobjects.db' as scobjects;" + Environment.NewLine;
 					if (m_XPlanPlanArt.ToUpper().Contains("B-PLAN") || m_XPlanPlanArt.ToUpper().Contains("ALLE"))
 					{
 						string DescString = string.Format("XPL{0}DESC", dbVersion);
 						string NameString = string.Format("XPL{0}NAME", dbVersion);
 						string IDString = string.Format("XPL{0}ID", dbVersion);
-						sqlAlt += string.Format("update scobjects.objekte set {0}='{1}',{2}='{3}',{4}=(select id from CONV_CASES cases where OBJ_DESC='{7}' and PARENT_ID={8})  where uniqueid='{6}' and code_nr = '{5}';", DescString, dlg.XPlanDesc, NameString, dlg.XPlanName, IDString, m_CurrentRow["CODE_NR"], m_CurUniqueID,CaseOBJDesc,CaseParent) +Environment.NewLine;
+						sqlScript += string.Format("update scobjects.objekte set {0}='{1}',{2}='{3}',{4}=(select id from CONV_CASES cases where OBJ_DESC='{7}' and PARENT_ID={8})  where uniqueid='{6}' and code_nr = '{5}';", DescString, dlg.XPlanDesc, NameString, dlg.XPlanName, IDString, m_CurrentRow["CODE_NR"], m_CurUniqueID,CaseOBJDesc,CaseParent) +Environment.NewLine;
 					}
 					if (m_XPlanPlanArt.ToUpper().Contains("F-PLAN") || m_XPlanPlanArt.ToUpper().Contains("ALLE"))
 					{
 						string DescString = string.Format("XPL{0}DESC_FP", dbVersion);
 						string NameString = string.Format("XPL{0}NAME_FP", dbVersion);
 						string IDString = string.Format("XPL{0}ID_FP", dbVersion);
-						sqlAlt += string.Format("update scobjects.objekte set {0}='{1}',{2}='{3}',{4}=(select id from CONV_CASES cases where OBJ_DESC='{7}' and PARENT_ID={8})  where uniqueid='{6}' and code_nr = '{5}';", DescString, dlg.XPlanDesc, NameString, dlg.XPlanName, IDString, m_CurrentRow["CODE_NR"], m_CurUniqueID, CaseOBJDesc, CaseParent) + Environment.NewLine;
+						sqlScript += string.Format("update scobjects.objekte set {0}='{1}',{2}='{3}',{4}=(select id from CONV_CASES cases where OBJ_DESC='{7}' and PARENT_ID={8})  where uniqueid='{6}' and code_nr = '{5}';", DescString, dlg.XPlanDesc, NameString, dlg.XPlanName, IDString, m_CurrentRow["CODE_NR"], m_CurUniqueID, CaseOBJDesc, CaseParent) + Environment.NewLine;
 					}
-					sqlAlt += "detach scobjects;" + Environment.NewLine;
+					sqlScript += "detach scobjects;" + Environment.NewLine;
 					Clipboard.Clear();
-					Clipboard.SetText(sqlAlt);
+					Clipboard.SetText(sqlScript);
 				}
 			}
 
@@ -651,8 +651,8 @@ namespace SCDialogs
 		private void RemoveXPlanInfo(string Version)
 		{
 			string DescString = string.Format("XPL{0}DESC", Version);
-			string TextString = string.Format("XPL{0}ID", Version);
-			string IDString = string.Format("XPL{0}NAME", Version);
+			string IDString = string.Format("XPL{0}ID", Version);
+			string NameString = string.Format("XPL{0}NAME", Version);
 			// The same F-Plan rule as in RefreshDataBindings applies, so the columns that get
 			// cleared match the displayed ones.
 			if (Convert.ToDouble(m_XPlanVersion) > 4.1)
@@ -660,15 +660,15 @@ namespace SCDialogs
 				if (m_XPlanPlanArt.ToUpper().StartsWith(m_XPlanFPlanStart))
 				{
 					DescString = DescString + "_FP";
-					TextString = TextString + "_FP";
 					IDString = IDString + "_FP";
+					NameString = NameString + "_FP";
 				}
 			}
 			m_CurrentRow[DescString] = "";
 			// The ID is set to 0 rather than DBNull, which is the same "unassigned" value the
 			// search buttons substitute for DBNull.
-			m_CurrentRow[TextString] = 0;
-			m_CurrentRow[IDString] = "";
+			m_CurrentRow[IDString] = 0;
+			m_CurrentRow[NameString] = "";
 			CreateXPlanListViewItems();
 		}
 		/// <summary>
@@ -866,7 +866,7 @@ namespace SCDialogs
 				hpTextboxCodeNr.DataBindings.Add(new Binding("Text", objectsBindingSource, "CODE_NR", true));
 				hpTextboxTypus.DataBindings.Add(new Binding("Text", objectsBindingSource, "TYPUS", true));
 				BindControls(Controls);
-				BindControls(tabControlObjects.TabPages[0].Controls);
+				BindControls(tabControlObjects.TabPages[(int)TabIndex.Topologie].Controls);
 			}
 		}
 		/// <summary>
