@@ -103,7 +103,6 @@ namespace SCDialogs
                     try
                     {
 
-                        string strCode = (string)m_CurrentRow["CODE_NR"];
                         SCStd.ObjectDelete((string)m_CurrentRow["UNIQUEID"], (string)m_CurrentRow["CODE_NR"]);
                         // After deleting, the data is reloaded and the parent is selected, so the
                         // tree never keeps a node for the removed row.
@@ -125,7 +124,7 @@ namespace SCDialogs
                                 {
                                     // The leading minus before the code is part of the command the
                                     // CAD program receives for a deleted symbol.
-                                    cadApp.SendCommand("(34:SYMB_UPDATE \"-" + strCode + "\") ");
+                                    cadApp.SendCommand("(34:SYMB_UPDATE \"-" + suchCode + "\") ");
                                 }
                             }
                             catch (Exception ex)
@@ -450,18 +449,18 @@ namespace SCDialogs
 
         private void ChkButtons()
         {
-            bool singlefeets = false;
+            bool isObject = false;
             // Only rows with a positive FLAECHE value count as real objects; copy, duplicate, draw
             // and clearing the area info are enabled only for those.
             if (m_CurrentRow != null && m_CurrentRow["FLAECHE"] != null)
-                singlefeets = Convert.ToInt32(m_CurrentRow["FLAECHE"]) > 0;
+                isObject = Convert.ToInt32(m_CurrentRow["FLAECHE"]) > 0;
 
 
             this.buttonSave.Enabled = false;
             this.buttonInsert.Enabled = (m_CopyInfo[0] != string.Empty);
-            this.buttonCopy.Enabled = singlefeets;
-            this.buttonDuplicate.Enabled = singlefeets;
-            this.buttonDraw.Enabled = singlefeets;
+            this.buttonCopy.Enabled = isObject;
+            this.buttonDuplicate.Enabled = isObject;
+            this.buttonDraw.Enabled = isObject;
             // Delete stays off for the root node, found by its text matching the profile name
             // shown in the combo.
             this.buttonDelete.Enabled = (this.treeViewObjects.SelectedNode != null && this.treeViewObjects.SelectedNode.Text.ToUpper().Trim() != ((KeyValuePair<string, string>)this.comboBoxProfiles.SelectedItem).Value.ToUpper());
@@ -470,15 +469,15 @@ namespace SCDialogs
 
         private void ChkContextMenu()
         {
-            bool singlefeets = false;
+            bool isObject = false;
             if (m_CurrentRow != null && m_CurrentRow["FLAECHE"] != null)
-                singlefeets = Convert.ToInt32(m_CurrentRow["FLAECHE"]) > 0;
+                isObject = Convert.ToInt32(m_CurrentRow["FLAECHE"]) > 0;
 
             this.contextMenuStriptreeviewObjects.Items["einfügenToolStripMenuItem"].Enabled = (m_CopyInfo[0] != string.Empty);
-            this.contextMenuStriptreeviewObjects.Items["kopierenToolStripMenuItem"].Enabled = singlefeets;
-            this.contextMenuStriptreeviewObjects.Items["duplizierenToolStripMenuItem"].Enabled = singlefeets;
-            this.contextMenuStriptreeviewObjects.Items["zeichnenToolStripMenuItem"].Enabled = singlefeets;
-            this.contextMenuStriptreeviewObjects.Items["topologieinformationEntfernenToolStripMenuItem"].Enabled = singlefeets;
+            this.contextMenuStriptreeviewObjects.Items["kopierenToolStripMenuItem"].Enabled = isObject;
+            this.contextMenuStriptreeviewObjects.Items["duplizierenToolStripMenuItem"].Enabled = isObject;
+            this.contextMenuStriptreeviewObjects.Items["zeichnenToolStripMenuItem"].Enabled = isObject;
+            this.contextMenuStriptreeviewObjects.Items["topologieinformationEntfernenToolStripMenuItem"].Enabled = isObject;
             // Group delete is offered only for nodes shown with image 0, the group icon.
             this.contextMenuStriptreeviewObjects.Items["gruppeLöschenToolStripMenuItem"].Enabled = (this.treeViewObjects.SelectedNode != null && this.treeViewObjects.SelectedNode.ImageIndex == 0);
             this.buttonDelete.Enabled = (this.treeViewObjects.SelectedNode != null && this.treeViewObjects.SelectedNode.Text.ToUpper().Trim() != ((KeyValuePair<string, string>)this.comboBoxProfiles.SelectedItem).Value.ToUpper());
@@ -502,19 +501,19 @@ namespace SCDialogs
                     // The group node is added after the confirmation so the count shown covers
                     // only its descendants.
                     childNodes.Add(this.treeViewObjects.SelectedNode);
-                    string deleteCods = string.Empty;
+                    string deleteCodes = string.Empty;
                     foreach (TreeNode item in childNodes)
                     {
-                        deleteCods = deleteCods + "'" + SqlValue((string)item.Tag) + "',";
+                        deleteCodes = deleteCodes + "'" + SqlValue((string)item.Tag) + "',";
                     }
                     // Drops the trailing comma; the list always holds at least the group node
                     // itself, so it is never empty.
-                    deleteCods = deleteCods.Substring(0, deleteCods.Length - 1);
+                    deleteCodes = deleteCodes.Substring(0, deleteCodes.Length - 1);
                     using (HPSQLite.HPSQL hpSql = new HPSQLite.HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
                     {
                         if (hpSql != null)
                         {
-                            string deleteSql = "delete from objekte where UNIQUEID='" + SqlValue(m_CurUniqueID) + "' and CODE_NR in (" + deleteCods + ")";
+                            string deleteSql = "delete from objekte where UNIQUEID='" + SqlValue(m_CurUniqueID) + "' and CODE_NR in (" + deleteCodes + ")";
                             hpSql.Execute(deleteSql);
                         }
                     }
@@ -565,11 +564,11 @@ namespace SCDialogs
 
                 if (filename.Length > 0 && File.Exists(filename))
                 {
-                    Type xlsApp = Type.GetTypeFromProgID("Excel.Application");
-                    dynamic sheet = Activator.CreateInstance(xlsApp);
-                    sheet.Visible = true;
-                    sheet.Workbooks.Open(filename);
-                    sheet.Worksheets[1].Columns.AutoFit();
+                    Type excelType = Type.GetTypeFromProgID("Excel.Application");
+                    dynamic excelApp = Activator.CreateInstance(excelType);
+                    excelApp.Visible = true;
+                    excelApp.Workbooks.Open(filename);
+                    excelApp.Worksheets[1].Columns.AutoFit();
                 }
             }
         }
@@ -651,14 +650,14 @@ namespace SCDialogs
                             oOAppPathKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("WOW6432Node\\CLSID\\" + classID + "\\LocalServer32", false);
                             if (oOAppPathKey != null)
                             {
-                                string OODir = (string)oOAppPathKey.GetValue("");
+                                string sofficePath = (string)oOAppPathKey.GetValue("");
                                 string appPath = "soffice.exe";
                                 // Cuts the registered server command after soffice.exe to drop any
                                 // arguments.
-                                OODir = OODir.Substring(0, OODir.IndexOf(appPath) + appPath.Length);
-                                if (OODir != null)
+                                sofficePath = sofficePath.Substring(0, sofficePath.IndexOf(appPath) + appPath.Length);
+                                if (sofficePath != null)
                                 {
-                                    System.Diagnostics.Process.Start(OODir, filename);
+                                    System.Diagnostics.Process.Start(sofficePath, filename);
                                 }
                             }
                         }

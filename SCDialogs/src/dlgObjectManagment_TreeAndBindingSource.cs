@@ -297,7 +297,6 @@ namespace SCDialogs
 
                 ObjectType curObjectType = (ObjectType)UserSettingFilter;
 
-                DateTime dtStart = DateTime.Now;
                 // Single quotes are doubled because the profile id is concatenated into SQL text.
                 // Null becomes an empty id.
                 string safeUniqueID = (m_CurUniqueID ?? "").Replace("'", "''");
@@ -408,8 +407,8 @@ namespace SCDialogs
             }
 
             int curindex = objectsBindingSource.Find("CODE_NR", treeViewObjects.SelectedNode.Tag);
-            string curUniqueID = string.Empty;
-            bool Block = false;
+            string previewFile = string.Empty;
+            bool isBlock = false;
 
             // Position -1 is set for group or root nodes that have no row in the bound table.
             objectsBindingSource.Position = curindex;
@@ -433,17 +432,17 @@ namespace SCDialogs
                 // the PREVIEW file in the profile's preview folder.
                 if(Convert.ToInt32(drv["FLAECHE"]) == (int)SCStd.SCObjectType.Point)
                 {
-                    curUniqueID = (string)drv["SYMB"] + ".DWG";
-                    Block = true;
+                    previewFile = (string)drv["SYMB"] + ".DWG";
+                    isBlock = true;
                 }
                 else
                 {
-                    curUniqueID = (string)drv["PREVIEW"] + ".DWG";
+                    previewFile = (string)drv["PREVIEW"] + ".DWG";
                 }
                 toolTip1.SetToolTip(hpTextboxTypus, (string)drv["TYPUS"]);
             }
             ChkRedGreen();
-            ShowPreview(curUniqueID, Block);
+            ShowPreview(previewFile, isBlock);
             ChkButtons();
         }
 
@@ -658,15 +657,15 @@ namespace SCDialogs
                 // USERMOD marks the row as edited by a user. It is set on every save.
                 m_CurrentRow["USERMOD"] = true;
                 objectsBindingSource.EndEdit();
-                DataTable purge_dt = (DataTable)objectsBindingSource.DataSource;
-                purge_dt.GetChanges();
-                m_dbObjekteAdapter.Update(purge_dt);
-                if (purge_dt.HasErrors)
+                DataTable table = (DataTable)objectsBindingSource.DataSource;
+                table.GetChanges();
+                m_dbObjekteAdapter.Update(table);
+                if (table.HasErrors)
                 {
-                    MessageBox.Show(purge_dt.GetErrors()[0].RowError);
+                    MessageBox.Show(table.GetErrors()[0].RowError);
                     return;
                 }
-                purge_dt.AcceptChanges();
+                table.AcceptChanges();
 
                 if (SCStd.CadIsRunning())
                 {
