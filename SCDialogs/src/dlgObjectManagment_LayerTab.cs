@@ -17,8 +17,8 @@ namespace SCDialogs
         private void InitTabLayer()
         {
             //Combobox mit Layertransparency füllen.
-            //Die Werte kommen aus der SysVars und werden in der Funktion "FillLayerTransparancyCombo" entsprechend der Vorgabe gefüllt
-            FillLayerTransparancyCombo();
+            //Die Werte kommen aus der SysVars und werden in der Funktion "FillLayerTransparencyCombo" entsprechend der Vorgabe gefüllt
+            FillLayerTransparencyCombo();
             // Both fill methods append items, so this method must run only once. It must also run
             // before UpdateTabLayer, which would fail setting index 0 on an empty line width list.
             FillLineWidthCombo();
@@ -109,17 +109,16 @@ namespace SCDialogs
                 bool bShowPanelAreaborder = true;
                 bool bShowPanelNeutral = true;
 
-                // FLAECHE holds the construction type: 1 polyline, 2 symbol, 3 dimension, and
-                // anything else uses none of the panels. MODE is compared in upper case
-                // throughout.
+                // FLAECHE holds the object type (SCStd.SCObjectType): 1 area, 2 line, 3 point; a
+                // group uses none of the panels. MODE is compared in upper case throughout.
                 int iKonstruktionsart = Convert.ToInt32(m_CurrentRow["FLAECHE"]);
                 string strMode = ((string)m_CurrentRow["MODE"]).ToUpper();
 
                 switch (iKonstruktionsart)
                 {
-                    //Objekt hat Konstruktionsart Polylinie
-                    case 1:
-                        // For polylines the first two characters of MODE govern the BW panel and
+                    //Objekt hat Konstruktionsart Fläche
+                    case (int)SCStandard.SCStd.SCObjectType.Area:
+                        // For areas the first two characters of MODE govern the BW panel and
                         // the last two the CO panel. "UMKO" disables both, and "KOXX" disables
                         // only BW. A two-letter mode such as "KO" matches at both ends. A
                         // DARST_N_SW or DARST_N_F value of "1" also disables the matching panel.
@@ -131,33 +130,33 @@ namespace SCDialogs
                             bShowPanelCO = false;
                         // Neutral stays enabled only when MITSYMB is "1", or when at least one
                         // DARST_N flag is "1" and MODE does not both start and end with "UM". The
-                        // area border panel is never disabled for polylines.
+                        // area border panel is never disabled for areas.
                         if ((strMode.StartsWith("UM") && strMode.EndsWith("UM") && (string)m_CurrentRow["MITSYMB"] != "1") ||
                             ((string)m_CurrentRow["DARST_N_SW"] != "1" && (string)m_CurrentRow["DARST_N_F"] != "1" && (string)m_CurrentRow["MITSYMB"] != "1"))
                             bShowPanelNeutral = false;
                         break;
-                    //Objekt hat Konstruktionsart Symbol
-                    case 2:
+                    //Objekt hat Konstruktionsart Linie
+                    case (int)SCStandard.SCStd.SCObjectType.Line:
                         bShowPanelBW = false;
-                        // Symbol modes are compared exactly after ToUpper. MARKI and MARKI3
+                        // Line modes are compared exactly after ToUpper. MARKI and MARKI3
                         // disable CO and area border, MARKI6 and MARK10 disable only CO, and
                         // MARKI2 and MARK12 disable only area border. Neutral stays enabled for
-                        // every symbol.
+                        // every line.
                         if (strMode == "MARKI" || strMode == "MARKI3" || strMode == "MARKI6" || strMode == "MARK10")
                             bShowPanelCO = false;
                         if (strMode == "MARKI" || strMode == "MARKI3" || strMode == "MARKI2" || strMode == "MARK12")
                             bShowPanelAreaborder = false;
                         break;
-                    // Objekt hat Konstruktionsart Bemaßung
-                    case 3:
-                        // Dimensions use only the neutral panel.
+                    // Objekt hat Konstruktionsart Punkt
+                    case (int)SCStandard.SCStd.SCObjectType.Point:
+                        // Points use only the neutral panel.
                         bShowPanelBW = false;
                         bShowPanelCO = false;
                         bShowPanelAreaborder = false;
                         break;
-                    //Text, Flächen, Linien
+                    //Gruppen
                     default:
-                        // Texts, areas and lines use none of the four variants.
+                        // Groups use none of the four variants.
                         bShowPanelBW = false;
                         bShowPanelCO = false;
                         bShowPanelAreaborder = false;
@@ -184,7 +183,7 @@ namespace SCDialogs
         /// <summary>
         /// Hier werden die Transparency-Werte für die Frabkombobox gefüllt
         /// </summary>
-        private void FillLayerTransparancyCombo()
+        private void FillLayerTransparencyCombo()
         {
             // The same values go into all four transparency combos.
             List<string> Values = SCStandard.SCStd.GetTransparencyValues(10, false);
@@ -551,10 +550,10 @@ namespace SCDialogs
             // last had.
             if (RGBColor.Length > 0)
             {
-                string[] separators = RGBColor.Split(',');
-                colorDialogRGB.Color = System.Drawing.Color.FromArgb((Int16)Convert.ToInt16(separators[0]),
-                                                                      (Int16)Convert.ToInt16(separators[1]),
-                                                                      (Int16)Convert.ToInt16(separators[2]));
+                string[] rgbParts = RGBColor.Split(',');
+                colorDialogRGB.Color = System.Drawing.Color.FromArgb(Convert.ToInt16(rgbParts[0]),
+                                                                      Convert.ToInt16(rgbParts[1]),
+                                                                      Convert.ToInt16(rgbParts[2]));
             }
             colorDialogRGB.FullOpen = true;
             DialogResult res = colorDialogRGB.ShowDialog(this);
@@ -711,55 +710,55 @@ namespace SCDialogs
             {
                 HPTextbox box = (HPTextbox)sender;
                 string text = box.Text;
-                string[] separators = text.Split(',');
+                string[] rgbParts = text.Split(',');
                 // A part that does not parse leaves iValue at 0 and passes the range check. Only
                 // numbers outside 0–255, e.g. "300" or "-5", are rejected.
                 int iValue = 0;
                 //Prüfen 1.Wert zulässiger Bereich 0-255
-                if (separators.Length > 0 && separators[0].Length > 0)
+                if (rgbParts.Length > 0 && rgbParts[0].Length > 0)
                 {
-                    int.TryParse(separators[0], out iValue);
+                    int.TryParse(rgbParts[0], out iValue);
                     if (iValue < 0 || iValue > 255)
                     {
-                        MessageBox.Show("Der Wert " + separators[0] + " ist nicht zulässig!" + Environment.NewLine
+                        MessageBox.Show("Der Wert " + rgbParts[0] + " ist nicht zulässig!" + Environment.NewLine
                                        + "Bitte geben Sie für <Rot> einen Wert von 0-255 ein", "RGB-Farbwert",
                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // After the warning the offending part is replaced with "0" and the index
                         // update is skipped for this call.
-                        box.Text = text.Replace(separators[0], "0");
+                        box.Text = text.Replace(rgbParts[0], "0");
                         return;
                     }
                 }
                 //Prüfen 2.Wert zulässiger Bereich 0-255
-                if (separators.Length > 1 && separators[1].Length > 0)
+                if (rgbParts.Length > 1 && rgbParts[1].Length > 0)
                 {
-                    int.TryParse(separators[1], out iValue);
+                    int.TryParse(rgbParts[1], out iValue);
                     if (iValue < 0 || iValue > 255)
                     {
-                        MessageBox.Show("Der Wert " + separators[1] + " ist nicht zulässig!" + Environment.NewLine
+                        MessageBox.Show("Der Wert " + rgbParts[1] + " ist nicht zulässig!" + Environment.NewLine
                                        + "Bitte geben Sie für <Grün> einen Wert von 0-255 ein", "RGB-Farbwert",
                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        box.Text = text.Replace(separators[1], "0");
+                        box.Text = text.Replace(rgbParts[1], "0");
                         return;
                     }
                 }
                 //Prüfen 3.Wert zulässiger Bereich 0-255
-                if (separators.Length > 2 && separators[2].Length > 0)
+                if (rgbParts.Length > 2 && rgbParts[2].Length > 0)
                 {
-                    int.TryParse(separators[2], out iValue);
+                    int.TryParse(rgbParts[2], out iValue);
                     if (iValue < 0 || iValue > 255)
                     {
-                        MessageBox.Show("Der Wert " + separators[2] + " ist nicht zulässig!" + Environment.NewLine
+                        MessageBox.Show("Der Wert " + rgbParts[2] + " ist nicht zulässig!" + Environment.NewLine
                                        + "Bitte geben Sie für <Blau> einen Wert von 0-255 ein", "RGB-Farbwert",
                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        box.Text = text.Replace(separators[2], "0");
+                        box.Text = text.Replace(rgbParts[2], "0");
                         return;
                     }
                 }
                 // The index is computed only for exactly three non-empty parts of at most three
                 // characters each. Partial input such as "255,12" leaves the index box unchanged.
-                if (separators.Length == 3 && separators[0].Length > 0 && separators[1].Length > 0 && separators[2].Length > 0
-                    && separators[0].Length < 4 && separators[1].Length < 4 && separators[2].Length < 4)
+                if (rgbParts.Length == 3 && rgbParts[0].Length > 0 && rgbParts[1].Length > 0 && rgbParts[2].Length > 0
+                    && rgbParts[0].Length < 4 && rgbParts[1].Length < 4 && rgbParts[2].Length < 4)
                 {
                     // The target index box is chosen from the sender's name, checked in this
                     // order. An RGB box whose name matches none of these updates no index.

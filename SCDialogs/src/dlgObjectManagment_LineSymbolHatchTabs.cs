@@ -304,7 +304,7 @@ namespace SCDialogs
             InitComboAngles(comboBoxHatchAngle);
             InitComboAngles(comboBoxHatchGradientAngle);
             InitComboAngles(comboBoxStepHatchAngle);
-            FillHatchTransparancyCombo();
+            FillHatchTransparencyCombo();
             InitHatchPreview();
         }
 
@@ -371,24 +371,24 @@ namespace SCDialogs
             }
 
             //2. Farbverlauf
-            string GradientStlye = string.Empty;
+            string gradientStyle = string.Empty;
             
             // Runs even when the preview above failed. The stored name of the active colour mode
             // selects the gradient radio whose Tag equals it; no match leaves the radios as they
             // are.
             if (radioButtonGradientBW.Checked)
             {
-                GradientStlye = (string)m_CurrentRow["HPNAME"];
+                gradientStyle = (string)m_CurrentRow["HPNAME"];
             }
             if (radioButtonGradientCO.Checked)
             {
-                GradientStlye = (string)m_CurrentRow["HPNAME_F"];
+                gradientStyle = (string)m_CurrentRow["HPNAME_F"];
             }
 
-            if (GradientStlye != string.Empty)
+            if (gradientStyle != string.Empty)
             {
                 // The cast requires each radio's Tag to be a string or null.
-                RadioButton rBtn = groupBoxHatchGradient.Controls.OfType<RadioButton>().FirstOrDefault(rb => (string)rb.Tag == GradientStlye);
+                RadioButton rBtn = groupBoxHatchGradient.Controls.OfType<RadioButton>().FirstOrDefault(rb => (string)rb.Tag == gradientStyle);
                 if (rBtn != null)
                 {
                     rBtn.Checked = true;
@@ -412,7 +412,7 @@ namespace SCDialogs
             }
         }
 
-        private void FillHatchTransparancyCombo()
+        private void FillHatchTransparencyCombo()
         {
             // The three transparency combos get the same value list.
             List<string> transparency = SCStd.GetTransparencyValues(10, true);
@@ -834,8 +834,8 @@ namespace SCDialogs
             {
                 if (hpTextboxHatchGradientColor1.Text.Length > 0)
                 {
-                    string[] ACI_Components = hpTextboxHatchGradientColor1.Text.Split(new char[] { ',' });
-                    colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(ACI_Components[0]), Convert.ToInt16(ACI_Components[1]), Convert.ToInt16(ACI_Components[2]));
+                    string[] rgbParts = hpTextboxHatchGradientColor1.Text.Split(new char[] { ',' });
+                    colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(rgbParts[0]), Convert.ToInt16(rgbParts[1]), Convert.ToInt16(rgbParts[2]));
                 }
             }
             catch (Exception ex)
@@ -867,8 +867,8 @@ namespace SCDialogs
             {
                 if (hpTextboxHatchGradientColor2.Text.Length > 0)
                 {
-                    string[] ACI_Components = hpTextboxHatchGradientColor2.Text.Split(new char[] { ',' });
-                    colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(ACI_Components[0]), Convert.ToInt16(ACI_Components[1]), Convert.ToInt16(ACI_Components[2]));
+                    string[] rgbParts = hpTextboxHatchGradientColor2.Text.Split(new char[] { ',' });
+                    colorDialogRGB.Color = Color.FromArgb(Convert.ToInt16(rgbParts[0]), Convert.ToInt16(rgbParts[1]), Convert.ToInt16(rgbParts[2]));
                 }
             }
             catch (Exception ex)
