@@ -208,7 +208,7 @@ namespace SCDialogs
             {
 				// FLAECHE 1 marks an area object. Every control on this tab is disabled for any
 				// other type, or when no row is selected.
-				ObjectFlaecheSelected = (Convert.ToInt32(m_CurrentRow["FLAECHE"]) == 1);
+				ObjectFlaecheSelected = (Convert.ToInt32(m_CurrentRow["FLAECHE"]) == (int)SCStd.SCObjectType.Area);
 			}
 
 			foreach (Control c in tabPageArea.Controls)
@@ -311,14 +311,14 @@ namespace SCDialogs
 			int Index = Convert.ToInt32(m_CurrentRow["FLAECHE"]);
 
 			// set the radio buttons
-			radioButtonArea.Checked = Index ==  1;
-			radioButtonLine.Checked = Index ==  2;
-			radioButtonPoint.Checked = Index == 3;
+			radioButtonArea.Checked = Index == (int)SCStd.SCObjectType.Area;
+			radioButtonLine.Checked = Index == (int)SCStd.SCObjectType.Line;
+			radioButtonPoint.Checked = Index == (int)SCStd.SCObjectType.Point;
 
 			// Cehck the check boxes
-			checkBoxSymbol.Checked = ((Index == 1) && ((string)m_CurrentRow["MITSYMB"] == "1"));
-			checkBoxIsland.Checked = ((Index == 1) && ((string)m_CurrentRow["INSEL_KENN"] == "1"));
-			checkBoxOverlay.Checked = ((Index == 1) && ((string)m_CurrentRow["UEBERL"] == "1"));
+			checkBoxSymbol.Checked = ((Index == (int)SCStd.SCObjectType.Area) && ((string)m_CurrentRow["MITSYMB"] == "1"));
+			checkBoxIsland.Checked = ((Index == (int)SCStd.SCObjectType.Area) && ((string)m_CurrentRow["INSEL_KENN"] == "1"));
+			checkBoxOverlay.Checked = ((Index == (int)SCStd.SCObjectType.Area) && ((string)m_CurrentRow["UEBERL"] == "1"));
 			checkBoxCommand.Checked = (string)m_CurrentRow["OBJBEF"] == "1";
 
 			//Root-Object cannot be modified
@@ -403,9 +403,9 @@ namespace SCDialogs
 	/// </summary>
 	private void RefreshCheckBoxEnabledState(int Index)
 	{
-		checkBoxSymbol.Enabled = Index == 1;
-		checkBoxIsland.Enabled = Index == 1;
-		checkBoxOverlay.Enabled = Index == 1;
+		checkBoxSymbol.Enabled = Index == (int)SCStd.SCObjectType.Area;
+		checkBoxIsland.Enabled = Index == (int)SCStd.SCObjectType.Area;
+		checkBoxOverlay.Enabled = Index == (int)SCStd.SCObjectType.Area;
 	}
 
 	/// <summary>
@@ -844,7 +844,7 @@ namespace SCDialogs
 			bool ObjectLineSelected = false;
 			if (m_CurrentRow != null && Convert.ToString(m_CurrentRow["FLAECHE"]) != "")
             {
-				ObjectLineSelected = (Convert.ToInt32(m_CurrentRow["FLAECHE"]) == 2);
+				ObjectLineSelected = (Convert.ToInt32(m_CurrentRow["FLAECHE"]) == (int)SCStd.SCObjectType.Line);
 			}
 
 			foreach (Control c in tabPageLine.Controls)

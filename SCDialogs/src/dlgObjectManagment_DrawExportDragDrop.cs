@@ -114,15 +114,15 @@ namespace SCDialogs
                             // moved.
                             switch (Convert.ToInt32(m_CurrentRow["FLAECHE"].ToString()))
                             {
-                                case 1:
+                                case (int)SCStd.SCObjectType.Area:
                                     str = "sc-fläche ";
                                     break;
 
-                                case 2:
+                                case (int)SCStd.SCObjectType.Line:
                                     str = "sc-markierung ";
                                     break;
 
-                                case 3:
+                                case (int)SCStd.SCObjectType.Point:
                                     str = "sc-punkt ";
                                     break;
 
@@ -199,15 +199,15 @@ namespace SCDialogs
                             // "(sc-punkt) X1 ".
                             switch (Convert.ToInt32(m_CurrentRow["FLAECHE"].ToString()))
                             {
-                                case 1:
+                                case (int)SCStd.SCObjectType.Area:
                                     str = "(sc-fläche) ";
                                     break;
 
-                                case 2:
+                                case (int)SCStd.SCObjectType.Line:
                                     str = "(sc-markierung) ";
                                     break;
 
-                                case 3:
+                                case (int)SCStd.SCObjectType.Point:
                                     str = "(sc-punkt) ";
                                     break;
 

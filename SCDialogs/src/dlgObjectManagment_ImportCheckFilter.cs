@@ -466,7 +466,7 @@ namespace SCDialogs
         private void flächenhafteObjekteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             flächenhafteObjekteToolStripMenuItem.Checked = !flächenhafteObjekteToolStripMenuItem.Checked;
-            ChkObjectFilter(0x01, flächenhafteObjekteToolStripMenuItem.Checked);
+            ChkObjectFilter((int)ObjectType.Area, flächenhafteObjekteToolStripMenuItem.Checked);
         }
 
         private void ChkObjectFilter(Int32 Topology, Boolean IsMenuItemChecked)
@@ -502,13 +502,13 @@ namespace SCDialogs
         private void lineareObjekteAnzeigenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lineareObjekteAnzeigenToolStripMenuItem.Checked = !lineareObjekteAnzeigenToolStripMenuItem.Checked;
-            ChkObjectFilter(0x02, lineareObjekteAnzeigenToolStripMenuItem.Checked);
+            ChkObjectFilter((int)ObjectType.Line, lineareObjekteAnzeigenToolStripMenuItem.Checked);
         }
 
         private void punktförmigeObjekteAnzeigenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             punktförmigeObjekteAnzeigenToolStripMenuItem.Checked = !punktförmigeObjekteAnzeigenToolStripMenuItem.Checked;
-            ChkObjectFilter(0x04, punktförmigeObjekteAnzeigenToolStripMenuItem.Checked);
+            ChkObjectFilter((int)ObjectType.Point, punktförmigeObjekteAnzeigenToolStripMenuItem.Checked);
         }
 
         private void treeViewObjects_AfterCheck(object sender, TreeViewEventArgs e)
