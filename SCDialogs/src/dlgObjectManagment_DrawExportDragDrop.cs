@@ -312,7 +312,7 @@ namespace SCDialogs
         {
             Point NodeLocation = this.treeViewObjects.PointToClient(Cursor.Position);
             TreeNode NodeOver = this.treeViewObjects.GetNodeAt(NodeLocation);
-            TreeNode NodeSelected = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
+            TreeNode NodeDragged = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
 
             // Scroll() comes from the extension methods. It is called on every DragOver so the
             // tree can move while the user drags near its edges.
@@ -322,7 +322,7 @@ namespace SCDialogs
             {
                 // Hovering over the dragged node itself counts only when that node is the last
                 // child, because then a drop below it can move it out to an ancestor level.
-                if (!(NodeOver is null) && (!(NodeOver == NodeSelected) || (!(NodeOver.Parent is null) && NodeOver.Index == NodeOver.Parent.Nodes.Count - 1)))
+                if (!(NodeOver is null) && (!(NodeOver == NodeDragged) || (!(NodeOver.Parent is null) && NodeOver.Index == NodeOver.Parent.Nodes.Count - 1)))
                 {
                     int YPosition = this.treeViewObjects.PointToClient(Cursor.Position).Y - NodeOver.Bounds.Top;
                     int iImageWidth = (this.treeViewObjects.ImageList.Images[NodeOver.ImageIndex].Size.Width + 8);
@@ -334,9 +334,9 @@ namespace SCDialogs
                         if (YPosition < (NodeOver.Bounds.Height / 2)) // insert before node
                         {
                             // check if dragging a parent node onto a child node
-                            for (TreeNode Parent = NodeOver; !(Parent.Parent is null); Parent = Parent.Parent)
+                            for (TreeNode Ancestor = NodeOver; !(Ancestor.Parent is null); Ancestor = Ancestor.Parent)
                             {
-                                if (Parent.Parent == NodeSelected)
+                                if (Ancestor.Parent == NodeDragged)
                                 {
                                     NodeMap = "";
                                     return;
@@ -355,9 +355,9 @@ namespace SCDialogs
                         else // insert after node
                         {
                             //check if draging a parent node onto a child node
-                            for (TreeNode Parent = NodeOver; !(Parent.Parent is null); Parent = Parent.Parent)
+                            for (TreeNode Ancestor = NodeOver; !(Ancestor.Parent is null); Ancestor = Ancestor.Parent)
                             {
-                                if (Parent.Parent == NodeSelected)
+                                if (Ancestor.Parent == NodeDragged)
                                 {
                                     NodeMap = "";
                                     return;
@@ -393,9 +393,9 @@ namespace SCDialogs
                     {
                         if (YPosition < (NodeOver.Bounds.Height / 3)) // insert before node
                         {
-                            for (TreeNode Parent = NodeOver; !(Parent.Parent is null); Parent = Parent.Parent)
+                            for (TreeNode Ancestor = NodeOver; !(Ancestor.Parent is null); Ancestor = Ancestor.Parent)
                             {
-                                if ((Parent.Parent == NodeSelected))
+                                if ((Ancestor.Parent == NodeDragged))
                                 {
                                     NodeMap = "";
                                     return;
@@ -408,9 +408,9 @@ namespace SCDialogs
                         }
                         else if (!(NodeOver.Parent is null) && (NodeOver.Index == 0 && YPosition > (NodeOver.Bounds.Height - (NodeOver.Bounds.Height / 3)))) // insert after node
                         {
-                            for (TreeNode Parent = NodeOver; !(Parent.Parent is null); Parent = Parent.Parent)
+                            for (TreeNode Ancestor = NodeOver; !(Ancestor.Parent is null); Ancestor = Ancestor.Parent)
                             {
-                                if ((Parent.Parent == NodeSelected))
+                                if ((Ancestor.Parent == NodeDragged))
                                 {
                                     NodeMap = "";
                                     return;
@@ -443,10 +443,10 @@ namespace SCDialogs
                             }
                             else
                             {
-                                if (NodeSelected == NodeOver) { return; }
-                                for (TreeNode Parent = NodeOver; !(Parent.Parent is null); Parent = Parent.Parent)
+                                if (NodeDragged == NodeOver) { return; }
+                                for (TreeNode Ancestor = NodeOver; !(Ancestor.Parent is null); Ancestor = Ancestor.Parent)
                                 {
-                                    if (Parent.Parent == NodeSelected)
+                                    if (Ancestor.Parent == NodeDragged)
                                     {
                                         NodeMap = "";
                                         return;

@@ -367,30 +367,29 @@ namespace SCDialogs
             CreateHatchDataBindings();
             SetGroupBoxVisibility();
 
-            string Mode = string.Empty;
-            string Mode2 = string.Empty;
+            string hatchName = string.Empty;
 
             if (radioButtonHatchBW.Checked == true || radioButtonGradientBW.Checked == true)
             {
-                Mode2 = (string)m_CurrentRow["HPNAME"];
-                Mode2 = Mode2.ToUpper();
+                hatchName = (string)m_CurrentRow["HPNAME"];
+                hatchName = hatchName.ToUpper();
             }
             if (radioButtonHatchCO.Checked == true || radioButtonGradientCO.Checked == true)
             {
-                Mode2 = (string)m_CurrentRow["HPNAME_F"];
-                Mode2 = Mode2.ToUpper();
+                hatchName = (string)m_CurrentRow["HPNAME_F"];
+                hatchName = hatchName.ToUpper();
             }
 
             // The island code follows the comma, and its last character is taken as the island
             // letter. For example, "<name>,_N" gives "N".
-            if (Mode2.Contains(",_"))
+            if (hatchName.Contains(",_"))
             {
-                string Mode3 = string.Empty;
-                Mode3 = Mode2.Substring(Mode2.Length - 1);
+                string islandCode = string.Empty;
+                islandCode = hatchName.Substring(hatchName.Length - 1);
 
-                if (Mode3.Length > 0)
+                if (islandCode.Length > 0)
                 {
-                    SetHatchIslandValue(Mode3);
+                    SetHatchIslandValue(islandCode);
                 }
             }
 
