@@ -137,7 +137,7 @@ namespace SCDialogs
             {
                 //Excel-Button konfigurieren
                 buttonExcel.Text = strXLS;
-                buttonExcel.Image = (Image)SCStandard.SCStd.GetStdIcon("XLS", true).ToBitmap();
+                buttonExcel.Image = SCStandard.SCStd.GetStdIcon("XLS", true).ToBitmap();
             }
             else
             {
@@ -157,7 +157,7 @@ namespace SCDialogs
                 // The label is derived from the executable name; anything without "Libre" is shown
                 // as OpenOffice.
                 buttonOpenOffice.Text = strOO.Contains("Libre") ? "LibreOffice" : "OpenOffice";
-                buttonOpenOffice.Image = (Image)SCStandard.SCStd.GetStdIcon("ODS", true).ToBitmap();
+                buttonOpenOffice.Image = SCStandard.SCStd.GetStdIcon("ODS", true).ToBitmap();
             }
             else
             {
@@ -183,14 +183,14 @@ namespace SCDialogs
 
             try
             {
-                using (var dBackE = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
+                using (var dbValues = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
                 {
                     string fields = SCStandard.SCStd.GetUserSettingAsString("BILANZ", "FLAECHENFELDER");
                     // ART selects the balance kind: 1 areas, 2 lines, 3 quantities. The column
                     // list comes from a user setting, so the grid columns vary per user.
                     string whereCond = "ART=1 AND PROJEKT_ID=" + this.m_ProjectID + " AND ZEICHNUNG_ID=" + this.m_DrawingID;
 
-                    DataTable dt = dBackE.GetDataTable(fields, whereCond, "CODE_NR");
+                    DataTable dt = dbValues.GetDataTable(fields, whereCond, "CODE_NR");
 
                     dataGridViewArea.AutoGenerateColumns = true;
                     dataGridViewArea.DataSource = dt;
@@ -207,18 +207,18 @@ namespace SCDialogs
             //Tabelle mit den projektspezifischen Werten für Flächenbilanz- und Schemafelder laden 
             try
             {
-                using (var dBackE = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
+                using (var dbValues = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
                 {
-                    using (var dBackO = new HPSQL(System.IO.Path.Combine(SCStandard.SCStd.GetDBKDir(), "SCObjects.db"), "BILANZDEFINITION"))
+                    using (var dbDefinitions = new HPSQL(System.IO.Path.Combine(SCStandard.SCStd.GetDBKDir(), "SCObjects.db"), "BILANZDEFINITION"))
                     {
                         string fields = SCStandard.SCStd.GetUserSettingAsString("BILANZ", "SCHEMAFELDER");
                         string whereCond = "ART=1 AND PROJEKT_ID=" + this.m_ProjectID + " AND ZEICHNUNG_ID=" + this.m_DrawingID;
 
                         //Projektspezifische Daten
-                        DataTable dtp = dBackE.GetDataTable(fields, whereCond, "CODE_NR", "CODE_NR");
+                        DataTable dtp = dbValues.GetDataTable(fields, whereCond, "CODE_NR", "CODE_NR");
 
                         //Schema laden
-                        DataTable dtd = dBackO.GetDataTable("*", "BILANZ_ID=" + this.m_CurrentScheme.ToString(), "PARENT_ID,POSITION");
+                        DataTable dtd = dbDefinitions.GetDataTable("*", "BILANZ_ID=" + this.m_CurrentScheme.ToString(), "PARENT_ID,POSITION");
 
                         //Es muss eine Liste mit allen BILANZ_IDs erzeugt werden, für die
                         List<int> DefinitionIDs = new List<int>();
@@ -235,10 +235,10 @@ namespace SCDialogs
                                 string cn2 = (string)dr1["CODE_NR"];
 
                                 //Die Zeile muss in der Bilanzdefinition eingetragen sein
-                                if (dBackO.Exists("CODE_NR", cn2))
+                                if (dbDefinitions.Exists("CODE_NR", cn2))
                                 {
                                     //VATER_ID finden
-                                    int ParentID = Convert.ToInt32(dBackO.GetValue("PARENT_ID", "CODE_NR='" + cn2.Replace("'", "''") + "'").ToString());
+                                    int ParentID = Convert.ToInt32(dbDefinitions.GetValue("PARENT_ID", "CODE_NR='" + cn2.Replace("'", "''") + "'").ToString());
 
                                     // Each parent ID is listed once, so the ancestor walk below
                                     // does not repeat work.
@@ -249,14 +249,14 @@ namespace SCDialogs
                         }
 
                         //Liste der benötigten Schemazeilen vervollständigen 
-                        Boolean ProgresBreak = true;
+                        Boolean foundNewParent = true;
 
                         // Adds ancestors until a pass finds nothing new. Example: leaf parent 12,
                         // PARENT_ID(12)=5, PARENT_ID(5)=0. Pass 1 adds 5, pass 2 adds 0, and pass
                         // 3 adds nothing because 0 is not followed.
-                        while (ProgresBreak)
+                        while (foundNewParent)
                         {
-                            ProgresBreak = false;
+                            foundNewParent = false;
 
                             // New IDs are collected separately because adding to DefinitionIDs
                             // while enumerating it throws InvalidOperationException.
@@ -269,13 +269,13 @@ namespace SCDialogs
                                 if (did > 0)
                                 {
                                     //VATER_ID zu der Zeile in der Bilanzdefinition bestimmen
-                                    int ParentID = Convert.ToInt32(dBackO.GetValue("PARENT_ID", "ID=" + did.ToString()).ToString());
+                                    int ParentID = Convert.ToInt32(dbDefinitions.GetValue("PARENT_ID", "ID=" + did.ToString()).ToString());
 
                                     if (!tmpIDs.Contains(ParentID) && !DefinitionIDs.Contains(ParentID))
                                     {
                                         tmpIDs.Add(ParentID);
                                         //Die Liste muss noch einmal durchlaufen werden
-                                        ProgresBreak = true;
+                                        foundNewParent = true;
                                     }
                                 }
                             }
@@ -300,11 +300,11 @@ namespace SCDialogs
                         t.NodeFont = new System.Drawing.Font(treeViewScheme.Font, System.Drawing.FontStyle.Bold);
 
                         // SelectedItem must be non-null before the cast below.
-                        if (this.comboBoxScheme.SelectedItem == (object)null)
+                        if (this.comboBoxScheme.SelectedItem == null)
                             this.comboBoxScheme.SelectedIndex = 0;
 
                         t.Text = ((HPComboboxItem)this.comboBoxScheme.SelectedItem).Text;
-                        t.Tag = (object)0;
+                        t.Tag = 0;
                         // Rows with PARENT_ID 0 are attached to this root through Nodes.Find("0").
                         t.Name = "0"; //Wird kein Name vergeben, funktioniert Textsuche nicht
                         t.ImageIndex = 0;
@@ -321,7 +321,7 @@ namespace SCDialogs
                             string PID = drObject["PARENT_ID"].ToString();
 
                             //ausschließlich Zeilen im Schema, die eine Fläche tragen oder einen Bereich bigden, der projektspezifische Zeilen enthält
-                            if (DefinitionIDs.Contains(ID) || dBackE.Exists("CODE_NR", CN))
+                            if (DefinitionIDs.Contains(ID) || dbValues.Exists("CODE_NR", CN))
                             {
                                 TreeNode t1 = new TreeNode();
                                 t1.Text = ((string)drObject["NAME"]);
@@ -355,7 +355,7 @@ namespace SCDialogs
                                     else
                                     {
                                         //Flächen in Flächenbereichen auf Null setzen, damit später die Flächensumme gebildet werden kann. 
-                                        t1.Tag = (object)0;
+                                        t1.Tag = 0;
                                         t1.ImageIndex = 1;
                                     }
 
@@ -370,7 +370,7 @@ namespace SCDialogs
                                         // 120.5 and 79.5 under one group give group 200 and root
                                         // 200, plus any other branches.
                                         for (TreeNode parent = t1.Parent; parent != null; parent = parent.Parent)
-                                            parent.Tag = (object)(Convert.ToDouble(parent.Tag) + flaeche);
+                                            parent.Tag = Convert.ToDouble(parent.Tag) + flaeche;
                                     }
                                 }
                             }
@@ -410,11 +410,11 @@ namespace SCDialogs
         private void FillBalanceCombo()
         {
             //Combobox mit allen vorhandenen Bilanzschemata füllen
-            using (var dBackG = new HPSQL(System.IO.Path.Combine(SCStandard.SCStd.GetDBKDir(), "SCObjects.db"), "BILANZEN"))
+            using (var dbBalances = new HPSQL(System.IO.Path.Combine(SCStandard.SCStd.GetDBKDir(), "SCObjects.db"), "BILANZEN"))
             {
                 // Every BILANZEN row becomes one combo entry; a row with a bad NAME or ID is
                 // logged and skipped, and the rest still load.
-                DataTable dt = dBackG.GetDataTable();
+                DataTable dt = dbBalances.GetDataTable();
 
                 //Es gibt Schemata in der SCObjects.db
                 if (dt.Rows.Count > 0)
@@ -426,8 +426,8 @@ namespace SCDialogs
                             //Eintrag im Bilanzschema
                             HPComboboxItem item = new HPComboboxItem();
                             item.Text = (string)dr["NAME"];
-                            item.Value = (object)Convert.ToInt32(dr["ID"].ToString());
-                            this.comboBoxScheme.Items.Add((object)item);
+                            item.Value = Convert.ToInt32(dr["ID"].ToString());
+                            this.comboBoxScheme.Items.Add(item);
                         }
                         catch (Exception ex)
                         {
@@ -454,12 +454,12 @@ namespace SCDialogs
 
             try
             {
-                using (var dBackE = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
+                using (var dbValues = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
                 {
                     string fields = SCStandard.SCStd.GetUserSettingAsString("BILANZ", "LINIENFELDER");
                     string whereCond = "ART=2 AND PROJEKT_ID=" + this.m_ProjectID + " AND ZEICHNUNG_ID=" + this.m_DrawingID;
 
-                    DataTable dt = dBackE.GetDataTable(fields, whereCond, "CODE_NR");
+                    DataTable dt = dbValues.GetDataTable(fields, whereCond, "CODE_NR");
 
                     dataGridViewLine.AutoGenerateColumns = true;
                     dataGridViewLine.DataSource = dt;
@@ -477,12 +477,12 @@ namespace SCDialogs
 
             try
             {
-                using (var dBackE = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
+                using (var dbValues = new HPSQL(SCStandard.SCStd.GetProjectDBDir() + "SCProjekte.db", "BILANZWERTE"))
                 {
                     string fields = SCStandard.SCStd.GetUserSettingAsString("BILANZ", "PUNKTFELDER");
                     string whereCond = "ART=3 AND PROJEKT_ID=" + this.m_ProjectID + " AND ZEICHNUNG_ID=" + this.m_DrawingID;
 
-                    DataTable dt = dBackE.GetDataTable(fields, whereCond, "CODE_NR");
+                    DataTable dt = dbValues.GetDataTable(fields, whereCond, "CODE_NR");
 
                     dataGridViewPoint.AutoGenerateColumns = true;
                     dataGridViewPoint.DataSource = dt;
@@ -763,22 +763,22 @@ namespace SCDialogs
                         if (rk2 != null)
                         {
                             //LibreOffice-Verzeichnis wird bestimmt
-                            string loDir = (String)rk2.GetValue("");
+                            string sofficePath = (String)rk2.GetValue("");
                             const string exeName = "soffice.exe";
 
                             //Programm in der Registry-Datenbank
-                            loDir = loDir.Substring(0, loDir.IndexOf(exeName) + exeName.Length);
+                            sofficePath = sofficePath.Substring(0, sofficePath.IndexOf(exeName) + exeName.Length);
 
                             //Die ausführbare Datei ist vorhanden
-                            if (loDir != null && System.IO.File.Exists(loDir))
+                            if (sofficePath != null && System.IO.File.Exists(sofficePath))
                             {
                                 //OpenOffice/LibreOffice mit der XLSX-Datei aufrufen
-                                Process.Start(loDir, "\"" + fn + "\"");
+                                Process.Start(sofficePath, "\"" + fn + "\"");
                             }
                             else
                                 //LibreOffice/OpenOffice ist nicht vorhanden 
                                 MessageBox.Show("In der Windows-Registrierungsdatenbank ist ein fehlerhafter Verweis auf " + strOO + " enthalten." + Environment.NewLine + "("
-                                    + (loDir.Length == 0 ? "<Wert ist leer>" : loDir) + ")",
+                                    + (sofficePath.Length == 0 ? "<Wert ist leer>" : sofficePath) + ")",
                                     "Export nach " + strOO, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         //rk2 == null
