@@ -39,10 +39,10 @@ namespace SCDialogs
 		private TabPage tabPageOnline;
 		private Label labelName;
 		private GroupBox groupBox3;
-		private Button button2;
+		private Button buttonProjectBaseDir;
 		private HPTextbox TextboxProjectBaseDir;
 		private GroupBox groupBox1;
-		private Button button1;
+		private Button buttonProjectDirectory;
 		private HPTextbox TextboxProjectDirectory;
 		private GroupBox groupBox4;
 		private HPTextbox TextboxCharacters;
@@ -67,7 +67,7 @@ namespace SCDialogs
         private DataGridView dataGridViewFolderNames;
         private Label labelProjectBaseDir;
         private Label labelProjectDirectory;
-        private CheckBox checkBoxUpperCase;
+        private CheckBox checkBoxIgnoreCase;
         private GroupBox groupBoxServicepack;
         private CheckBox checkBoxUpdate;
         private ctrlProxySettings ctrlProxySettings;
@@ -139,7 +139,7 @@ namespace SCDialogs
 			}
 			TextboxUserName.Text = s;
 			TextboxCharacters.Text = SCStandard.SCStd.GetUserSettingAsString("ALLGEMEIN", "UNGÜLTIGEZEICHEN");
-            checkBoxUpperCase.Checked = SCStandard.SCStd.GetUserSettingAsInt("PROJEKTEXPLORER", "ORDERNOCASE") == 1;
+            checkBoxIgnoreCase.Checked = SCStandard.SCStd.GetUserSettingAsInt("PROJEKTEXPLORER", "ORDERNOCASE") == 1;
 
             // Must hold at least six names. The loop below reads indexes 0 to 5, and a shorter
             // list throws.
@@ -242,7 +242,7 @@ namespace SCDialogs
             SCStandard.SCStd.SetUserSetting("PROJEKTMAPPE_NAMEN", "05", dataGridViewFolderNames.Rows[4].Cells[1].Value.ToString(), "ALLUSERS");
             SCStandard.SCStd.SetUserSetting("PROJEKTMAPPE_NAMEN", "06", dataGridViewFolderNames.Rows[5].Cells[1].Value.ToString(), "ALLUSERS");
 
-            SCStandard.SCStd.SetUserSetting("PROJEKTEXPLORER", "ORDERNOCASE", checkBoxUpperCase.Checked ? "1" : "0");
+            SCStandard.SCStd.SetUserSetting("PROJEKTEXPLORER", "ORDERNOCASE", checkBoxIgnoreCase.Checked ? "1" : "0");
 
             // For example, "C:\Projekte" becomes "C:\Projekte\". An empty box stays empty.
             if (TextboxProjectBaseDir.Text.Length > 0 && !TextboxProjectBaseDir.Text.EndsWith("\\"))
@@ -354,41 +354,41 @@ namespace SCDialogs
             hpTextboxPlotstyle.Text = s_New;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonProjectBaseDir_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog foldbrowsMenue = new FolderBrowserDialog();
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
             if (TextboxProjectBaseDir.Text.Length > 0)
             {
-                foldbrowsMenue.SelectedPath = TextboxProjectBaseDir.Text;
+                folderDialog.SelectedPath = TextboxProjectBaseDir.Text;
             }
-            foldbrowsMenue.ShowNewFolderButton = true;
-            foldbrowsMenue.Description = "Bitte wählen Sie das Basisverzeichnis für Projekte aus.";
+            folderDialog.ShowNewFolderButton = true;
+            folderDialog.Description = "Bitte wählen Sie das Basisverzeichnis für Projekte aus.";
 
-            foldbrowsMenue.ShowDialog();
+            folderDialog.ShowDialog();
 
             // Only a non-empty path replaces the box text.
-            if (foldbrowsMenue.SelectedPath.Length > 0)
+            if (folderDialog.SelectedPath.Length > 0)
             {
-                TextboxProjectBaseDir.Text = HPClasses.HPDirectory.CompletePath(foldbrowsMenue.SelectedPath);
+                TextboxProjectBaseDir.Text = HPClasses.HPDirectory.CompletePath(folderDialog.SelectedPath);
             }
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonProjectDirectory_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog foldbrowsMenue = new FolderBrowserDialog();
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
             if (TextboxProjectDirectory.Text.Length > 0)
             {
-                foldbrowsMenue.SelectedPath = TextboxProjectDirectory.Text;
+                folderDialog.SelectedPath = TextboxProjectDirectory.Text;
             }
-            foldbrowsMenue.ShowNewFolderButton = true;
-            foldbrowsMenue.Description = "Bitte wählen Sie ein Verzeichnis als Speicherort für die Projektdatenbank aus.";
+            folderDialog.ShowNewFolderButton = true;
+            folderDialog.Description = "Bitte wählen Sie ein Verzeichnis als Speicherort für die Projektdatenbank aus.";
 
-            foldbrowsMenue.ShowDialog();
+            folderDialog.ShowDialog();
 
-            if (foldbrowsMenue.SelectedPath.Length > 0)
+            if (folderDialog.SelectedPath.Length > 0)
             {
-                TextboxProjectDirectory.Text = HPClasses.HPDirectory.CompletePath(foldbrowsMenue.SelectedPath);
+                TextboxProjectDirectory.Text = HPClasses.HPDirectory.CompletePath(folderDialog.SelectedPath);
             }
         }
 
@@ -405,7 +405,7 @@ namespace SCDialogs
         /// This handler enables OK and Save directly, without the proxy name and port check done in
         /// CheckButtons.
         /// </summary>
-        private void checkBoxUpperCase_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxIgnoreCase_CheckedChanged(object sender, EventArgs e)
         {
             buttonSave.Enabled = true;
             buttonOK.Enabled = true;
@@ -491,14 +491,14 @@ namespace SCDialogs
             this.labelTemplate = new System.Windows.Forms.Label();
             this.labelCADPlatform = new System.Windows.Forms.Label();
             this.tabPageProjects = new System.Windows.Forms.TabPage();
-            this.checkBoxUpperCase = new System.Windows.Forms.CheckBox();
+            this.checkBoxIgnoreCase = new System.Windows.Forms.CheckBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.dataGridViewFolderNames = new System.Windows.Forms.DataGridView();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.labelProjectBaseDir = new System.Windows.Forms.Label();
             this.labelProjectDirectory = new System.Windows.Forms.Label();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonProjectBaseDir = new System.Windows.Forms.Button();
+            this.buttonProjectDirectory = new System.Windows.Forms.Button();
             this.TextboxProjectBaseDir = new HPControls.HPTextbox();
             this.TextboxProjectDirectory = new HPControls.HPTextbox();
             this.tabPageOnline = new System.Windows.Forms.TabPage();
@@ -896,7 +896,7 @@ namespace SCDialogs
             // tabPageProjects
             // 
             this.tabPageProjects.BackColor = System.Drawing.SystemColors.Control;
-            this.tabPageProjects.Controls.Add(this.checkBoxUpperCase);
+            this.tabPageProjects.Controls.Add(this.checkBoxIgnoreCase);
             this.tabPageProjects.Controls.Add(this.groupBox3);
             this.tabPageProjects.Controls.Add(this.groupBox1);
             this.tabPageProjects.Location = new System.Drawing.Point(4, 25);
@@ -907,18 +907,18 @@ namespace SCDialogs
             this.tabPageProjects.TabIndex = 2;
             this.tabPageProjects.Text = "Projekte";
             // 
-            // checkBoxUpperCase
+            // checkBoxIgnoreCase
             // 
-            this.checkBoxUpperCase.AutoSize = true;
-            this.checkBoxUpperCase.Location = new System.Drawing.Point(9, 25);
-            this.checkBoxUpperCase.Margin = new System.Windows.Forms.Padding(4);
-            this.checkBoxUpperCase.Name = "checkBoxUpperCase";
-            this.checkBoxUpperCase.Size = new System.Drawing.Size(442, 20);
-            this.checkBoxUpperCase.TabIndex = 3;
-            this.checkBoxUpperCase.Text = "Groß-/Kleinschreibung bei der Sortierung im Projektexplorer ignorieren";
-            this.toolTip1.SetToolTip(this.checkBoxUpperCase, "Liste im Projektbaum unabhängig von der Groß-/Kleinbschreibung sortieren");
-            this.checkBoxUpperCase.UseVisualStyleBackColor = true;
-            this.checkBoxUpperCase.CheckedChanged += new System.EventHandler(this.checkBoxUpperCase_CheckedChanged);
+            this.checkBoxIgnoreCase.AutoSize = true;
+            this.checkBoxIgnoreCase.Location = new System.Drawing.Point(9, 25);
+            this.checkBoxIgnoreCase.Margin = new System.Windows.Forms.Padding(4);
+            this.checkBoxIgnoreCase.Name = "checkBoxIgnoreCase";
+            this.checkBoxIgnoreCase.Size = new System.Drawing.Size(442, 20);
+            this.checkBoxIgnoreCase.TabIndex = 3;
+            this.checkBoxIgnoreCase.Text = "Groß-/Kleinschreibung bei der Sortierung im Projektexplorer ignorieren";
+            this.toolTip1.SetToolTip(this.checkBoxIgnoreCase, "Liste im Projektbaum unabhängig von der Groß-/Kleinbschreibung sortieren");
+            this.checkBoxIgnoreCase.UseVisualStyleBackColor = true;
+            this.checkBoxIgnoreCase.CheckedChanged += new System.EventHandler(this.checkBoxIgnoreCase_CheckedChanged);
             // 
             // groupBox3
             // 
@@ -958,8 +958,8 @@ namespace SCDialogs
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox1.Controls.Add(this.labelProjectBaseDir);
             this.groupBox1.Controls.Add(this.labelProjectDirectory);
-            this.groupBox1.Controls.Add(this.button2);
-            this.groupBox1.Controls.Add(this.button1);
+            this.groupBox1.Controls.Add(this.buttonProjectBaseDir);
+            this.groupBox1.Controls.Add(this.buttonProjectDirectory);
             this.groupBox1.Controls.Add(this.TextboxProjectBaseDir);
             this.groupBox1.Controls.Add(this.TextboxProjectDirectory);
             this.groupBox1.Location = new System.Drawing.Point(9, 57);
@@ -993,31 +993,31 @@ namespace SCDialogs
             this.labelProjectDirectory.Text = "Projektdatenbank";
             this.toolTip1.SetToolTip(this.labelProjectDirectory, "Speicherort der Projektdatenbank");
             // 
-            // button2
+            // buttonProjectBaseDir
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Image = global::SCDialogs.Properties.Resources.searchfile_16x16;
-            this.button2.Location = new System.Drawing.Point(521, 53);
-            this.button2.Margin = new System.Windows.Forms.Padding(4);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(41, 28);
-            this.button2.TabIndex = 1;
-            this.toolTip1.SetToolTip(this.button2, "Projektbasisverzeichnis wechseln");
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.buttonProjectBaseDir.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonProjectBaseDir.Image = global::SCDialogs.Properties.Resources.searchfile_16x16;
+            this.buttonProjectBaseDir.Location = new System.Drawing.Point(521, 53);
+            this.buttonProjectBaseDir.Margin = new System.Windows.Forms.Padding(4);
+            this.buttonProjectBaseDir.Name = "buttonProjectBaseDir";
+            this.buttonProjectBaseDir.Size = new System.Drawing.Size(41, 28);
+            this.buttonProjectBaseDir.TabIndex = 1;
+            this.toolTip1.SetToolTip(this.buttonProjectBaseDir, "Projektbasisverzeichnis wechseln");
+            this.buttonProjectBaseDir.UseVisualStyleBackColor = true;
+            this.buttonProjectBaseDir.Click += new System.EventHandler(this.buttonProjectBaseDir_Click);
             // 
-            // button1
+            // buttonProjectDirectory
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Image = global::SCDialogs.Properties.Resources.searchfile_16x16;
-            this.button1.Location = new System.Drawing.Point(521, 21);
-            this.button1.Margin = new System.Windows.Forms.Padding(4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(41, 28);
-            this.button1.TabIndex = 1;
-            this.toolTip1.SetToolTip(this.button1, "Speicherort für die Projektdatenbank wählen");
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonProjectDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonProjectDirectory.Image = global::SCDialogs.Properties.Resources.searchfile_16x16;
+            this.buttonProjectDirectory.Location = new System.Drawing.Point(521, 21);
+            this.buttonProjectDirectory.Margin = new System.Windows.Forms.Padding(4);
+            this.buttonProjectDirectory.Name = "buttonProjectDirectory";
+            this.buttonProjectDirectory.Size = new System.Drawing.Size(41, 28);
+            this.buttonProjectDirectory.TabIndex = 1;
+            this.toolTip1.SetToolTip(this.buttonProjectDirectory, "Speicherort für die Projektdatenbank wählen");
+            this.buttonProjectDirectory.UseVisualStyleBackColor = true;
+            this.buttonProjectDirectory.Click += new System.EventHandler(this.buttonProjectDirectory_Click);
             // 
             // TextboxProjectBaseDir
             // 
