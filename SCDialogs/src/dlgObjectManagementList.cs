@@ -55,9 +55,9 @@ namespace SCDialogs
 								string art;
 								switch (reader.IsDBNull(2) ? 0 : Convert.ToInt32(reader.GetValue(2)))
 								{
-									case 1: art = "Fläche"; break;
-									case 2: art = "Linie"; break;
-									case 3: art = "Punkt"; break;
+									case (int)SCStandard.SCStd.SCObjectType.Area: art = "Fläche"; break;
+									case (int)SCStandard.SCStd.SCObjectType.Line: art = "Linie"; break;
+									case (int)SCStandard.SCStd.SCObjectType.Point: art = "Punkt"; break;
 									default: art = "Gruppe"; break;
 								}
 								m_ObjectList.Rows.Add(reader.IsDBNull(0) ? "" : reader.GetValue(0).ToString(), reader.IsDBNull(1) ? "" : reader.GetValue(1).ToString(), art);

@@ -118,8 +118,8 @@ namespace SCDialogs
             {
                 try
                 {
-                    HPSQL SQLite = new HPSQL(m_dbFile, "CONV_GROUPS");
-                    DataSet ds = SQLite.GetData("*");
+                    HPSQL db = new HPSQL(m_dbFile, "CONV_GROUPS");
+                    DataSet ds = db.GetData("*");
                     if (ds.Tables.Count > 0)
                     {
                         DataTable dt = ds.Tables[0];
@@ -148,7 +148,7 @@ namespace SCDialogs
                         dt = null;
                     }
                     ds = null;
-                    SQLite = null;
+                    db = null;
 
                     //--- add XPlan Control objects
                     TreeNode nodePPO = new TreeNode("Präsentationsobjekte") { ImageIndex = 0, SelectedImageIndex = 1, Name = "PPO" };
@@ -170,12 +170,12 @@ namespace SCDialogs
                             order = "OBJ_DESC";
                         }
                         //--- query for PPO names
-                        SQLite = new HPSQL(m_dbFile, "DEF_OBJNAME");
+                        db = new HPSQL(m_dbFile, "DEF_OBJNAME");
                         // The comma list becomes an SQL IN list, with single quotes doubled first.
                         // For example, "XP_PPO,XP_LPO" gives IN ('XP_PPO','XP_LPO'). OBJ_NAME is
                         // compared in upper case, so the setting's names must be upper case and
                         // have no spaces after the commas.
-                        ds= SQLite.GetData("ID,OBJ_NAME,OBJ_DESC,OBJ_TOPOL", "UPPER(OBJ_NAME) IN ('" + ppoNames.Replace("'", "''").Replace(",", "','") + "')", "OBJ_DESC");
+                        ds= db.GetData("ID,OBJ_NAME,OBJ_DESC,OBJ_TOPOL", "UPPER(OBJ_NAME) IN ('" + ppoNames.Replace("'", "''").Replace(",", "','") + "')", "OBJ_DESC");
                         if (ds.Tables.Count > 0)
                         {
                             DataTable dt = ds.Tables[0];
@@ -197,7 +197,7 @@ namespace SCDialogs
                         }
                         ds.Dispose();
                         ds = null;
-                        SQLite = null;
+                        db = null;
                     }
                     catch (Exception ex)
                     {
@@ -241,7 +241,7 @@ namespace SCDialogs
                 {
                     try
                     {
-                        HPSQL SQLite = new HPSQL(m_dbFile, "qry_CASES_GROUPS");
+                        HPSQL db = new HPSQL(m_dbFile, "qry_CASES_GROUPS");
                         string colWhere = "PARENT_ID";
                         // Rows under a presentation object are matched by OBJ_ID instead of
                         // PARENT_ID. This is only detected through the selected node's parent
@@ -252,7 +252,7 @@ namespace SCDialogs
                             colWhere = "OBJ_ID";
                         }
                         //--- query for parentID
-                        DataSet ds = SQLite.GetData("*", colWhere + "=" + ParentID.ToString() ,"OBJ_DESC");
+                        DataSet ds = db.GetData("*", colWhere + "=" + ParentID.ToString() ,"OBJ_DESC");
                         if (ds.Tables.Count > 0)
                         {
                             DataTable dt = ds.Tables[0];
@@ -277,7 +277,7 @@ namespace SCDialogs
                         }
                         ds.Dispose();
                         ds = null;
-                        SQLite = null;
+                        db = null;
                     }
                     catch (Exception ex)
                     {
@@ -376,8 +376,8 @@ namespace SCDialogs
             {
                 try
                 {
-                    HPSQL SQLite = new HPSQL(m_dbFile, "qry_CASES_GROUPS");
-                    DataSet ds = SQLite.GetData("*", "ID=" + CaseID.ToString());
+                    HPSQL db = new HPSQL(m_dbFile, "qry_CASES_GROUPS");
+                    DataSet ds = db.GetData("*", "ID=" + CaseID.ToString());
                     if (ds.Tables.Count > 0)
                     {
                         DataTable dt = ds.Tables[0];
@@ -426,7 +426,7 @@ namespace SCDialogs
                     }
                     ds.Dispose();
                     ds = null;
-                    SQLite = null;
+                    db = null;
                 }
                 catch (Exception ex)
                 {

@@ -176,11 +176,11 @@ namespace SCDialogs
         {
             var sourceId = string.Empty;
             var destId = SCStd.CreateUniqueID();
-            using (HPSQL hpSQlProfile = new HPSQL(SCStd.GetDBKDir() + "scobjects.db", "profile"))
+            using (HPSQL dbProfiles = new HPSQL(SCStd.GetDBKDir() + "scobjects.db", "profile"))
             {
                 // When several rows carry the same name, only the first match is used as the
                 // source.
-                DataRow[] dr = hpSQlProfile.GetDataTable().Select("PNAME='" + (m_SelectedProfile ?? string.Empty).Replace("'", "''") + "'");
+                DataRow[] dr = dbProfiles.GetDataTable().Select("PNAME='" + (m_SelectedProfile ?? string.Empty).Replace("'", "''") + "'");
                 if (dr.Length > 0)
                 {
                     DataRow drSource = dr[0];
@@ -204,7 +204,7 @@ namespace SCDialogs
                                      (sourceWert1 ?? string.Empty).Replace("'", "''") + "','" +
                                      (sourceWert2 ?? string.Empty).Replace("'", "''") + "','" +
                                      (sourceWert3 ?? string.Empty).Replace("'", "''") + "')";
-                        hpSQlProfile.Execute(strSql);
+                        dbProfiles.Execute(strSql);
                         drSource = null;
                     }
                 }
@@ -259,14 +259,14 @@ namespace SCDialogs
             }
         }
 
-        private void ResetLabels()
+        private void ClearInputs()
         {
             hpTextboxNewName.Text = "";
             hpTextboxProfileInfo.Text = "";
         }
 
         /// <summary>
-        /// ResetLabels clears the name box, which fires TextChanged. That sets m_NameValid to false
+        /// ClearInputs clears the name box, which fires TextChanged. That sets m_NameValid to false
         /// and disables the save button again.
         /// </summary>
         private void BwRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -279,7 +279,7 @@ namespace SCDialogs
                 MessageBox.Show(this, "Fehler beim Kopieren des Objektprofiles!", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            ResetLabels();
+            ClearInputs();
         }
         #endregion
 

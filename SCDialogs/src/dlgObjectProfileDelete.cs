@@ -89,7 +89,7 @@ namespace SCDialogs
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // One connection is shared by all deletes of this confirmation.
-                    using (HPSQL hpSQlProfile = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "PROFILE"))
+                    using (HPSQL dbProfiles = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "PROFILE"))
                     {
                         foreach (ListViewItem vi in listViewProfiles.CheckedItems)
                         {
@@ -97,7 +97,7 @@ namespace SCDialogs
                             // BuildListViewColumns. Deleting by ID keeps equal names from hitting
                             // more than the checked profile.
                             var sqlString = "delete from profile where uniqueid='" + vi.SubItems[2].Text.Replace("'", "''") + "'";
-                            hpSQlProfile.Execute(sqlString);
+                            dbProfiles.Execute(sqlString);
                         }
                     }
                     // Reloads from the database, so deleted profiles vanish and all checks are
