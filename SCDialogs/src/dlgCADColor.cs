@@ -84,11 +84,10 @@ namespace SCDialogs
 
         private void CreateRadioButtons()
         {
-            int num = 0;
-            List<SCCADColor> list = new List<SCCADColor>();
-            // The list is indexed by colour index: list[i] must be colour i and must hold at least
-            // 256 entries (0 to 255).
-            list = SCStd.CreateCADColors();
+            int rowRightEdge = 0;
+            // The list is indexed by colour index: colors[i] must be colour i and must hold at
+            // least 256 entries (0 to 255).
+            List<SCCADColor> colors = SCStd.CreateCADColors();
             // The larger 24 px buttons are used for the primary and grey rows.
             Size size = new Size(0x18, 0x18);
             int y = this.labelColor1_9.Location.Y;
@@ -103,19 +102,19 @@ namespace SCDialogs
                 // Every button is named "radioButtonColor" plus its index. SelectRadioButton and
                 // DeSelectRadioButton find buttons by this name. All buttons share the form as
                 // container, so checking one unchecks the others.
-                RadioButton button1 = new RadioButton
+                RadioButton button = new RadioButton
                 {
                     Appearance = Appearance.Button,
                     Size = size,
                     Location = new Point(x + ((i - 1) * size.Width), y - 5),
                     Name = "radioButtonColor" + i.ToString(),
-                    BackColor = Color.FromArgb(list[i].Red, list[i].Green, list[i].Blue),
-                    Tag = list[i]
+                    BackColor = Color.FromArgb(colors[i].Red, colors[i].Green, colors[i].Blue),
+                    Tag = colors[i]
                 };
 
-                this.toolTip1.SetToolTip(button1, "Indexfarbe " + i.ToString() + (list[i].Name.Length > 0 ? " " + list[i].Name + " " : "") + " (Rot, Grün, Blau " + list[i].Red.ToString() + ", " + list[i].Green.ToString() + ", " + list[i].Blue.ToString() + ")");
-                button1.Click += new EventHandler(this.radioButtonClicked);
-                this.Controls.Add(button1);
+                this.toolTip1.SetToolTip(button, "Indexfarbe " + i.ToString() + (colors[i].Name.Length > 0 ? " " + colors[i].Name + " " : "") + " (Rot, Grün, Blau " + colors[i].Red.ToString() + ", " + colors[i].Green.ToString() + ", " + colors[i].Blue.ToString() + ")");
+                button.Click += new EventHandler(this.radioButtonClicked);
+                this.Controls.Add(button);
             }
             y += size.Height + 5;
             this.labelGreyScale.Location = new Point(this.labelColor1_9.Location.X, y);
@@ -129,10 +128,10 @@ namespace SCDialogs
                     Size = size,
                     Location = new Point(x + ((i - 250) * size.Width), y - 5),
                     Name = "radioButtonColor" + i.ToString(),
-                    BackColor = Color.FromArgb(list[i].Red, list[i].Green, list[i].Blue),
-                    Tag = list[i]
+                    BackColor = Color.FromArgb(colors[i].Red, colors[i].Green, colors[i].Blue),
+                    Tag = colors[i]
                 };
-                this.toolTip1.SetToolTip(button, "Indexfarbe " + i.ToString() + " (Rot, Grün, Blau " + list[i].Red.ToString() + ", " + list[i].Green.ToString() + ", " + list[i].Blue.ToString() + ")");
+                this.toolTip1.SetToolTip(button, "Indexfarbe " + i.ToString() + " (Rot, Grün, Blau " + colors[i].Red.ToString() + ", " + colors[i].Green.ToString() + ", " + colors[i].Blue.ToString() + ")");
                 button.Click += new EventHandler(this.radioButtonClicked);
                 this.Controls.Add(button);
             }
@@ -141,31 +140,28 @@ namespace SCDialogs
             // The index grid uses smaller 18 px buttons.
             size = new Size(0x12, 0x12);
 
-            int num3 = 0;
             // Even start indexes 18, 16, 14, 12, 10 give five rows. Each row steps by 10 over 24
             // buttons, for example 18, 28 ... 248.
             for (int j = 0x12; j > 9; j -= 2)
             {
                 y = (y + size.Height) + 1;
-                int num5 = 0;
+                int column = 0;
                 for (int k = j; k < (230 + j) + 1; k += 10)
                 {
-                    RadioButton button2 = new RadioButton
+                    RadioButton button = new RadioButton
                     {
                         Appearance = Appearance.Button,
                         Size = size,
-                        Location = new Point(x + (num5++ * size.Width), y),
+                        Location = new Point(x + (column++ * size.Width), y),
                         Name = "radioButtonColor" + k.ToString(),
-                        BackColor = Color.FromArgb(list[k].Red, list[k].Green, list[k].Blue)
+                        BackColor = Color.FromArgb(colors[k].Red, colors[k].Green, colors[k].Blue)
                     };
-                    this.toolTip1.SetToolTip(button2, "Indexfarbe " + k.ToString() + " (Rot, Grün, Blau " + list[k].Red.ToString() + ", " + list[k].Green.ToString() + ", " + list[k].Blue.ToString() + ")");
-                    button2.Tag = list[k];
-                    button2.Click += new EventHandler(this.radioButtonClicked);
-                    this.Controls.Add(button2);
+                    this.toolTip1.SetToolTip(button, "Indexfarbe " + k.ToString() + " (Rot, Grün, Blau " + colors[k].Red.ToString() + ", " + colors[k].Green.ToString() + ", " + colors[k].Blue.ToString() + ")");
+                    button.Tag = colors[k];
+                    button.Click += new EventHandler(this.radioButtonClicked);
+                    this.Controls.Add(button);
                 }
-                num3++;
             }
-            num3 = 0;
             y += 10;
 
             // Odd start indexes 11 to 19 give five more rows, for example 11, 21 ... 241. Together
@@ -173,30 +169,29 @@ namespace SCDialogs
             for (int l = 11; l < 20; l += 2)
             {
                 y = (y + size.Height) + 1;
-                int num7 = 0;
+                int column = 0;
                 for (int m = l; m < (230 + l) + 1; m += 10)
                 {
-                    RadioButton button3 = new RadioButton
+                    RadioButton button = new RadioButton
                     {
                         Appearance = Appearance.Button,
                         Size = size,
-                        Location = new Point(x + (num7++ * size.Width), y),
+                        Location = new Point(x + (column++ * size.Width), y),
                         Name = "radioButtonColor" + m.ToString(),
-                        BackColor = Color.FromArgb(list[m].Red, list[m].Green, list[m].Blue)
+                        BackColor = Color.FromArgb(colors[m].Red, colors[m].Green, colors[m].Blue)
                     };
-                    this.toolTip1.SetToolTip(button3, "Indexfarbe " + m.ToString() + " (Rot, Grün, Blau " + list[m].Red.ToString() + ", " + list[m].Green.ToString() + ", " + list[m].Blue.ToString() + ")");
-                    button3.Tag = list[m];
-                    button3.Click += new EventHandler(this.radioButtonClicked);
-                    this.Controls.Add(button3);
+                    this.toolTip1.SetToolTip(button, "Indexfarbe " + m.ToString() + " (Rot, Grün, Blau " + colors[m].Red.ToString() + ", " + colors[m].Green.ToString() + ", " + colors[m].Blue.ToString() + ")");
+                    button.Tag = colors[m];
+                    button.Click += new EventHandler(this.radioButtonClicked);
+                    this.Controls.Add(button);
                 }
                 // Right edge of a 24-button row: x + 24 * 18 = x + 432.
-                num = x + (num7 * size.Width);
-                num3++;
+                rowRightEdge = x + (column * size.Width);
             }
             // The left margin is reused on the right. The height stacks the last row, the text
             // box, the OK button and the gaps, and the preview's top offset serves as the bottom
             // margin.
-            this.ClientSize = new Size((num + this.labelColor1_9.Location.X), ((((y + size.Height) + 10) + this.hpTextboxColor.Size.Height) + 10) + this.buttonOK.Size.Height + this.groupBoxPreview.Location.Y);
+            this.ClientSize = new Size((rowRightEdge + this.labelColor1_9.Location.X), ((((y + size.Height) + 10) + this.hpTextboxColor.Size.Height) + 10) + this.buttonOK.Size.Height + this.groupBoxPreview.Location.Y);
         }
 
         private void DeSelectRadioButton(string ColorIndex)
@@ -267,10 +262,10 @@ namespace SCDialogs
 
         private void hpTextboxColor_Validating(object sender, CancelEventArgs e)
         {
-            short num;
+            short colorIndex;
             // Typing alone still allows values like 999, so the range 0 to 256 is checked here.
             // Empty text fails TryParse and is rejected too.
-            if (!short.TryParse(this.hpTextboxColor.Text, out num) || (num < 0) || (num > 0x100))
+            if (!short.TryParse(this.hpTextboxColor.Text, out colorIndex) || (colorIndex < 0) || (colorIndex > 0x100))
             {
                 MessageBox.Show("Es sind nur Werte von 0 bis 256 zulässig!", "Farbindex", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 e.Cancel = true;
