@@ -567,9 +567,9 @@ namespace braraVia.SelraTix.XPlanGML.Schema
         /// </summary>
         private void CreateXCases(System.Data.SQLite.SQLiteConnection oConn, ref System.Data.SQLite.SQLiteDataAdapter oAdp, ref DataSet oSet)
         {
-            using (var oCon = SQLite.Open(SourceDatabasefile))
+            using (var sourceConn = SQLite.Open(SourceDatabasefile))
             {
-                oCon.Open();
+                sourceConn.Open();
 
                 Dictionary<int, int> cases = new Dictionary<int, int>();
                 var dossiercases = new List<XCase>();
@@ -579,7 +579,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                 //die Wertliste verwendet
                 var sheet = enumerations.StyleSheet;
 
-                using (var cmd = oCon.CreateCommand())
+                using (var cmd = sourceConn.CreateCommand())
                 {
                     cmd.CommandText = ResourceHelper.GetSQL("GetCasesForNewSchema");
                     using (var readerCases = cmd.ExecuteReader())
@@ -587,24 +587,24 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                         if (readerCases != null && readerCases.HasRows)
                         {
                             //schon eingelesene Zählen, um PPO-Darstellungsvorschrift auszuschließen
-                            var myc = 0;
+                            var newCaseId = 0;
 
                             while (readerCases.Read())
                             {
                                 // Rows with a null obj_id are skipped without a message and get no
                                 // new id.
-                                int myid = readerCases.GetInt32(0);
+                                int oldCaseId = readerCases.GetInt32(0);
                                 string objname = null;
-                                string pposort = null;
+                                string ppoAttName = null;
                                 string ppostyle = null;
                                 string description = null;
                                 int topol = 0;
                                 int groupid = 0;
-                                //id, obj_id, obj_ppostyle, obj_pposort, obj_topol, obj_desc
+                                //id, obj_name, ppo att_name, ppo style, obj_topol, obj_desc, parent_id
                                 if (!readerCases.IsDBNull(1))
                                     objname = readerCases.GetString(1);
                                 if (!readerCases.IsDBNull(2))
-                                    pposort = readerCases.GetString(2);
+                                    ppoAttName = readerCases.GetString(2);
                                 if (!readerCases.IsDBNull(3))
                                     ppostyle = readerCases.GetString(3);
                                 if (!readerCases.IsDBNull(4))
@@ -633,17 +633,17 @@ namespace braraVia.SelraTix.XPlanGML.Schema
 
                                     if (ftype == null)
                                     {
-                                        Progress("Fall-ID (alt) " + myid + " für Objekt " + objname + " übersprungen: Objekt in diesem Schema nicht mehr definiert.");
+                                        Progress("Fall-ID (alt) " + oldCaseId + " für Objekt " + objname + " übersprungen: Objekt in diesem Schema nicht mehr definiert.");
                                         continue;
                                     }
 
                                     //Attribute mit Namen = Code + Prof als Attribut
                                     XCaseAttributes atts = new XCaseAttributes();
-                                    using (var c = oCon.CreateCommand())
+                                    using (var c = sourceConn.CreateCommand())
                                     {
-                                        // myid is an integer read from the database, so appending
+                                        // oldCaseId is an integer read from the database, so appending
                                         // it to the SQL text is limited to digits.
-                                        c.CommandText = ResourceHelper.GetSQL("GetCaseAtts") + " where case_id=" + myid.ToString();
+                                        c.CommandText = ResourceHelper.GetSQL("GetCaseAtts") + " where case_id=" + oldCaseId.ToString();
                                         using (var r = c.ExecuteReader())
                                         {
                                             if (r != null && r.HasRows)
@@ -653,7 +653,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                     // The counter is incremented only for cases that are kept, so
                                     // the new ids run 1, 2, 3 without gaps. Example: old ids 4, 9
                                     // and 12, with 9 dropped, become 1 and 2.
-                                    myc++;
+                                    newCaseId++;
 
                                     if (atts.Count > 0)
                                     {
@@ -683,7 +683,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                                 }
                                             }
                                             else
-                                                Progress("Fall-ID (neu) " + myc + " (" + ftype.Name + "): Attribut nicht gefunden: " + att.Name + " -> " + att.Value);
+                                                Progress("Fall-ID (neu) " + newCaseId + " (" + ftype.Name + "): Attribut nicht gefunden: " + att.Name + " -> " + att.Value);
                                         }
                                     }
 
@@ -691,15 +691,15 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                         description = ftype.Name;
 
                                     var f = new XFeature(this.Schema, ftype.Id, ftype.Name, t, null, string.Empty);
-                                    XCase c1 = new XCase(myc, description, t, f, atts);
+                                    XCase c1 = new XCase(newCaseId, description, t, f, atts);
                                     c1.GroupId = groupid;
 
-                                    if (!string.IsNullOrEmpty(pposort))
+                                    if (!string.IsNullOrEmpty(ppoAttName))
                                     {
-                                        var attr = ftype.AllProperties[pposort];
+                                        var attr = ftype.AllProperties[ppoAttName];
                                         if (attr != null)
                                         {
-                                            c1.PPOAttName = pposort;
+                                            c1.PPOAttName = ppoAttName;
                                             c1.PPOAttId = attr.Id;
                                         }
                                     }
@@ -717,7 +717,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                     dossiercases.Add(c1);
                                     // Dictionary.Add throws if the source returns the same old id
                                     // twice.
-                                    cases.Add(myid, myc);
+                                    cases.Add(oldCaseId, newCaseId);
                                 }
                             }
                         }
@@ -806,7 +806,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                     string code = null;
                                     string prof = null;
                                     string text = null;
-                                    //id, case_id, sc_code, sc_prof, sc_text
+                                    //id, case_id, sc_prof, sc_code, sc_text
                                     if (!readerExport.IsDBNull(0))
                                         myid = readerExport.GetInt32(0);
                                     if (!readerExport.IsDBNull(1))
@@ -817,8 +817,6 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                         else
                                             mycase = 0;
                                     }
-                                    // Column 2 is stored as prof and column 3 as code, which
-                                    // differs from the order in the comment above.
                                     if (!readerExport.IsDBNull(2))
                                         prof = readerExport.GetString(2);
                                     if (!readerExport.IsDBNull(3))
@@ -869,11 +867,11 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                         // time into the import table.
                         exchange.Clear();
                         cmd.CommandText = ResourceHelper.GetSQL("GetImportTable");
-                        using (var readerExport = cmd.ExecuteReader())
+                        using (var readerImport = cmd.ExecuteReader())
                         {
-                            if (readerExport.HasRows)
+                            if (readerImport.HasRows)
                             {
-                                while (readerExport.Read())
+                                while (readerImport.Read())
                                 {
                                     int myid = 0;
                                     int mycase = 0;
@@ -881,25 +879,25 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                     string code = null;
                                     string prof = null;
                                     string text = null;
-                                    //id, schema_id, case_id, sc_code, sc_prof, sc_text
-                                    if (!readerExport.IsDBNull(0))
-                                        myid = readerExport.GetInt32(0);
-                                    if (!readerExport.IsDBNull(1))
-                                        schemaid = readerExport.GetInt32(1);
-                                    if (!readerExport.IsDBNull(2))
+                                    //id, schema_id, case_id, sc_prof, sc_code, sc_text
+                                    if (!readerImport.IsDBNull(0))
+                                        myid = readerImport.GetInt32(0);
+                                    if (!readerImport.IsDBNull(1))
+                                        schemaid = readerImport.GetInt32(1);
+                                    if (!readerImport.IsDBNull(2))
                                     {
-                                        mycase = readerExport.GetInt32(2);
+                                        mycase = readerImport.GetInt32(2);
                                         if (cases.ContainsKey(mycase))
                                             mycase = cases[mycase];
                                         else
                                             mycase = 0;
                                     }
-                                    if (!readerExport.IsDBNull(3))
-                                        prof = readerExport.GetString(3);
-                                    if (!readerExport.IsDBNull(4))
-                                        code = readerExport.GetString(4);
-                                    if (!readerExport.IsDBNull(5))
-                                        text = readerExport.GetString(5);
+                                    if (!readerImport.IsDBNull(3))
+                                        prof = readerImport.GetString(3);
+                                    if (!readerImport.IsDBNull(4))
+                                        code = readerImport.GetString(4);
+                                    if (!readerImport.IsDBNull(5))
+                                        text = readerImport.GetString(5);
 
                                     // Import rows need both a schema id and a kept case. Rows
                                     // missing either are dropped without a message.
@@ -913,14 +911,14 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                         {
                             exchange.RemoveDoublesForImportTable();
 
-                            var dtexp = oSet.Tables.Add("CONV_IMPORT");
+                            var dtimp = oSet.Tables.Add("CONV_IMPORT");
 
                             oAdp.SelectCommand = new System.Data.SQLite.SQLiteCommand(ResourceHelper.GetSQL("GetImportTable"), oConn);
                             oAdp.Fill(oSet, "CONV_IMPORT");
 
                             foreach (var z in exchange)
                             {
-                                var dr = dtexp.NewRow();
+                                var dr = dtimp.NewRow();
                                 dr["SC_CODE"] = z.Code.Code;
                                 dr["SC_PROF"] = z.Code.Prof;
                                 dr["SCHEMA_ID"] = z.ImportSchema.Id;
@@ -928,7 +926,7 @@ namespace braraVia.SelraTix.XPlanGML.Schema
                                 if (!string.IsNullOrEmpty(z.Text))
                                     dr["SC_TEXT"] = z.Text;
 
-                                dtexp.Rows.Add(dr);
+                                dtimp.Rows.Add(dr);
                             }
 
                             using (var cb = new System.Data.SQLite.SQLiteCommandBuilder(oAdp))
