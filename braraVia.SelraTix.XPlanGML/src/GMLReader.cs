@@ -16,7 +16,7 @@ namespace braraVia.SelraTix.XPlanGML
     /// </summary>
     internal class GMLReader
     {
-        private const string url = "http://www.opengis.net/gml/3.2";
+        private const string GmlNamespace = "http://www.opengis.net/gml/3.2";
         private static readonly XmlReaderSettings Settings;
         private static readonly NumberStyles NumberStyle = NumberStyles.Number;
         private static readonly CultureInfo Culture = CultureInfo.InvariantCulture;
@@ -41,7 +41,7 @@ namespace braraVia.SelraTix.XPlanGML
         {
             var nt = new NameTable();
             var nsManager = new XmlNamespaceManager(nt);
-            nsManager.AddNamespace("gml", url);
+            nsManager.AddNamespace("gml", GmlNamespace);
 
             Settings = new XmlReaderSettings
             {
@@ -64,17 +64,17 @@ namespace braraVia.SelraTix.XPlanGML
         {
             // Wraps the fragment in a root that declares the gml prefix, so fragments using gml:
             // without their own namespace declaration still parse.
-            xml = string.Format("<position xmlns:gml=\"{0}\">{1}</position>", url, xml);
+            xml = string.Format("<position xmlns:gml=\"{0}\">{1}</position>", GmlNamespace, xml);
             using (StringReader srdr = new StringReader(xml))
             {
                 using (XmlReader xr = XmlReader.Create(srdr, Settings))
                 {
-                    XElement seg = XElement.Parse(xml);
-                    if (seg != null && !string.IsNullOrEmpty(seg.Name.LocalName) && seg.HasElements)
+                    XElement wrapper = XElement.Parse(xml);
+                    if (wrapper != null && !string.IsNullOrEmpty(wrapper.Name.LocalName) && wrapper.HasElements)
                     {
                         // Only the first child is read; any further geometry in the fragment is
                         // ignored.
-                        XmlGeometry = seg.Elements().First();
+                        XmlGeometry = wrapper.Elements().First();
                         ReadGeometry();
                     }
                 }
@@ -202,9 +202,8 @@ namespace braraVia.SelraTix.XPlanGML
                 result = (from match in matchCollection.OfType<Match>()
                           where match.Success
                           select double.Parse(match.Value, NumberStyle, Culture)).ToArray();
-            } catch (Exception ex) 
+            } catch (Exception) 
             {
-                var m = ex.Message;
             }
             // Parse failures yield an empty array instead of an exception, so callers see zero
             // values.

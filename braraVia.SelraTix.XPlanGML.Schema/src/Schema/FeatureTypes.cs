@@ -285,11 +285,11 @@ namespace braraVia.SelraTix.XPlanGML.Schema
             {
                 Type = XFeatureAttributeType.Geometry;
                 if (local.Contains("Surface") || local.Contains("Polygon"))
-                    Topology = 1;
+                    Topology = (int)GeometryType.Polygon;
                 else if (local.Contains("Curve") || local.Contains("LineString"))
-                    Topology = 2;
+                    Topology = (int)GeometryType.Polyline;
                 else if (local.Contains("Point"))
-                    Topology = 3;
+                    Topology = (int)GeometryType.Point;
             }
             else if (local == "boolean")
             {

@@ -256,9 +256,8 @@ namespace braraVia.Analyse
                         oCol.Dispose();
                         oCol = null;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string s = ex.Message;
                     }
                     if (null != oResultCurve && oResultCurve.IsReadEnabled)
                     {
@@ -407,47 +406,47 @@ namespace braraVia.Analyse
         /// <summary>
         /// Keeps the largest islands. Working from the largest area down, each kept island drops
         /// the remaining polygons that its window selection finds, together with the polygons those
-        /// found. Each pass removes at least the kept item, so the loop ends.
+        /// found. Each pass removes at least the kept largest, so the loop ends.
         /// </summary>
         private void RemoveNested()
         {
             if (_Islands.Count > 1)
             {
-                Dictionary<PolygonArea, IEnumerable<ObjectId>> col = new Dictionary<PolygonArea, IEnumerable<ObjectId>>();
+                Dictionary<PolygonArea, IEnumerable<ObjectId>> islandContents = new Dictionary<PolygonArea, IEnumerable<ObjectId>>();
                 foreach (ObjectId id in _Islands)
                 {
                     PolygonArea polyArea = new PolygonArea(id, _Trans);    
                     // The window selection per island uses the polygon filter and may include the
                     // island itself.
-                    col.Add(polyArea, Selection.WindowByFilter(polyArea.Points, _Filter));
+                    islandContents.Add(polyArea, Selection.WindowByFilter(polyArea.Points, _Filter));
                 }
 
-                var col2 = col.OrderByDescending(i => i.Key.Area).ToList();
-                var col3 = new List<KeyValuePair<PolygonArea, IEnumerable<ObjectId>>>();
+                var remaining = islandContents.OrderByDescending(i => i.Key.Area).ToList();
+                var kept = new List<KeyValuePair<PolygonArea, IEnumerable<ObjectId>>>();
                 while (true)
                 {
-                    var item = col2[0];
-                    col3.Add(item);
-                    col2.RemoveAt(0);
-                    foreach (var next in col2.ToArray())
+                    var largest = remaining[0];
+                    kept.Add(largest);
+                    remaining.RemoveAt(0);
+                    foreach (var next in remaining.ToArray())
                     {
                         // Skips entries already removed earlier in this pass.
-                        if (!col2.Select(i => i.Key.Polygon).Contains(next.Key.Polygon)) continue;
-                        if (item.Value.Contains(next.Key.Polygon))
+                        if (!remaining.Select(i => i.Key.Polygon).Contains(next.Key.Polygon)) continue;
+                        if (largest.Value.Contains(next.Key.Polygon))
                         {
                             foreach (var o in next.Value)
                             {
-                                for (int i = col2.Count - 1; i >= 0; i--)
-                                    if (col2[i].Key.Polygon == o) col2.RemoveAt(i);
+                                for (int i = remaining.Count - 1; i >= 0; i--)
+                                    if (remaining[i].Key.Polygon == o) remaining.RemoveAt(i);
                             }
-                            col2.Remove(next);
+                            remaining.Remove(next);
                         }
                     }
-                    if (col2.Count == 0) break;
+                    if (remaining.Count == 0) break;
                 }
                 // Only the outermost islands remain in _Islands, in descending order of area.
                 _Islands.Clear();
-                col3.ForEach(i => _Islands.Add(i.Key.Polygon));
+                kept.ForEach(i => _Islands.Add(i.Key.Polygon));
             }
         }
     }

@@ -61,9 +61,8 @@ namespace braraVia.SelraTix
                 if (oSelRes.Status == PromptStatus.OK && oSelRes.Value.Count > 0)
                     lstObjects = oSelRes.Value.GetObjectIds();
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string msg = ex.Message;
             }
             return new ScObjs(FromObjList(lstObjects).FindAll(oItem => oItem.IsValid));
         }
