@@ -62,12 +62,12 @@ namespace SCStandard
 		public static Icon GetStdIcon(string extension, bool small)
 		{
 			Icon icon = SystemIcons.Application;
-			using (RegistryKey ext = Registry.ClassesRoot.OpenSubKey("." + extension.ToLower(), false))
+			using (RegistryKey extensionKey = Registry.ClassesRoot.OpenSubKey("." + extension.ToLower(), false))
 			{
-				string progId = ext?.GetValue("") as string;
-				using (RegistryKey def = progId == null ? null : Registry.ClassesRoot.OpenSubKey(progId + @"\DefaultIcon", false))
+				string progId = extensionKey?.GetValue("") as string;
+				using (RegistryKey iconKey = progId == null ? null : Registry.ClassesRoot.OpenSubKey(progId + @"\DefaultIcon", false))
 				{
-					string file = (def?.GetValue("") as string ?? "").Split(',')[0].Trim('"');
+					string file = (iconKey?.GetValue("") as string ?? "").Split(',')[0].Trim('"');
 					if (file.Length > 0 && File.Exists(file))
 						icon = Icon.ExtractAssociatedIcon(file);
 				}
@@ -82,15 +82,15 @@ namespace SCStandard
 		/// </summary>
 		private static string GetLocalServer(string progId)
 		{
-			using (RegistryKey rk1 = Registry.ClassesRoot.OpenSubKey(progId + @"\CLSID", false))
+			using (RegistryKey clsidKey = Registry.ClassesRoot.OpenSubKey(progId + @"\CLSID", false))
 			{
-				string guid = rk1?.GetValue("") as string;
+				string guid = clsidKey?.GetValue("") as string;
 				if (string.IsNullOrEmpty(guid))
 					return "";
-				using (RegistryKey rk2 = Registry.ClassesRoot.OpenSubKey(@"CLSID\" + guid + @"\LocalServer32", false)
+				using (RegistryKey serverKey = Registry.ClassesRoot.OpenSubKey(@"CLSID\" + guid + @"\LocalServer32", false)
 					?? Registry.ClassesRoot.OpenSubKey(@"WOW6432Node\CLSID\" + guid + @"\LocalServer32", false))
 				{
-					string cmd = (rk2?.GetValue("") as string ?? "").Trim();
+					string cmd = (serverKey?.GetValue("") as string ?? "").Trim();
 					int exe = cmd.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
 					string file = exe < 0 ? cmd : cmd.Substring(0, exe + 4);
 					return file.Trim('"');
