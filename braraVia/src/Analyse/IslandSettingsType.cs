@@ -9,7 +9,7 @@ namespace braraVia.Analyse
         UsingWindow,
         /// <summary>Polygons wholly inside the outline moved outwards by the offset, so that islands on the outline are found.</summary>
         UsingOffset,
-        /// <summary>Polygons inside the outline and polygons that the outline crosses or touches.</summary>
+        /// <summary>Polygons that the outline's fence finds and whose points all lie on or inside the outline, so islands touching it are found too.</summary>
         UsingFence
     }
 }
