@@ -16,7 +16,7 @@ namespace SCStandard
 		public string Comment { get; set; }
 
 		/// <summary>
-		/// The .pat files of the support path as "folder\\name", the form in which the callers
+		/// The .pat files of the support path as "folder\name", the form in which the callers
 		/// split them at the last backslash.
 		/// </summary>
 		public static List<string> GetHatchFiles()
