@@ -746,8 +746,8 @@ namespace SCDialogs
             }
             else
             {
-                // Unless m_SearchRGB is set, a valid index clears the RGB field.
-                if (m_SearchRGB == false) hpTextboxHatchColorRGB.Text = "";
+                // Unless m_HatchRGBSearch is set, a valid index clears the RGB field.
+                if (m_HatchRGBSearch == false) hpTextboxHatchColorRGB.Text = "";
             }
         }
 

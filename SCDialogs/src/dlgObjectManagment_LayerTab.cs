@@ -416,10 +416,10 @@ namespace SCDialogs
             //Wenn das Suchergebnis schon eine Farbe erhält, wird diese vorbelegt
             try
             {
-                // While RGBSearch is true, hpTextBoxColorACI_Leave skips its checks and does not
+                // While m_LayerRGBSearch is true, hpTextBoxColorACI_Leave skips its checks and does not
                 // clear the RGB box. The finally block resets the flag even when GetLayerRGBColor
                 // throws.
-                RGBSearch = true;
+                m_LayerRGBSearch = true;
                 List<string> colors = GetLayerRGBColor(hpTextboxLayerAreaborderColorRGB.Text);
                 // An empty RGB part means the dialog was cancelled, and nothing is changed.
                 if (colors[0].Length > 0)
@@ -438,7 +438,7 @@ namespace SCDialogs
             }
             finally
             {
-                RGBSearch = false;
+                m_LayerRGBSearch = false;
             }
         }
         /// <summary>
@@ -452,7 +452,7 @@ namespace SCDialogs
             //Wenn das Suchergebnis schon eine Farbe erhält, wird diese vorbelegt
             try
             {
-                RGBSearch = true;
+                m_LayerRGBSearch = true;
                 List<string> colors = GetLayerRGBColor(hpTextboxLayerBWColorRGB.Text);
                 if (colors[0].Length > 0)
                 {
@@ -468,7 +468,7 @@ namespace SCDialogs
             }
             finally
             {
-                RGBSearch = false;
+                m_LayerRGBSearch = false;
             }
         }
         /// <summary>
@@ -482,7 +482,7 @@ namespace SCDialogs
             //Wenn das Suchergebnis schon eine Farbe erhält, wird diese vorbelegt
             try
             {
-                RGBSearch = true;
+                m_LayerRGBSearch = true;
                 List<string> colors = GetLayerRGBColor(hpTextboxLayerCOColorRGB.Text);
                 if (colors[0].Length > 0)
                 {
@@ -498,7 +498,7 @@ namespace SCDialogs
             }
             finally
             {
-                RGBSearch = false;
+                m_LayerRGBSearch = false;
             }
         }
         /// <summary>
@@ -511,7 +511,7 @@ namespace SCDialogs
             //Wenn das Suchergebnis schon eine Farbe erhält, wird diese vorbelegt
             try
             {
-                RGBSearch = true;
+                m_LayerRGBSearch = true;
                 List<string> colors = GetLayerRGBColor(hpTextboxLayerNeutralColorRGB.Text);
                 if (colors[0].Length > 0)
                 {
@@ -527,7 +527,7 @@ namespace SCDialogs
             }
             finally
             {
-                RGBSearch = false;
+                m_LayerRGBSearch = false;
             }
         }
 
@@ -818,7 +818,7 @@ namespace SCDialogs
             //Wert bereinigen, wenn eine RGB-Farbgestriegen wurde.
             try
             {
-                if (!RGBSearch)
+                if (!m_LayerRGBSearch)
                 {
                     HPTextbox box = (HPTextbox)sender;
                     int iValue = 0;

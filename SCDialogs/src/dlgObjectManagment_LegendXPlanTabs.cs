@@ -802,9 +802,9 @@ namespace SCDialogs
 		private bool IsUpdating = false;
 		private ImageList ImageListLine = new ImageList();
 		private string[] LineTags = new string[] { "MARKI", "MARKI2", "MARKI3", "MARKI6", "MARKI9", "MARK10", "MARK11", "MARK12" };
-		private bool m_SearchRGB = false;
+		private bool m_HatchRGBSearch = false;
 		private bool m_GradientDefinition = false;
-		private bool RGBSearch = false;
+		private bool m_LayerRGBSearch = false;
 		private BindingNavigator objectsBindingNavigator = new BindingNavigator(true);
 		private BindingSource objectsBindingSource = new BindingSource();
 		private string m_Visualisierung1 = "Schwarz-/Weiß-Fassung";

@@ -251,7 +251,7 @@ namespace SCDialogs
         /// </summary>
         private void CheckSymbolControls()
         {
-            // The symbol tab is usable only for area types: FLAECHE must be above 0, and either
+            // The symbol tab is usable only for objects: FLAECHE must be above 0, and either
             // MITSYMB is 1 or FLAECHE is 3. MITSYMB is tested for empty first because
             // Convert.ToInt32 of an empty string throws. Example: FLAECHE 3 with MITSYMB ""
             // enables the tab, FLAECHE 1 with MITSYMB "0" disables it, and FLAECHE 0 disables it
@@ -517,7 +517,7 @@ namespace SCDialogs
         }
 
         /// <summary>
-        /// Befüllen des Schraffurhatches beim wechsel der SCHraffur-Dateien
+        /// Übernimmt das gewählte Schraffurmuster mit der Inselkennung in HPNAME bzw. HPNAME_F
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -545,7 +545,7 @@ namespace SCDialogs
         }
 
         /// <summary>
-        /// Holen den Hatch-OneClick-Wert aus den Radiobuttons
+        /// Holen die Inselkennung aus den Radiobuttons
         /// </summary>
         private string GetHatchPatternExtension()
         {
@@ -674,7 +674,7 @@ namespace SCDialogs
                 // The flag stays set while the colour dialog is open, so
                 // hpTextBoxHatchColor_Leave, which runs when focus moves away, does not clear the
                 // RGB box. The finally block resets it even when parsing or the dialog throws.
-                m_SearchRGB = true;
+                m_HatchRGBSearch = true;
                 if (hpTextboxHatchColorRGB.Text.Length > 0)
                 {
                     // RGB text must be "r,g,b", e.g. "255,128,0". Fewer than three parts,
@@ -698,7 +698,7 @@ namespace SCDialogs
             }
             finally
             {
-                m_SearchRGB = false;
+                m_HatchRGBSearch = false;
             }
         }
 
@@ -763,7 +763,7 @@ namespace SCDialogs
                 // Index check is skipped while an RGB colour is being picked. A valid index 0-255
                 // clears the RGB box so the index becomes the source; an out-of-range number is
                 // reset to "0"; non-numeric text is left untouched.
-                if (!m_SearchRGB)
+                if (!m_HatchRGBSearch)
                 {
                     HPTextbox tb = (HPTextbox)sender;
                     int intValue;

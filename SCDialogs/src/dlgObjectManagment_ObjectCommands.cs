@@ -215,7 +215,7 @@ namespace SCDialogs
                 // dragged object.
                 if (m_CurrentRow == null || (string)((TreeNode)e.Item).Tag != (string)m_CurrentRow["CODE_NR"] || (string)((TreeNode)e.Item).Tag != (string)((DataRowView)this.objectsBindingSource.Current).Row["CODE_NR"])
                 {
-                    // Try to find it, going by the point name
+                    // Try to find it, going by its CODE_NR
                     int nFound = this.objectsBindingSource.Find("CODE_NR", (string)((TreeNode)e.Item).Tag);
 
                     // If it was found, set the position
