@@ -132,7 +132,7 @@ namespace Tests
 				tree.Height = 40;
 				tree.ExpandAll();
 				tree.TopNode = tree.Nodes.Find("0000003200", true)[0];
-				string file = (string)Call(dlg, "CreateCSVFile");
+				string file = (string)Call(dlg, "CreateSylkFile");
 				string[] lines = File.ReadAllLines(file);
 				File.Delete(file);
 				Assert.Equal("C;Y1;X1;K\"Objektliste für Standard\"", lines[1]);

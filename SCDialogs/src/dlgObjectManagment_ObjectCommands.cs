@@ -560,7 +560,7 @@ namespace SCDialogs
             {
 
                 string filename = string.Empty;
-                filename = CreateCSVFile();
+                filename = CreateSylkFile();
 
                 if (filename.Length > 0 && File.Exists(filename))
                 {
@@ -573,7 +573,7 @@ namespace SCDialogs
             }
         }
 
-        private string CreateCSVFile()
+        private string CreateSylkFile()
         {
             // Schreibt alle Knoten des Baums in eine SYLK-Datei ( suchCode,path,typ )
             List<TreeNode> listItems = new List<TreeNode>();
@@ -633,7 +633,7 @@ namespace SCDialogs
         private void nachOpenOfficeExportierenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string filename = string.Empty;
-            filename = CreateCSVFile();
+            filename = CreateSylkFile();
 
             if (filename.Length > 0 && File.Exists(filename))
             {
