@@ -215,30 +215,30 @@ namespace SCDialogs
                         string whereCond = "ART=1 AND PROJEKT_ID=" + this.m_ProjectID + " AND ZEICHNUNG_ID=" + this.m_DrawingID;
 
                         //Projektspezifische Daten
-                        DataTable dtp = dbValues.GetDataTable(fields, whereCond, "CODE_NR", "CODE_NR");
+                        DataTable projectValues = dbValues.GetDataTable(fields, whereCond, "CODE_NR", "CODE_NR");
 
                         //Schema laden
-                        DataTable dtd = dbDefinitions.GetDataTable("*", "BILANZ_ID=" + this.m_CurrentScheme.ToString(), "PARENT_ID,POSITION");
+                        DataTable schemeRows = dbDefinitions.GetDataTable("*", "BILANZ_ID=" + this.m_CurrentScheme.ToString(), "PARENT_ID,POSITION");
 
                         //Es muss eine Liste mit allen BILANZ_IDs erzeugt werden, für die
                         List<int> DefinitionIDs = new List<int>();
 
                         //die projektspezifischen Zeilen
-                        foreach (DataRow dr1 in dtp.Rows)
+                        foreach (DataRow valueRow in projectValues.Rows)
                         {
                             double dFlaeche;
 
                             //einen Zahlenwert besitzen
-                            if (Double.TryParse(dr1["SUMFLAECHE"].ToString(), out dFlaeche))
+                            if (Double.TryParse(valueRow["SUMFLAECHE"].ToString(), out dFlaeche))
                             {
                                 //CODE-NR der projektspezifischen Zeile
-                                string cn2 = (string)dr1["CODE_NR"];
+                                string codeNr = (string)valueRow["CODE_NR"];
 
                                 //Die Zeile muss in der Bilanzdefinition eingetragen sein
-                                if (dbDefinitions.Exists("CODE_NR", cn2))
+                                if (dbDefinitions.Exists("CODE_NR", codeNr))
                                 {
                                     //VATER_ID finden
-                                    int ParentID = Convert.ToInt32(dbDefinitions.GetValue("PARENT_ID", "CODE_NR='" + cn2.Replace("'", "''") + "'").ToString());
+                                    int ParentID = Convert.ToInt32(dbDefinitions.GetValue("PARENT_ID", "CODE_NR='" + codeNr.Replace("'", "''") + "'").ToString());
 
                                     // Each parent ID is listed once, so the ancestor walk below
                                     // does not repeat work.
@@ -262,14 +262,14 @@ namespace SCDialogs
                             // while enumerating it throws InvalidOperationException.
                             List<int> tmpIDs = new List<int>();
 
-                            foreach (int did in DefinitionIDs)
+                            foreach (int definitionId in DefinitionIDs)
                             {
                                 // IDs of 0 or below are the top level and have no parent to look
                                 // up.
-                                if (did > 0)
+                                if (definitionId > 0)
                                 {
                                     //VATER_ID zu der Zeile in der Bilanzdefinition bestimmen
-                                    int ParentID = Convert.ToInt32(dbDefinitions.GetValue("PARENT_ID", "ID=" + did.ToString()).ToString());
+                                    int ParentID = Convert.ToInt32(dbDefinitions.GetValue("PARENT_ID", "ID=" + definitionId.ToString()).ToString());
 
                                     if (!tmpIDs.Contains(ParentID) && !DefinitionIDs.Contains(ParentID))
                                     {
@@ -296,22 +296,22 @@ namespace SCDialogs
 
                         //Bilanzstruktur aufbauen 
                         treeViewScheme.Nodes.Clear();
-                        TreeNode t = new TreeNode();
-                        t.NodeFont = new System.Drawing.Font(treeViewScheme.Font, System.Drawing.FontStyle.Bold);
+                        TreeNode root = new TreeNode();
+                        root.NodeFont = new System.Drawing.Font(treeViewScheme.Font, System.Drawing.FontStyle.Bold);
 
                         // SelectedItem must be non-null before the cast below.
                         if (this.comboBoxScheme.SelectedItem == null)
                             this.comboBoxScheme.SelectedIndex = 0;
 
-                        t.Text = ((HPComboboxItem)this.comboBoxScheme.SelectedItem).Text;
-                        t.Tag = 0;
+                        root.Text = ((HPComboboxItem)this.comboBoxScheme.SelectedItem).Text;
+                        root.Tag = 0;
                         // Rows with PARENT_ID 0 are attached to this root through Nodes.Find("0").
-                        t.Name = "0"; //Wird kein Name vergeben, funktioniert Textsuche nicht
-                        t.ImageIndex = 0;
-                        treeViewScheme.Nodes.Add(t);
+                        root.Name = "0"; //Wird kein Name vergeben, funktioniert Textsuche nicht
+                        root.ImageIndex = 0;
+                        treeViewScheme.Nodes.Add(root);
 
                         //Alle Zeilen aus der Schemadefinition
-                        foreach (DataRow drObject in dtd.Rows)
+                        foreach (DataRow drObject in schemeRows.Rows)
                         {
                             // ID, CODE_NR and PARENT_ID are converted from whatever column type
                             // the table holds; a failed conversion ends the build in the catch
@@ -323,45 +323,45 @@ namespace SCDialogs
                             //ausschließlich Zeilen im Schema, die eine Fläche tragen oder einen Bereich bigden, der projektspezifische Zeilen enthält
                             if (DefinitionIDs.Contains(ID) || dbValues.Exists("CODE_NR", CN))
                             {
-                                TreeNode t1 = new TreeNode();
-                                t1.Text = ((string)drObject["NAME"]);
+                                TreeNode node = new TreeNode();
+                                node.Text = ((string)drObject["NAME"]);
                                 // The name is the definition ID, so child rows find this node
                                 // through Nodes.Find(PID, true).
-                                t1.Name = ID.ToString();
+                                node.Name = ID.ToString();
 
                                 //Wurzel der Zeile finden
-                                TreeNode[] tn = treeViewScheme.Nodes.Find(PID, true);
+                                TreeNode[] parents = treeViewScheme.Nodes.Find(PID, true);
                                 // A row whose parent node is not yet in the tree is skipped, so
-                                // the tree depends on dtd's PARENT_ID,POSITION order.
-                                if (tn.Length > 0)
+                                // the tree depends on schemeRows's PARENT_ID,POSITION order.
+                                if (parents.Length > 0)
                                 {                                    
                                     //Ausgabe der Fläche - wenn vorhanden - ansonsten leer
                                     if (CN.Length > 0)
                                     {
-                                        t1.ImageIndex = 2;
+                                        node.ImageIndex = 2;
 
                                         // Quotes are doubled for the DataTable.Select filter
                                         // expression.
-                                        DataRow[] drp = dtp.Select("CODE_NR='" + CN.Replace("'", "''") + "'");
+                                        DataRow[] valueRows = projectValues.Select("CODE_NR='" + CN.Replace("'", "''") + "'");
 
                                         double dflaeche = 0;
 
-                                        if (drp.Length > 0)
-                                            dflaeche = Convert.ToDouble(drp[0]["SUMFLAECHE"].ToString());
+                                        if (valueRows.Length > 0)
+                                            dflaeche = Convert.ToDouble(valueRows[0]["SUMFLAECHE"].ToString());
 
                                         if (dflaeche > 0)
-                                            t1.Tag = dflaeche;
+                                            node.Tag = dflaeche;
                                     }
                                     else
                                     {
                                         //Flächen in Flächenbereichen auf Null setzen, damit später die Flächensumme gebildet werden kann. 
-                                        t1.Tag = 0;
-                                        t1.ImageIndex = 1;
+                                        node.Tag = 0;
+                                        node.ImageIndex = 1;
                                     }
 
-                                    tn[0].Nodes.Add(t1);
+                                    parents[0].Nodes.Add(node);
                                     //Wenn Flächen im Knoten ungleich Null sind, Flächensumme der Ebenen darüber bilden
-                                    double flaeche = Convert.ToDouble(t1.Tag);
+                                    double flaeche = Convert.ToDouble(node.Tag);
 
                                     if (flaeche > 0)
                                     {
@@ -369,7 +369,7 @@ namespace SCDialogs
                                         // group shows the sum of its subtree. Example: leaves
                                         // 120.5 and 79.5 under one group give group 200 and root
                                         // 200, plus any other branches.
-                                        for (TreeNode parent = t1.Parent; parent != null; parent = parent.Parent)
+                                        for (TreeNode parent = node.Parent; parent != null; parent = parent.Parent)
                                             parent.Tag = Convert.ToDouble(parent.Tag) + flaeche;
                                     }
                                 }
@@ -377,11 +377,11 @@ namespace SCDialogs
                         }
 
                         //Setzt bei allen Zeilen die Anzahl der einem Flächenbereich zugewiesenen Flächen im Klartext
-                        UpdateTreeNodeText(t);
+                        UpdateTreeNodeText(root);
                         //Leerzeichen unten anhängen, Fläche wird sonst abgeschnitten
-                        t.Text += "        ";
-                        treeViewScheme.SelectedNode = t;
-                        t.Expand();
+                        root.Text += "        ";
+                        treeViewScheme.SelectedNode = root;
+                        root.Expand();
                     }
                 }
             }
