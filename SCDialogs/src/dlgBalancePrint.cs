@@ -25,9 +25,9 @@ namespace SCDialogs
 
         private void dlgBalancePrint_Load(object sender, EventArgs e)
         {
-            Microsoft.Reporting.WinForms.ReportParameter rp1 = new Microsoft.Reporting.WinForms.ReportParameter("rpTitle", "SelraTix-Bilanz");
-            Microsoft.Reporting.WinForms.ReportParameter rp2 = new Microsoft.Reporting.WinForms.ReportParameter("rpDate", DateTime.Now.ToShortDateString());
-            Microsoft.Reporting.WinForms.ReportParameter[] rpSallCosts = { rp1, rp2 };
+            Microsoft.Reporting.WinForms.ReportParameter titleParameter = new Microsoft.Reporting.WinForms.ReportParameter("rpTitle", "SelraTix-Bilanz");
+            Microsoft.Reporting.WinForms.ReportParameter dateParameter = new Microsoft.Reporting.WinForms.ReportParameter("rpDate", DateTime.Now.ToShortDateString());
+            Microsoft.Reporting.WinForms.ReportParameter[] reportParameters = { titleParameter, dateParameter };
             // Reset drops the layout embedded by the designer before the file path is assigned.
             reportViewerBalance.Reset();
             string strReportFilename = string.Empty;

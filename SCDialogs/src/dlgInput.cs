@@ -19,7 +19,7 @@ namespace SCDialogs
 		private System.Windows.Forms.Button pbCancel;
 		private System.Windows.Forms.Button pbOK;
 		private HPControls.HPTextbox sleInput;
-		private System.Windows.Forms.PictureBox pic1;
+		private System.Windows.Forms.PictureBox pictureBoxKeyboard;
 		private System.Windows.Forms.ToolTip toolTip1;
 		private System.Windows.Forms.TextBox sleInfo;
 
@@ -34,7 +34,7 @@ namespace SCDialogs
 			{
 				m_Input = value;
 				this.sleInput.Text = value;
-				this.ChkPBOk();
+				this.UpdateOkButton();
 				
 			}
 		}
@@ -58,7 +58,7 @@ namespace SCDialogs
 
 		public void dlgInput_Load(object sender, System.EventArgs e)
 		{
-			this.ChkPBOk();
+			this.UpdateOkButton();
 		}
 
 		// Ereignis-Behandlungsroutinen
@@ -79,17 +79,17 @@ namespace SCDialogs
 		}
 		#endregion
 
-		#region ChkPBOk
+		#region UpdateOkButton
 		private void sleInput_TextChanged(object sender, System.EventArgs e)
 		{
-			this.ChkPBOk();
+			this.UpdateOkButton();
 		}
 
 		/// <summary>
 		/// Called from Load, TextChanged and the Input setter, so OK is never enabled while the box
 		/// is empty.
 		/// </summary>
-		private void ChkPBOk()
+		private void UpdateOkButton()
 		{
 			if (this.sleInput.Text.Length > 0)
 				this.pbOK.Enabled = true;
@@ -121,10 +121,10 @@ namespace SCDialogs
 			this.pbCancel = new System.Windows.Forms.Button();
 			this.pbOK = new System.Windows.Forms.Button();
 			this.sleInput = new HPControls.HPTextbox();
-			this.pic1 = new System.Windows.Forms.PictureBox();
+			this.pictureBoxKeyboard = new System.Windows.Forms.PictureBox();
 			this.sleInfo = new System.Windows.Forms.TextBox();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-			((System.ComponentModel.ISupportInitialize)(this.pic1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxKeyboard)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// pbCancel
@@ -167,14 +167,14 @@ namespace SCDialogs
 			this.sleInput.ValidChars = "";
 			this.sleInput.TextChanged += new System.EventHandler(this.sleInput_TextChanged);
 			// 
-			// pic1
+			// pictureBoxKeyboard
 			// 
-			this.pic1.Image = global::SCDialogs.Properties.Resources.keyboard_64x64;
-			this.pic1.Location = new System.Drawing.Point(13, 13);
-			this.pic1.Name = "pic1";
-			this.pic1.Size = new System.Drawing.Size(64, 64);
-			this.pic1.TabIndex = 11;
-			this.pic1.TabStop = false;
+			this.pictureBoxKeyboard.Image = global::SCDialogs.Properties.Resources.keyboard_64x64;
+			this.pictureBoxKeyboard.Location = new System.Drawing.Point(13, 13);
+			this.pictureBoxKeyboard.Name = "pictureBoxKeyboard";
+			this.pictureBoxKeyboard.Size = new System.Drawing.Size(64, 64);
+			this.pictureBoxKeyboard.TabIndex = 11;
+			this.pictureBoxKeyboard.TabStop = false;
 			// 
 			// sleInfo
 			// 
@@ -195,7 +195,7 @@ namespace SCDialogs
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(394, 162);
 			this.Controls.Add(this.sleInfo);
-			this.Controls.Add(this.pic1);
+			this.Controls.Add(this.pictureBoxKeyboard);
 			this.Controls.Add(this.sleInput);
 			this.Controls.Add(this.pbCancel);
 			this.Controls.Add(this.pbOK);
@@ -206,7 +206,7 @@ namespace SCDialogs
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "dlgInput";
 			this.Load += new System.EventHandler(this.dlgInput_Load);
-			((System.ComponentModel.ISupportInitialize)(this.pic1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxKeyboard)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -131,8 +131,7 @@ namespace SCDialogs
         }
 
         /// <summary>
-        /// Inverting an empty list or a fully unchecked list gives an all-checked list and enables
-        /// OK.
+        /// Inverting a fully unchecked list gives an all-checked list and enables OK.
         /// </summary>
         private void buttonSelectionInvert_Click(object sender, EventArgs e)
         {
