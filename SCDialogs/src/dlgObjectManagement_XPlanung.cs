@@ -229,11 +229,10 @@ namespace SCDialogs
             if (System.IO.File.Exists(m_dbFile))
             {
                 //--- check special objects
-                if (ParentID < -1 || (ParentID == -1 && treeViewXPlan.SelectedNode != null && treeViewXPlan.SelectedNode.Name != "PPO"))
+                if (ParentID < 0)
                 {
                     // Presentation-object nodes pass their ID negated, so negative values become
-                    // the positive ID again. -1 from the "PPO" group node itself lists nothing,
-                    // because of the check below.
+                    // the positive ID again.
                     ParentID=Math.Abs(ParentID);
                 }
                 //--- check special PPO naming
@@ -345,7 +344,8 @@ namespace SCDialogs
                 //--- check selected item with a string value
                 else if (selectedItem == "PPO")
                 {
-                    BuildListViewItems(-1);
+                    // The "PPO" group node itself lists nothing.
+                    listViewXPlan.Items.Clear();
                 }
                 else if (selectedItem.StartsWith("PPO") && (selectedItem.Length>3) && int.TryParse(selectedItem.Substring(4), out selectedID))
                 {
