@@ -177,8 +177,8 @@ namespace braraVia.Analyse
             _Islands = oIslands;
             _Identic = oIdentic;
             _Exclude = oExclude;
-            _ValidTopology = lValidData;
-            _ValidData = lValidTopology;
+            _ValidTopology = lValidTopology;
+            _ValidData = lValidData;
         }
 
         #endregion
