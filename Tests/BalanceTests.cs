@@ -84,6 +84,9 @@ namespace Tests
 					Assert.Equal(new[] { "2", "5" }, building.Nodes.Cast<TreeNode>().Select(n => n.Name));
 					// "Reines Wohngebiet" hat keine Werte und fehlt.
 					Assert.Single(building.Nodes[0].Nodes);
+					// Another scheme picked in the combo box is shown at once.
+					Field<ComboBox>(dlg, "comboBoxScheme").SelectedIndex = 1;
+					Assert.StartsWith("Ausgleichsflächen (", Field<TreeView>(dlg, "treeViewScheme").Nodes[0].Text);
 				}
 			}
 		}

@@ -817,9 +817,9 @@ namespace SCDialogs
             if (this.comboBoxScheme.SelectedItem != null)
             {
                 HPComboboxItem hpItem = (HPComboboxItem)this.comboBoxScheme.SelectedItem;
-                // Only the selection is stored here; the tree is built from it in
-                // FillBalanceScheme.
+                // The tree is built anew for the selected scheme.
                 m_CurrentScheme = Convert.ToInt32(hpItem.Value.ToString());
+                FillBalanceScheme();
 
                 //Die Einstellung für das nächste Mal merken
                 SCStandard.SCStd.SetUserSetting("FLAECHENBILANZ", "AKTUELLESSCHEMA", this.comboBoxScheme.Text);
