@@ -321,20 +321,22 @@ namespace SCDialogs
                 objektefields = objektefields.Replace(",ID,", ",").Replace("UNIQUEID,", "").Replace("CODE_NR,", "").Replace("PARENT_ID,", "");
                 using (var hpSql = new HPSQLite.HPSQL(SCStd.GetDBKDir() + "scobjects.db", "OBJEKTE"))
                 {
-                    // Copies the source row within the copied profile under the new code, placing
-                    // it beside the currently selected row by using that row's PARENT_ID.
-                    string sql = string.Format("insert into OBJEKTE (UNIQUEID,CODE_NR,PARENT_ID," + objektefields + ") select '{0}','{1}','{2}'," + objektefields + " from OBJEKTE where UNIQUEID='" + SqlValue(m_CopyInfo[0]) + "' AND CODE_NR='" + SqlValue(m_CopyInfo[1]) + "'", SqlValue(m_CopyInfo[0]), SqlValue(newCode), SqlValue((string)m_CurrentRow["PARENT_ID"]));
+                    // Copies the source row of the copied profile into the current profile under
+                    // the new code, placing it beside the currently selected row by using that
+                    // row's PARENT_ID.
+                    string sql = string.Format("insert into OBJEKTE (UNIQUEID,CODE_NR,PARENT_ID," + objektefields + ") select '{0}','{1}','{2}'," + objektefields + " from OBJEKTE where UNIQUEID='" + SqlValue(m_CopyInfo[0]) + "' AND CODE_NR='" + SqlValue(m_CopyInfo[1]) + "'", SqlValue(m_CurUniqueID), SqlValue(newCode), SqlValue((string)m_CurrentRow["PARENT_ID"]));
 
                     hpSql.Execute(sql);
 
                     // Kopieren des Prevews
-                    string previewFile = Path.Combine(m_PreviewBaseDir, m_CurUniqueID, m_CopyInfo[2] + ".DWG");
+                    string previewFile = Path.Combine(m_PreviewBaseDir, m_CopyInfo[0], m_CopyInfo[2] + ".DWG");
                     // The preview drawing is copied only if the source file exists; PREVIEW is
                     // then pointed at the new file name so both rows do not share one drawing.
                     if (File.Exists(previewFile))
                     {
                         string newPreviewFileBasename = SCStd.CreatePreviewFileName(newCode);
                         string newpreview = Path.Combine(m_PreviewBaseDir, m_CurUniqueID, newPreviewFileBasename + ".DWG");
+                        Directory.CreateDirectory(Path.GetDirectoryName(newpreview));
                         File.Copy(previewFile, newpreview);
                         if (File.Exists(newpreview))
                         {
