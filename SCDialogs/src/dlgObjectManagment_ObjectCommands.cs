@@ -454,7 +454,7 @@ namespace SCDialogs
             bool isObject = false;
             // Only rows with a positive FLAECHE value count as real objects; copy, duplicate, draw
             // and clearing the area info are enabled only for those.
-            if (m_CurrentRow != null && m_CurrentRow["FLAECHE"] != null)
+            if (m_CurrentRow != null && Convert.ToString(m_CurrentRow["FLAECHE"]) != "")
                 isObject = Convert.ToInt32(m_CurrentRow["FLAECHE"]) > 0;
 
 
@@ -472,7 +472,7 @@ namespace SCDialogs
         private void ChkContextMenu()
         {
             bool isObject = false;
-            if (m_CurrentRow != null && m_CurrentRow["FLAECHE"] != null)
+            if (m_CurrentRow != null && Convert.ToString(m_CurrentRow["FLAECHE"]) != "")
                 isObject = Convert.ToInt32(m_CurrentRow["FLAECHE"]) > 0;
 
             this.contextMenuStriptreeviewObjects.Items["einfügenToolStripMenuItem"].Enabled = (m_CopyInfo[0] != string.Empty);
