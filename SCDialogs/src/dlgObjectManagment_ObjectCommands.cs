@@ -459,7 +459,7 @@ namespace SCDialogs
 
 
             this.buttonSave.Enabled = false;
-            this.buttonInsert.Enabled = (m_CopyInfo[0] != string.Empty);
+            this.buttonInsert.Enabled = (m_CopyInfo[0] != string.Empty && m_CurrentRow != null);
             this.buttonCopy.Enabled = isObject;
             this.buttonDuplicate.Enabled = isObject;
             this.buttonDraw.Enabled = isObject;
@@ -475,7 +475,7 @@ namespace SCDialogs
             if (m_CurrentRow != null && Convert.ToString(m_CurrentRow["FLAECHE"]) != "")
                 isObject = Convert.ToInt32(m_CurrentRow["FLAECHE"]) > 0;
 
-            this.contextMenuStriptreeviewObjects.Items["einfügenToolStripMenuItem"].Enabled = (m_CopyInfo[0] != string.Empty);
+            this.contextMenuStriptreeviewObjects.Items["einfügenToolStripMenuItem"].Enabled = (m_CopyInfo[0] != string.Empty && m_CurrentRow != null);
             this.contextMenuStriptreeviewObjects.Items["kopierenToolStripMenuItem"].Enabled = isObject;
             this.contextMenuStriptreeviewObjects.Items["duplizierenToolStripMenuItem"].Enabled = isObject;
             this.contextMenuStriptreeviewObjects.Items["zeichnenToolStripMenuItem"].Enabled = isObject;
