@@ -644,23 +644,23 @@ namespace SCDialogs
                     if (regkey != null)
                     {
                         string classID = (string)regkey.GetValue("");
-                        Microsoft.Win32.RegistryKey oOAppPathKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID\\" + classID, false);
+                        Microsoft.Win32.RegistryKey oOAppPathKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID\\" + classID + "\\LocalServer32", false);
                         // If the class ID is not found in the normal CLSID view, the 32-bit
                         // registry view is tried.
                         if (oOAppPathKey == null)  // 32-Bit und 64-Bit auslotern
                         {
                             oOAppPathKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("WOW6432Node\\CLSID\\" + classID + "\\LocalServer32", false);
-                            if (oOAppPathKey != null)
+                        }
+                        if (oOAppPathKey != null)
+                        {
+                            string sofficePath = (string)oOAppPathKey.GetValue("");
+                            string appPath = "soffice.exe";
+                            // Cuts the registered server command after soffice.exe to drop any
+                            // arguments.
+                            sofficePath = sofficePath.Substring(0, sofficePath.IndexOf(appPath) + appPath.Length);
+                            if (sofficePath != null)
                             {
-                                string sofficePath = (string)oOAppPathKey.GetValue("");
-                                string appPath = "soffice.exe";
-                                // Cuts the registered server command after soffice.exe to drop any
-                                // arguments.
-                                sofficePath = sofficePath.Substring(0, sofficePath.IndexOf(appPath) + appPath.Length);
-                                if (sofficePath != null)
-                                {
-                                    System.Diagnostics.Process.Start(sofficePath, filename);
-                                }
+                                System.Diagnostics.Process.Start(sofficePath, filename);
                             }
                         }
                     }
