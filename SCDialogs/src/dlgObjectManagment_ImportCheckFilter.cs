@@ -69,6 +69,7 @@ namespace SCDialogs
                                 NewCode = CodeNr;
                                 Boolean IsReplaced = false;
                                 SQLiteCommand ParentCommand = new SQLiteCommand(Connection);
+                                SQLiteTransaction Replacement = null;
 
                                 if (SCStd.ObjectExists(m_CurUniqueID, CodeNr))
                                 {
@@ -81,13 +82,16 @@ namespace SCDialogs
                                     if (MessageBox.Show("Ein Objekt mit der Schlüsselnummer " + CodeNr + " existiert bereits." + Environment.NewLine + TypusInfo + "Soll ich es überschreiben?", "Objektimport", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                     {
                                         IsReplaced = true;
+                                        // The old object goes only together with the insert of the new one.
+                                        Replacement = Connection.BeginTransaction();
                                         ParentCommand.CommandText = "insert into objekte (CODE_NR,UNIQUEID,TYPUS) values ('TMPPARENT',@UNIQUEID,'TMPPARENT')";
                                         ParentCommand.Parameters.AddWithValue("@UNIQUEID", m_CurUniqueID);
                                         ParentCommand.ExecuteNonQuery();
                                         ParentCommand.CommandText = "update objekte set PARENT_ID='TMPPARENT' WHERE PARENT_ID=@CODE_NR and UNIQUEID=@UNIQUEID";
                                         ParentCommand.Parameters.AddWithValue("@CODE_NR", CodeNr);
                                         ParentCommand.ExecuteNonQuery();
-                                        SCStd.ObjectDelete(m_CurUniqueID, CodeNr);
+                                        ParentCommand.CommandText = "delete from objekte WHERE CODE_NR=@CODE_NR and UNIQUEID=@UNIQUEID";
+                                        ParentCommand.ExecuteNonQuery();
                                     }
                                     else
                                     {
@@ -130,6 +134,11 @@ namespace SCDialogs
                                 catch (Exception ex)
                                 {
                                     SCStd.WriteSCErrorLog(ex, "Fehler beim Objektimport");
+                                    if (IsReplaced)
+                                    {
+                                        Replacement.Rollback();
+                                        IsReplaced = false;
+                                    }
                                 }
 
                                 if (IsReplaced)
@@ -138,6 +147,7 @@ namespace SCDialogs
                                     ParentCommand.ExecuteNonQuery();
                                     ParentCommand.CommandText = "delete from objekte WHERE CODE_NR='TMPPARENT' and UNIQUEID=@UNIQUEID";
                                     ParentCommand.ExecuteNonQuery();
+                                    Replacement.Commit();
                                 }
                             }
                         }
