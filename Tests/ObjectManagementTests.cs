@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using HPControls;
@@ -183,6 +184,53 @@ namespace Tests
 			Field<Button>(Dlg, "buttonDelete").PerformClick();
 			Assert.Null(Value("CODE_NR", "0000001300"));
 			Assert.Empty(Tree.Nodes.Find("0000001300", true));
+		}
+
+		[Fact]
+		public void CopiedObjectIsInsertedBesideTheSelectedObjectOfTheCurrentProfile()
+		{
+			Select("0000001200");
+			Field<Button>(Dlg, "buttonCopy").PerformClick();
+			Dlg.SelectObjectProfile("LANDSCHAFT01");
+			// The root has no row to insert beside.
+			Tree.SelectedNode = Tree.Nodes[0];
+			Assert.False(Field<Button>(Dlg, "buttonInsert").Enabled);
+			Select("0000005100");
+			EnterCode("0000005300");
+			Field<Button>(Dlg, "buttonInsert").PerformClick();
+			using (HPSQL db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+			{
+				System.Data.DataRow copy = db.GetDataTable("*", "CODE_NR='0000005300'", "UNIQUEID").Rows.Cast<System.Data.DataRow>().Single();
+				Assert.Equal("LANDSCHAFT01 0000005000 Wald", copy["UNIQUEID"] + " " + copy["PARENT_ID"] + " " + copy["TYPUS"]);
+				Assert.True(File.Exists(Path.Combine(DataDir, "GFK", "PREVIEWS", "LANDSCHAFT01", copy["PREVIEW"] + ".DWG")));
+			}
+		}
+
+		[Fact]
+		public void ImportReplacesAnObjectOnlyWhenTheNewOneIsWritten()
+		{
+			string file = Path.Combine(DataDir, "FLAECHEN.FEDX");
+			SCStd.ExportProfile("STANDARD01", file, true, "'0000001000'");
+			using (HPSQL db = new HPSQL(Path.Combine(SCStd.GetDBKDir(), "SCObjects"), "OBJEKTE"))
+				db.Execute("update OBJEKTE set TYPUS='Alt' where CODE_NR='0000001000'");
+			AnswerMessage("Objektimport", DialogResult.Yes);
+			Call(Dlg, "ImportObjects", file);
+			Assert.Equal("Flächen", Value("TYPUS", "0000001000"));
+			Assert.Equal("0000001000", Value("PARENT_ID", "0000001100"));
+
+			// A file of a version with one more column: its row does not fit OBJEKTE.
+			string work = Path.Combine(DataDir, "fedx");
+			ZipFile.ExtractToDirectory(file, work);
+			string xml = Path.Combine(work, "OED_OBJECTS.XML");
+			File.WriteAllText(xml, File.ReadAllText(xml).Replace("<TYPUS>Flächen</TYPUS>", "<TYPUS>Neu</TYPUS><NEUESFELD>1</NEUESFELD>"));
+			File.Delete(file);
+			ZipFile.CreateFromDirectory(work, file);
+			AnswerMessage("Objektimport", DialogResult.Yes);
+			Call(Dlg, "ImportObjects", file);
+			Assert.Equal("Flächen", Value("TYPUS", "0000001000"));
+			Assert.Equal("0000001000", Value("PARENT_ID", "0000001100"));
+			Assert.Single(Tree.Nodes.Find("0000001000", true));
+			Assert.Contains("NEUESFELD", File.ReadAllText(Path.Combine(DataDir, "SCError.log")));
 		}
 
 		[Fact]
